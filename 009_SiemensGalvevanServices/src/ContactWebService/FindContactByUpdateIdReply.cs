@@ -1,0 +1,23 @@
+namespace Siemens.Galvevan.Services.ContactWebService {
+    
+    
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://galvevan.siemens.com/contactservice/generated/interf")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class FindContactByUpdateIdReply : AbstractContactserviceReply {
+        
+        private DeltaInfoDTO contactsDeltaInfoField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public DeltaInfoDTO contactsDeltaInfo {
+            get {
+                return this.contactsDeltaInfoField;
+            }
+            set {
+                this.contactsDeltaInfoField = value;
+            }
+        }
+    }
+}

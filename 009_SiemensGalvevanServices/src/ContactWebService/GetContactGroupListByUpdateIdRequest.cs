@@ -1,0 +1,34 @@
+namespace Siemens.Galvevan.Services.ContactWebService {
+    
+    
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://galvevan.siemens.com/contactservice/generated/interf")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class GetContactGroupListByUpdateIdRequest : AbstractContactserviceRequest {
+        
+        private long updateIdField;
+        
+        private ConnectionDTO connectionParameterField;
+        
+        public long updateId {
+            get {
+                return this.updateIdField;
+            }
+            set {
+                this.updateIdField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public ConnectionDTO connectionParameter {
+            get {
+                return this.connectionParameterField;
+            }
+            set {
+                this.connectionParameterField = value;
+            }
+        }
+    }
+}

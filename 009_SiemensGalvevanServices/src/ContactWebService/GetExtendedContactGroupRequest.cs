@@ -1,0 +1,35 @@
+namespace Siemens.Galvevan.Services.ContactWebService {
+    
+    
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://galvevan.siemens.com/contactservice/generated/interf")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class GetExtendedContactGroupRequest : AbstractContactserviceRequest {
+        
+        private ContactId groupIdField;
+        
+        private ConnectionDTO connectionParameterField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public ContactId groupId {
+            get {
+                return this.groupIdField;
+            }
+            set {
+                this.groupIdField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public ConnectionDTO connectionParameter {
+            get {
+                return this.connectionParameterField;
+            }
+            set {
+                this.connectionParameterField = value;
+            }
+        }
+    }
+}

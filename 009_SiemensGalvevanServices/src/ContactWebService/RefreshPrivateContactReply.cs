@@ -1,0 +1,23 @@
+namespace Siemens.Galvevan.Services.ContactWebService {
+    
+    
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://galvevan.siemens.com/contactservice/generated/interf")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class RefreshPrivateContactReply : AbstractContactserviceReply {
+        
+        private BasicContactDTO refreshedContactField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public BasicContactDTO refreshedContact {
+            get {
+                return this.refreshedContactField;
+            }
+            set {
+                this.refreshedContactField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,33 @@
+#pragma warning disable 1591
+
+namespace Siemens.Galvevan.Services.EventBrokerWebService {
+    using System.Diagnostics;
+    using System.Web.Services;
+    using System.ComponentModel;
+    using System.Web.Services.Protocols;
+    using System;
+    using System.Xml.Serialization;
+    
+    
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3053")]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(JournalDeletedEvent))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(JournalAddedEvent))]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://galvevan.siemens.com/journalfacade/generated/interf")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    public abstract class AbstractJournalEvent {
+        
+        private string userIdField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string userId {
+            get {
+                return this.userIdField;
+            }
+            set {
+                this.userIdField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,54 @@
+#pragma warning disable 1591
+
+namespace Siemens.Galvevan.Services.EventBrokerWebService {
+    using System.Diagnostics;
+    using System.Web.Services;
+    using System.ComponentModel;
+    using System.Web.Services.Protocols;
+    using System;
+    using System.Xml.Serialization;
+    
+    
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3053")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://galvevan.siemens.com/virtualconferencecontroller/generated/interf")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    public class UserDeletedEventDTO {
+        
+        private string conferenceIDField;
+        
+        private string userIDField;
+        
+        private int vccTypeField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string conferenceID {
+            get {
+                return this.conferenceIDField;
+            }
+            set {
+                this.conferenceIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string userID {
+            get {
+                return this.userIDField;
+            }
+            set {
+                this.userIDField = value;
+            }
+        }
+        
+        public int vccType {
+            get {
+                return this.vccTypeField;
+            }
+            set {
+                this.vccTypeField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,43 @@
+#pragma warning disable 1591
+
+namespace Siemens.Galvevan.Services.EventBrokerWebService {
+    using System.Diagnostics;
+    using System.Web.Services;
+    using System.ComponentModel;
+    using System.Web.Services.Protocols;
+    using System;
+    using System.Xml.Serialization;
+    
+    
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3053")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://galvevan.siemens.com/virtualconferencecontroller/generated/interf")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    public class UserTimedOutOnAcceptRejectEventDTO {
+        
+        private string conferenceIDField;
+        
+        private ConferenceUserDTO userDTOField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string conferenceID {
+            get {
+                return this.conferenceIDField;
+            }
+            set {
+                this.conferenceIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public ConferenceUserDTO userDTO {
+            get {
+                return this.userDTOField;
+            }
+            set {
+                this.userDTOField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,54 @@
+#pragma warning disable 1591
+
+namespace Siemens.Galvevan.Services.EventBrokerWebService {
+    using System.Diagnostics;
+    using System.Web.Services;
+    using System.ComponentModel;
+    using System.Web.Services.Protocols;
+    using System;
+    using System.Xml.Serialization;
+    
+    
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3053")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://galvevan.siemens.com/virtualconferencecontroller/generated/interf")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    public class WebConferenceScheduledEventDTO {
+        
+        private WebConferenceDTO webConferenceField;
+        
+        private string conferenceIdField;
+        
+        private int vccTypeField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public WebConferenceDTO webConference {
+            get {
+                return this.webConferenceField;
+            }
+            set {
+                this.webConferenceField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string conferenceId {
+            get {
+                return this.conferenceIdField;
+            }
+            set {
+                this.conferenceIdField = value;
+            }
+        }
+        
+        public int vccType {
+            get {
+                return this.vccTypeField;
+            }
+            set {
+                this.vccTypeField = value;
+            }
+        }
+    }
+}
