@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Siemens.Runtime;
-using Siemens.Runtime.Text;
 using Siemens.Diagnostics;
 
 namespace Siemens.Runtime
@@ -96,7 +95,7 @@ namespace Siemens.Runtime
             private set
             {
                 // Null and empty both become "", so Format is never null.
-                if (String.IsNullOrEmpty(value))
+                if (string.IsNullOrEmpty(value))
                 {
                     m_sFormat = "";
                     return;

@@ -1,4 +1,3 @@
-using Siemens.Collections;
 using DiagnosticsTrace=Siemens.Diagnostics.Trace;
 
 namespace Siemens.Runtime.Serialization

@@ -1,0 +1,19 @@
+#!/bin/bash
+# The one test command: builds the whole tree, runs the xunit tests under Mono and Xvfb and ends
+# with the line "N passed, N failed".
+set -o pipefail
+cd "$(dirname "$0")/.."
+dotnet build Backend.slnx -nologo -v q -clp:ErrorsOnly || exit 1
+RUNNER="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+export TRACE_FILE="${TRACE_FILE:-$PWD/tests/bin/trace.log}"
+: > "$TRACE_FILE"
+OUT=$(mktemp)
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" tests/bin/Tests.dll -noshadow -parallel none "$@" 2>&1 | tee "$OUT"
+RC=$?
+TOTALS=$(grep -E '^=== TEST EXECUTION SUMMARY ===' -A20 "$OUT" | grep -oE 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' | tail -1)
+TOTAL=$(echo "$TOTALS" | sed -E 's/Total: ([0-9]+).*/\1/'); ERR=$(echo "$TOTALS" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
+FAILED=$(echo "$TOTALS" | sed -E 's/.*Failed: ([0-9]+).*/\1/'); SKIP=$(echo "$TOTALS" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
+rm -f "$OUT"
+[ -z "$TOTALS" ] && { echo "0 passed, 1 failed"; exit 1; }
+echo "$((TOTAL - FAILED - SKIP)) passed, $((FAILED + ERR)) failed"
+[ "$RC" -eq 0 ] && [ "$FAILED" -eq 0 ] && [ "$ERR" -eq 0 ]
