@@ -155,6 +155,30 @@ namespace Siemens.Diagnostics
 			}
 		}
 
+		public static void DoStackTrace(Exception ex)
+		{
+			DoStackTrace(ex, null);
+		}
+
+		/// <summary>
+		/// Traces the exception with its stack, one entry per level of the InnerException chain;
+		/// no message box is shown.
+		/// </summary>
+		public static void DoStackTrace(Exception ex, string sAdditionalInfo)
+		{
+			while (ex!=null)
+			{
+				string sText = ex.GetType().FullName+": "+ex.Message+System.Environment.NewLine;
+				if (sAdditionalInfo!=null)
+				{
+					sText = sText+sAdditionalInfo+System.Environment.NewLine;
+				}
+				Trace.WriteLine(sText+ex.StackTrace, "STACK");
+
+				ex = ex.InnerException;
+			}
+		}
+
 		public static void DoFailure(string sText)
 		{
 			DoFailure(sText, null);
