@@ -67,7 +67,7 @@ namespace Siemens.Runtime
     /// <summary>
     /// Read all topic names from an ini-File
     /// </summary>
-    [DllImport("KERNEL32.DLL", EntryPoint = "GetPrivateProfileSectionNames", CharSet = CharSet.Auto)]
+    [DllImport("KERNEL32.DLL", EntryPoint = "GetPrivateProfileSectionNames", CharSet = CharSet.Unicode)]
     private static extern int GetPrivateProfileTopicNames(string lpReturnBuffer,   // pointer to buffer that receives section names
 							  int nSize,               // size of section names buffer
 							  string lpFileName        // pointer to initialization filenam
