@@ -395,6 +395,11 @@ namespace Siemens.OptiClient.Forms
 		/// <param name="e">A <see cref="KeyPressEventArgs"/> that 
 		/// contains the event data.
 		/// </param>
+		internal void PerformShowHelp()
+		{
+			// The help button and F1 of the DialogForm raise HelpRequested on this control.
+			OnHelpRequested(new HelpEventArgs(System.Windows.Forms.Cursor.Position));
+		}
 		internal void PerformKeyPress(KeyPressEventArgs e)
 		{
 			OnKeyPress(e);
@@ -530,7 +535,7 @@ namespace Siemens.OptiClient.Forms
 			CenterForm(m_dialogForm, null);
 			// Blocks until the form closes. No event handlers are hooked, so DialogForm_Shown does
 			// not run, and neither does Activated, Deactivate or CloseInvoked.
-			Application.Run(m_dialogForm);
+			System.Windows.Forms.Application.Run(m_dialogForm);
 		}
 
 		/// <summary>

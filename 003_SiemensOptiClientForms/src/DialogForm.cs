@@ -24,8 +24,8 @@ namespace Siemens.OptiClient.Forms
 		private Panel panelCommands;
 		private System.Windows.Forms.Label labelTitle;
 		private Panel panelRight;
-		private Siemens.Windows.Forms.SymbolButton cmdHelp;
-		private Siemens.Windows.Forms.SymbolButton cmdClose;
+		private SymbolButton cmdHelp;
+		private SymbolButton cmdClose;
 		private Panel panelImage;
 		private System.Windows.Forms.Label labelLeft;
 		private System.Windows.Forms.Label labelRight;
@@ -50,8 +50,8 @@ namespace Siemens.OptiClient.Forms
 			this.panelCaption = new Panel();
 			this.labelTitle = new System.Windows.Forms.Label();
 			this.panelRight = new Panel();
-			this.cmdHelp = new Siemens.Windows.Forms.SymbolButton();
-			this.cmdClose = new Siemens.Windows.Forms.SymbolButton();
+			this.cmdHelp = new SymbolButton();
+			this.cmdClose = new SymbolButton();
 			this.panelImage = new Panel();
 			this.panelCommands = new Panel();
 			this.labelLeft = new System.Windows.Forms.Label();
@@ -120,8 +120,8 @@ namespace Siemens.OptiClient.Forms
 			this.cmdHelp.NoTopCorner = true;
 			this.cmdHelp.Size = new Size(17, 17);
 			this.cmdHelp.SymbolAlignment = ContentAlignment.MiddleCenter;
-			this.cmdHelp.SymbolImage = Siemens.Windows.Forms.SymbolButtonImage.Question;
-			this.cmdHelp.SymbolSize = Siemens.Windows.Forms.SymbolButtonSize.Medium;
+			this.cmdHelp.SymbolImage = SymbolButtonImage.Question;
+			this.cmdHelp.SymbolSize = SymbolButtonSize.Medium;
 			this.cmdHelp.TabIndex = 1;
 			this.cmdHelp.TabStop = false;
 			this.cmdHelp.Click += new EventHandler(this.cmdHelp_Click);
@@ -141,7 +141,7 @@ namespace Siemens.OptiClient.Forms
 			this.cmdClose.NoTopCorner = true;
 			this.cmdClose.Size = new Size(17, 17);
 			this.cmdClose.SymbolAlignment = ContentAlignment.MiddleCenter;
-			this.cmdClose.SymbolSize = Siemens.Windows.Forms.SymbolButtonSize.Medium;
+			this.cmdClose.SymbolSize = SymbolButtonSize.Medium;
 			this.cmdClose.TabIndex = 0;
 			this.cmdClose.TabStop = false;
 			this.cmdClose.Click += new EventHandler(this.labelX_Click);
