@@ -1,0 +1,11 @@
+using System;
+
+namespace Siemens.Windows.Forms
+{
+	/// <summary>
+	/// A label, the base of the themed Label of the client's forms.
+	/// </summary>
+	public class Label : System.Windows.Forms.Label
+	{
+	}
+}
