@@ -15,6 +15,7 @@ namespace Siemens.Windows.Forms
 
 		public EnumComboBox()
 		{
+			InitializeComponent();
 		}
 
 		Type enumType;
