@@ -7,8 +7,8 @@ using System.Windows.Forms;
 namespace Siemens.Windows.Forms
 {
 	/// <summary>
-	/// A tab control: the header strip (<see cref="TabControlHeader"/>) above the selected
-	/// <see cref="TabPage"/>. Pages can be closed at their header and dragged to another tab control.
+	/// A tab control: the selected <see cref="TabPage"/> above the header strip
+	/// (<see cref="TabControlHeader"/>), whose selected tab opens upwards into the page. Pages can be closed at their header and dragged to another tab control.
 	/// </summary>
 	public class TabControl : System.Windows.Forms.UserControl
 	{
@@ -31,7 +31,7 @@ namespace Siemens.Windows.Forms
 
 			header = new TabControlHeader();
 			header.tabControl = this;
-			header.Dock = DockStyle.Top;
+			header.Dock = DockStyle.Bottom;
 			header.Height = Font.Height + 10;
 
 			panelPages = new System.Windows.Forms.Panel();
@@ -75,7 +75,7 @@ namespace Siemens.Windows.Forms
 		}
 
 		/// <summary>
-		/// The page shown below the headers; setting it shows that page and hides the others.
+		/// The page shown above the headers; setting it shows that page and hides the others.
 		/// </summary>
 		[Browsable(false)]
 		public TabPage SelectedTabPage
