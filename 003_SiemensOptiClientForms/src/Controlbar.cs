@@ -75,9 +75,9 @@ namespace Siemens.OptiClient.Forms
 		private void InitializeComponent()
 		{
             this.components = new System.ComponentModel.Container();
-            this.pnlLeft = new System.Windows.Forms.Panel();
-            this.pnlRight = new System.Windows.Forms.Panel();
-            this.pnlContent = new System.Windows.Forms.Panel();
+            this.pnlLeft = new Panel();
+            this.pnlRight = new Panel();
+            this.pnlContent = new Panel();
             this.picArrowRight = new System.Windows.Forms.PictureBox();
             this.picArrowLeft = new System.Windows.Forms.PictureBox();
             this.SuspendLayout();

@@ -5,6 +5,7 @@ using System.ComponentModel;
 
 using Siemens.OptiClient;
 using Siemens.Runtime;
+using String = System.String;
 
 
 namespace Siemens.OptiClient.Forms

@@ -32,6 +32,9 @@ namespace Siemens.OptiClient.Common.ComponentInfo
             // Erforderlich für die Windows Form-Designerunterstützung
             //
             InitializeComponent();
+            // The items control builds the report; its menu (copy, save as) serves the list here.
+            componentItems = new ComponentItemsControl( m_eComponentStatesFilter, ComponentItemCompareModes.Name );
+            controllistComponentInfos.ContextMenu = componentItems.ContextMenu;
 
             // With Ok in the filter the title names a status report, otherwise an error report.
             if ( ( m_eComponentStatesFilter & ComponentStates.Ok ) == ComponentStates.Ok )

@@ -48,8 +48,8 @@ namespace Siemens.OptiClient.Common.ComponentInfo
 			m_componentitem = componentitem;
 			labelText.Text = m_componentitem.ComponentName;
 
-			m_componentitem.InfoItemCountChanged -= new EventHandler(ComponentItem_InfoItemChanged);
-			m_componentitem.InfoItemChanged -= new EventHandler(ComponentItem_InfoItemChanged);
+			m_componentitem.InfoItemCountChanged += new EventHandler(ComponentItem_InfoItemChanged);
+			m_componentitem.InfoItemChanged += new EventHandler(ComponentItem_InfoItemChanged);
 
 			// Run the handler once so the icon and the filtered info list are built before the
 			// control is first shown.

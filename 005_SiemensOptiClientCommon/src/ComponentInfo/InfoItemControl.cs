@@ -15,8 +15,8 @@ namespace Siemens.OptiClient.Common.ComponentInfo
         private InfoItem			m_infoitem;
         private Simplelabel labelText;
         private Simplelabel labelSolution;
-        private Panel panelImage;
-        private Panel panelArrow;
+        private System.Windows.Forms.Panel panelImage;
+        private System.Windows.Forms.Panel panelArrow;
         /// <summary>
         /// Required designer variable.
         /// </summary>

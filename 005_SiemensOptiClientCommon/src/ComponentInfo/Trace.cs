@@ -13,7 +13,7 @@ namespace Siemens.OptiClient.Common.ComponentInfo
             Siemens.Diagnostics.Trace.WriteLine(sMessage, "CINFO");
 		}
 
-        public static bool IsActive
+        public static bool Active
         {
             get
             {
