@@ -1,0 +1,97 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Siemens.OptiClient.Common.Commands;
+using Siemens.OptiClient.Common.ComponentInfo;
+using Siemens.OptiClient.Common.UserInfo;
+using Tests.WindowsForms;
+using Xunit;
+
+namespace Tests.OptiClientCommon
+{
+	public class CommonTests
+	{
+		class TestManager : CommandManager
+		{
+			public TestManager(string sId) : base(sId, "Test commands") { }
+			public void Register(Command command) { Add(command); }
+		}
+
+		[Fact]
+		public void CommandInvokeRaisesInvokedWithItsParametersAndManagersAreFoundById()
+		{
+			Command command = new Command("dial", 1, "Dial", "Dial a number", new[] { new CommandParam("number", "Number"), new CommandParam("number", "Twice") });
+			using (TestManager manager = new TestManager("tests.commands"))
+			{
+				manager.Register(command);
+				Assert.Same(manager, CommandManager.GetManager("tests.commands"));
+				Assert.Same(command, Command.GetCommand("tests.commands", "dial"));
+				Assert.Equal("tests.commands", command.ManagerId);
+				Assert.Throws<ArgumentException>(() => new TestManager("tests.commands"));
+
+				InvokedEventArgs invoked = null;
+				command.Invoked += (s, e) => invoked = e;
+				command.GetParam("number").Value = "4711";
+				command.Invoke();
+				Assert.Same(command, invoked.Command);
+				Assert.Equal("4711", invoked.Command.Params.Single().Value);
+				Assert.Equal("Number", invoked.Command.Params.Single().Text);
+			}
+			Assert.Null(CommandManager.GetManager("tests.commands"));
+		}
+
+		[Fact]
+		public void ComponentInfoCountsErrorsAndWarningsListsThemAndCopiesTheReport()
+		{
+			if (Siemens.OptiClient.Runtime.Application.SyncContext == null)
+				Siemens.OptiClient.Runtime.Application.SyncContext = new WindowsFormsSynchronizationContext();
+			int errors = ComponentInfoManager.Errors.Length, warnings = ComponentInfoManager.Warnings.Length;
+			ComponentItem item = ComponentInfoManager.RegisterComponent("Tests.Line", "Test line");
+			try
+			{
+				item.InfoItems.Add("E1", ComponentStates.Error, "Line is down", "Plug it in");
+				item.InfoItems.Add("W1", ComponentStates.Warning, "Line is slow");
+				Assert.Equal(errors + 1, ComponentInfoManager.Errors.Length);
+				Assert.Equal(warnings + 1, ComponentInfoManager.Warnings.Length);
+				Assert.Equal(ComponentStates.Error, item.State & ComponentStates.Error);
+
+				using (ComponentInfoDialog dialog = new ComponentInfoDialog(ComponentStates.Ok | ComponentStates.Warning | ComponentStates.Error, false))
+				{
+					Ui.Pump(100);
+					Control list = (Control)Ui.Field(dialog, "controllistComponentInfos");
+					Assert.Contains(((Siemens.OptiClient.Forms.Controllist)list).ControlItems.Cast<Control>(),
+						c => c is ComponentItemControl cic && cic.ComponentItem == item);
+
+					list.ContextMenu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "Kopieren").PerformClick();
+					string report = Clipboard.GetText();
+					Assert.Contains("Line is down", report);
+					Assert.Contains("Line is slow", report);
+				}
+			}
+			finally
+			{
+				ComponentInfoManager.UnregisterComponent(item);
+			}
+			Assert.Equal(errors, ComponentInfoManager.Errors.Length);
+		}
+
+		[Fact]
+		public void UserInfoManagerShowsAQueuedMessageAndFiresInvokedOnOk()
+		{
+			UserInfoItem item = new UserInfoItem(UserInfoItem.InfoStates.Warning, "UserInfo test", "Something to know");
+			var invoked = new System.Threading.ManualResetEvent(false);
+			item.Invoked += delegate { invoked.Set(); };
+			UserInfoManager.Add(item);
+
+			Form box = null;
+			for (int i = 0; i < 100 && box == null; i++)
+			{
+				System.Threading.Thread.Sleep(50);
+				box = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.Text == "UserInfo test");
+			}
+			Assert.NotNull(box);
+			box.BeginInvoke(new Action(() => box.Controls.Cast<Control>().OfType<System.Windows.Forms.Button>().Single(b => b.Text == "OK").PerformClick()));
+			Assert.True(invoked.WaitOne(5000));
+		}
+	}
+}
