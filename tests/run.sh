@@ -6,6 +6,7 @@ cd "$(dirname "$0")/.."
 dotnet build Backend.slnx -nologo -v q -clp:ErrorsOnly || exit 1
 RUNNER="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export TRACE_FILE="${TRACE_FILE:-$PWD/tests/bin/trace.log}"
+export MONO_EVENTLOG_TYPE="local:$PWD/tests/bin/eventlog"
 : > "$TRACE_FILE"
 OUT=$(mktemp)
 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" tests/bin/Tests.dll -noshadow -parallel none "$@" 2>&1 | tee "$OUT"

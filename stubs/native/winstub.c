@@ -16,10 +16,10 @@
 #include <unistd.h>
 #include <signal.h>
 #include <stdint.h>
+#include <limits.h>
 #include <pwd.h>
 #include <dlfcn.h>
 #include <link.h>
-#include <limits.h>
 #include <ifaddrs.h>
 #include <netinet/in.h>
 #include <arpa/inet.h>
@@ -273,12 +273,14 @@ int WritePrivateProfileSectionW(const char *section, const char *data, const cha
 }
 
 /* Section names into a UTF-16 buffer, each ended by NUL, with a final NUL; returns the characters
- * written without the last NUL. */
-int GetPrivateProfileSectionNames(uint16_t *ret, int size, const char *file)
+ * written without the last NUL. The file name comes as UTF-16 too (CharSet.Unicode). */
+int GetPrivateProfileSectionNames(uint16_t *ret, int size, const uint16_t *wfile)
 {
 	ini_file ini;
-	char name[1024];
+	char name[1024], file[PATH_MAX];
 	int i, n = 0;
+	for (i = 0; wfile && wfile[i] && i < PATH_MAX - 1; i++) file[i] = (char)wfile[i];
+	file[i] = 0;
 	ini_load(file, &ini);
 	for (i = 0; i < ini.count; i++) {
 		const unsigned char *s;
