@@ -15,9 +15,10 @@ namespace Tests.WindowsForms
 			using (ActionIndicator indicator = new ActionIndicator())
 			{
 				indicator.Interval = 20;
+				var signs = new System.Collections.Generic.HashSet<string> { "-", "\\", "|", "/" };
 				var seen = new System.Collections.Generic.HashSet<string>();
-				for (int i = 0; i < 30 && seen.Count < 4; i++) { Ui.Pump(25); seen.Add(indicator.Text); }
-				Assert.Subset(new System.Collections.Generic.HashSet<string> { "-", "\\", "|", "/" }, seen);
+				for (int i = 0; i < 40 && !seen.IsSupersetOf(signs); i++) { Ui.Pump(25); seen.Add(indicator.Text); }
+				Assert.Superset(signs, seen);
 
 				indicator.Enabled = false;
 				string frozen = indicator.Text;
