@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.IO;
 
 namespace Siemens.Drawing
@@ -6,11 +7,16 @@ namespace Siemens.Drawing
     {
         /// <summary>
         /// Debug is true when the assembly runs from the add-in cache folder two levels up, and
-        /// then paths point at a fixed build folder.
+        /// then paths point at the folder named by the appSetting DrawingRootPath.
         /// </summary>
         public static bool Debug { get => Path.GetFileNameWithoutExtension(new DirectoryInfo(typeof(Config).Assembly.Location).Parent.Parent.FullName) == "AutoCAD AddIn Cache Data"; }
 
-        public static string RootPath => Debug ? @"E:\WorkSvn\APDT\src\Siemens.Drawing\bin\Debug\" : Path.GetDirectoryName(typeof(Config).Assembly.Location);
+        public static string RootPath => Debug ? ConfigurationManager.AppSettings["DrawingRootPath"] : Path.GetDirectoryName(typeof(Config).Assembly.Location);
+
+        /// <summary>
+        /// 设备图纸服务地址: appSetting DeviceDrawingUrl, by default a file server on this machine.
+        /// </summary>
+        public static string ServiceUrl = ConfigurationManager.AppSettings["DeviceDrawingUrl"] ?? "http://127.0.0.1:8090/";
         /// <summary>
         /// These readonly paths are computed once, when the class is first used.
         /// </summary>

@@ -22,8 +22,9 @@ namespace Siemens.Drawing
         /// Only .json files are loaded; any other extension leaves the defaults and IsItialization
         /// false.
         /// </summary>
-        public DataContainer(string dataFile, string serviceUrl = "http://192.168.1.4:8090/")
+        public DataContainer(string dataFile, string serviceUrl = null)
         {
+            serviceUrl = serviceUrl ?? Config.ServiceUrl;
             var endsWith = Path.GetExtension(dataFile).ToUpper();
 
             if (endsWith.Equals(".JSON"))

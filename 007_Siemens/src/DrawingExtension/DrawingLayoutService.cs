@@ -10,7 +10,7 @@ namespace Siemens.DrawingExtension
     internal static class DrawingLayoutService
     {
         // 根据要打印的实体对象及指定的布局对象，创建足够大小的视口区域，并在布局中显示要打印的实体对象
-        public static void EntitiesToViewPort(Database db, LayoutInfo layoutInfo)
+        public static void EntitiesToViewPort(this Database db, LayoutInfo layoutInfo)
         {
             // Works on the active document's layout manager, so the layout is looked up in
             // whichever drawing is current, not necessarily db.

@@ -105,7 +105,7 @@ namespace Siemens.Drawing.Extensions
         static ILog logError;
         static ILog logInfor;
 
-        public static void WriteLog(Exception ex, string infor = "发生常规异常：")
+        public static void WriteLog(this Exception ex, string infor = "发生常规异常：")
         {
             // Skips logging when the error level is disabled for this logger by the config.
             if (logError.IsErrorEnabled)

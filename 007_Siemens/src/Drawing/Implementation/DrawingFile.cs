@@ -2,12 +2,10 @@ using Siemens.Drawing.Abstract;
 using Siemens.Contracts;
 using System.IO;
 using Autaud = Autodesk.AutoCAD;
-using Siemens.Autodesk.Database;
 using Autaudbs = Autodesk.AutoCAD.DatabaseServices;
 using Autaudmg = Autodesk.AutoCAD.Geometry;
 using Autaudcl = Autodesk.AutoCAD.Colors;
 using System.Windows.Forms;
-using Siemens.Autodesk.UI;
 using Autodesk.AutoCAD.DatabaseServices;
 
 namespace Siemens.Drawing.Implementation

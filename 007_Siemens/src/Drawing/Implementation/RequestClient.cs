@@ -8,7 +8,7 @@ namespace Siemens.Drawing.Implementation
     using Contracts;
     using Drawing.Abstract;
     using DrawingClient.Model;
-    using DrawingExtension;
+    using Siemens.DrawingExtension;
     using Extensions;
     using Autodesk.AutoCAD.Geometry;
 
