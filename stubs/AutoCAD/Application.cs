@@ -217,7 +217,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
         {
             var database = new Database(false, false);
             database.ReadDwgFile(fileName, FileShare.Read, false, "");
-            return Created(new Document(fileName, database));
+            return Created(new Document(Path.GetFullPath(fileName), database));
         }
 
         private Document Created(Document document)
