@@ -381,6 +381,8 @@ namespace Autodesk.AutoCAD.Geometry
         {
             var len = Length;
             var t = len == 0 ? 0 : s / len;
+            if (t <= 0) return A;
+            if (t >= 1) return B;
             if (!IsArc) return A + (B - A) * t;
             var a = A0 + Sweep * t;
             return new Point3d(C.X + R * Math.Cos(a), C.Y + R * Math.Sin(a), C.Z);
