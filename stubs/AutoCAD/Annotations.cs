@@ -67,7 +67,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public double Height { get; set; } = 2.5;
 
-        public double Rotation { get; set; }
+        internal double Rotation { get; set; }
 
         public TextHorizontalMode HorizontalMode { get; set; }
 
@@ -138,6 +138,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
     /// <summary>An attribute of a block definition: its tag and default text.</summary>
     public class AttributeDefinition : DBText
     {
+        internal AttributeDefinition()
+        {
+        }
+
         public string Tag { get; set; } = "";
 
         internal override void Exchange(Fields f)
@@ -261,8 +265,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         internal Dictionary<string, string> DynamicValues { get; private set; } = new Dictionary<string, string>();
 
-        public ObjectId BlockTableRecord => Block?.Id ?? ObjectId.Null;
-
         public string Name => Block?.Name;
 
         public Point3d Position { get; set; }
@@ -359,13 +361,11 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public double PatternScale { get; set; } = 1;
 
-        public HatchPatternType PatternType { get; private set; }
+        internal HatchPatternType PatternType { get; private set; }
 
-        public string PatternName { get; private set; } = "SOLID";
+        internal string PatternName { get; private set; } = "SOLID";
 
         public bool Associative { get; set; }
-
-        public int NumberOfLoops => _loops.Count;
 
         public void SetHatchPattern(HatchPatternType patType, string patName)
         {
@@ -421,7 +421,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             set => StyleName = ((SymbolTableRecord)value.Target).Name;
         }
 
-        public string DimensionText { get; set; } = "";
+        internal string DimensionText { get; set; } = "";
 
         public double Dimscale { get; set; } = 1;
 
@@ -447,7 +447,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
     /// <summary>A linear dimension measured along the direction of Rotation.</summary>
     public class RotatedDimension : Dimension
     {
-        public RotatedDimension()
+        internal RotatedDimension()
         {
         }
 
@@ -460,15 +460,13 @@ namespace Autodesk.AutoCAD.DatabaseServices
             Init(dimensionText, dimensionStyle);
         }
 
-        public double Rotation { get; set; }
+        internal double Rotation { get; set; }
 
-        public Point3d XLine1Point { get; set; }
+        internal Point3d XLine1Point { get; set; }
 
-        public Point3d XLine2Point { get; set; }
+        internal Point3d XLine2Point { get; set; }
 
-        public Point3d DimLinePoint { get; set; }
-
-        public double Measurement => Math.Abs((XLine2Point - XLine1Point).X * Math.Cos(Rotation) + (XLine2Point - XLine1Point).Y * Math.Sin(Rotation));
+        internal Point3d DimLinePoint { get; set; }
 
         /// <summary>The measured points, and their feet on the dimension line.</summary>
         internal override IEnumerable<Point3d> Points
@@ -502,7 +500,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
     /// <summary>An angle dimension between two lines, its arc through ArcPoint.</summary>
     public class LineAngularDimension2 : Dimension
     {
-        public LineAngularDimension2()
+        internal LineAngularDimension2()
         {
         }
 
@@ -516,15 +514,15 @@ namespace Autodesk.AutoCAD.DatabaseServices
             Init(dimensionText, dimensionStyle);
         }
 
-        public Point3d XLine1Start { get; set; }
+        internal Point3d XLine1Start { get; set; }
 
-        public Point3d XLine1End { get; set; }
+        internal Point3d XLine1End { get; set; }
 
-        public Point3d XLine2Start { get; set; }
+        internal Point3d XLine2Start { get; set; }
 
-        public Point3d XLine2End { get; set; }
+        internal Point3d XLine2End { get; set; }
 
-        public Point3d ArcPoint { get; set; }
+        internal Point3d ArcPoint { get; set; }
 
         internal override IEnumerable<Point3d> Points => new[] { XLine1Start, XLine1End, XLine2Start, XLine2End, ArcPoint };
 
@@ -612,12 +610,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public string SourceFileName { get; set; }
 
-        public bool IsLoaded { get; private set; }
-
         public void Load()
         {
             if (!File.Exists(SourceFileName)) throw new Exception(ErrorStatus.FileNotFound, SourceFileName);
-            IsLoaded = true;
         }
 
         public static ObjectId GetImageDictionary(Database database) => database.ImageDictionary?.Id ?? ObjectId.Null;

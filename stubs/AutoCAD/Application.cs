@@ -16,7 +16,6 @@ namespace Autodesk.AutoCAD.Runtime
 {
     public enum ErrorStatus
     {
-        OK = 0,
         InvalidInput = 5,
         NotApplicable = 3,
         KeyNotFound = 55,
@@ -37,10 +36,7 @@ namespace Autodesk.AutoCAD.Runtime
 
         public Exception(ErrorStatus errorStatus, string message) : base("e" + errorStatus + (message == null ? "" : ": " + message))
         {
-            ErrorStatus = errorStatus;
         }
-
-        public ErrorStatus ErrorStatus { get; }
     }
 
     /// <summary>Names a method as a command the host can run.</summary>
@@ -63,7 +59,7 @@ namespace Autodesk.AutoCAD.Runtime
             Name = name;
         }
 
-        public string Name { get; }
+        internal string Name { get; }
     }
 }
 
@@ -78,13 +74,10 @@ namespace Autodesk.AutoCAD.Colors
     {
         private Color(ColorMethod colorMethod, short colorIndex)
         {
-            ColorMethod = colorMethod;
             ColorIndex = colorIndex;
         }
 
-        public ColorMethod ColorMethod { get; }
-
-        public short ColorIndex { get; }
+        internal short ColorIndex { get; }
 
         public static Color FromColorIndex(ColorMethod colorMethod, short colorIndex) => new Color(colorMethod, colorIndex);
     }
@@ -92,34 +85,23 @@ namespace Autodesk.AutoCAD.Colors
 
 namespace Autodesk.AutoCAD.EditorInput
 {
-    public enum PromptStatus
-    {
-        OK = 5100,
-        Cancel = -5002
-    }
-
     public class PromptEntityResult
     {
-        internal PromptEntityResult(PromptStatus status, ObjectId objectId)
+        internal PromptEntityResult(ObjectId objectId)
         {
-            Status = status;
             ObjectId = objectId;
         }
 
-        public PromptStatus Status { get; }
-
+        /// <summary>The picked entity; Null when the pick was cancelled.</summary>
         public ObjectId ObjectId { get; }
     }
 
     /// <summary>The command line of a document. The host answers entity picks.</summary>
     public class Editor
     {
-        internal Editor(Document document)
+        internal Editor()
         {
-            Document = document;
         }
-
-        public Document Document { get; }
 
         /// <summary>
         /// Set by the host: given the prompt, returns the id of the entity the user picks, or
@@ -129,8 +111,7 @@ namespace Autodesk.AutoCAD.EditorInput
 
         public PromptEntityResult GetEntity(string message)
         {
-            var id = EntityAnswer == null ? ObjectId.Null : EntityAnswer(message);
-            return new PromptEntityResult(id.IsNull ? PromptStatus.Cancel : PromptStatus.OK, id);
+            return new PromptEntityResult(EntityAnswer == null ? ObjectId.Null : EntityAnswer(message));
         }
     }
 }
@@ -144,7 +125,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
         {
             Name = name;
             Database = database;
-            Editor = new Editor(this);
+            Editor = new Editor();
         }
 
         public string Name { get; }
@@ -190,8 +171,6 @@ namespace Autodesk.AutoCAD.ApplicationServices
         }
 
         public event DocumentCollectionEventHandler DocumentCreated;
-
-        public int Count => _documents.Count;
 
         public Document MdiActiveDocument
         {

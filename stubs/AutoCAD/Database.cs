@@ -31,8 +31,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         }
 
         public long Value { get; }
-
-        public override string ToString() => Value.ToString("X");
     }
 
     /// <summary>Refers to one object of a database; Null refers to none.</summary>
@@ -55,8 +53,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public RXClass ObjectClass => Target == null ? null : new RXClass(Target.GetType().Name);
 
-        public Database Database => Target?.Database;
-
         public DBObject GetObject(OpenMode mode)
         {
             if (Target == null) throw new Exception(ErrorStatus.NullObjectId);
@@ -74,8 +70,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public static bool operator ==(ObjectId a, ObjectId b) => a.Equals(b);
 
         public static bool operator !=(ObjectId a, ObjectId b) => !a.Equals(b);
-
-        public override string ToString() => Target == null ? "(null)" : "(" + Handle + ")";
     }
 
     public class ObjectIdCollection : IEnumerable
@@ -91,10 +85,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             _ids.AddRange(ids);
         }
 
-        public int Count => _ids.Count;
-
-        public ObjectId this[int index] => _ids[index];
-
         public IEnumerator GetEnumerator() => _ids.GetEnumerator();
     }
 
@@ -102,15 +92,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
     {
         private readonly List<DBObject> _objects = new List<DBObject>();
 
-        public int Count => _objects.Count;
-
-        public DBObject this[int index] => _objects[index];
-
-        public int Add(DBObject value)
-        {
-            _objects.Add(value);
-            return _objects.Count - 1;
-        }
+        internal void Add(DBObject value) => _objects.Add(value);
 
         public IEnumerator GetEnumerator() => _objects.GetEnumerator();
     }
@@ -120,17 +102,15 @@ namespace Autodesk.AutoCAD.DatabaseServices
     {
         private bool _writeEnabled = true;
 
-        public Database Database { get; internal set; }
+        internal Database Database { get; set; }
 
         internal DBObject Owner { get; set; }
 
-        public Handle Handle { get; internal set; }
+        internal Handle Handle { get; set; }
 
         public ObjectId Id => Database == null ? ObjectId.Null : new ObjectId(this);
 
-        public ObjectId OwnerId => Owner == null ? ObjectId.Null : Owner.Id;
-
-        public bool IsErased { get; private set; }
+        internal bool IsErased { get; private set; }
 
         /// <summary>New objects are writable; database objects as they were last opened.</summary>
         public bool IsWriteEnabled
@@ -314,13 +294,13 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
     public class Layout : DBObject
     {
-        public string LayoutName { get; set; }
+        internal string LayoutName { get; set; }
 
         public ObjectId BlockTableRecordId => Block.Id;
 
         internal BlockTableRecord Block { get; set; }
 
-        public bool ModelType => Block.Name == BlockTableRecord.ModelSpace;
+        internal bool ModelType => Block.Name == BlockTableRecord.ModelSpace;
     }
 
     public class DBDictionary : DBObject, IOwner
@@ -429,9 +409,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public ObjectId CurrentSpaceId => CurrentLayout.Block.Id;
 
-        /// <summary>The file last read or saved.</summary>
-        public string Filename { get; private set; } = string.Empty;
-
         public void ReadDwgFile(string fileName, FileShare fileSharing, bool allowCPConversion, string password)
         {
             if (!File.Exists(fileName)) throw new Exception(ErrorStatus.FileNotFound, fileName);
@@ -439,14 +416,12 @@ namespace Autodesk.AutoCAD.DatabaseServices
             using (var reader = new StreamReader(fileName))
                 DrawingText.Read(this, reader, fileName);
             SetDefaults();
-            Filename = fileName;
         }
 
         public void SaveAs(string fileName, DwgVersion version)
         {
             using (var writer = new StreamWriter(fileName))
                 DrawingText.Write(this, writer);
-            Filename = fileName;
         }
 
         /// <summary>

@@ -11,15 +11,10 @@ namespace Autodesk.AutoCAD.Geometry
     {
         public Tolerance(double equalVector, double equalPoint)
         {
-            EqualVector = equalVector;
             EqualPoint = equalPoint;
         }
 
-        public double EqualVector { get; }
-
-        public double EqualPoint { get; }
-
-        public static Tolerance Global => new Tolerance(1e-12, 1e-10);
+        internal double EqualPoint { get; }
     }
 
     public struct Point2d
@@ -154,11 +149,11 @@ namespace Autodesk.AutoCAD.Geometry
             Z = z;
         }
 
-        public double X { get; }
+        internal double X { get; }
 
-        public double Y { get; }
+        internal double Y { get; }
 
-        public double Z { get; }
+        internal double Z { get; }
     }
 
     public struct Matrix2d
@@ -187,8 +182,6 @@ namespace Autodesk.AutoCAD.Geometry
         }
 
         private double this[int r, int c] => _m == null ? (r == c ? 1 : 0) : _m[r * 4 + c];
-
-        public static Matrix3d Identity => new Matrix3d(new double[] { 1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1 });
 
         public static Matrix3d Displacement(Vector3d v) => new Matrix3d(new double[] { 1, 0, 0, v.X, 0, 1, 0, v.Y, 0, 0, 1, v.Z, 0, 0, 0, 1 });
 
@@ -288,11 +281,11 @@ namespace Autodesk.AutoCAD.Geometry
             Yaxis = yAxis;
         }
 
-        public Point3d Origin { get; }
+        internal Point3d Origin { get; }
 
-        public Vector3d Xaxis { get; }
+        internal Vector3d Xaxis { get; }
 
-        public Vector3d Yaxis { get; }
+        internal Vector3d Yaxis { get; }
     }
 
     public class Point3dCollection : IEnumerable
@@ -308,15 +301,7 @@ namespace Autodesk.AutoCAD.Geometry
             _points.AddRange(points);
         }
 
-        public int Count => _points.Count;
-
-        public Point3d this[int index] => _points[index];
-
-        public int Add(Point3d point)
-        {
-            _points.Add(point);
-            return _points.Count - 1;
-        }
+        internal void Add(Point3d point) => _points.Add(point);
 
         public IEnumerator GetEnumerator() => _points.GetEnumerator();
     }

@@ -61,14 +61,14 @@ namespace Autodesk.AutoCAD.DatabaseServices
         internal List<RowData> RowList = new List<RowData>();
         internal List<double> Widths = new List<double>();
 
-        public Table()
+        internal Table()
         {
             Rows = new RowsCollection(this);
             Columns = new ColumnsCollection(this);
             Cells = new CellRange(this);
         }
 
-        public Point3d Position { get; set; }
+        internal Point3d Position { get; set; }
 
         /// <summary>Text height of cells that have none of their own.</summary>
         internal double DefaultTextHeight { get; set; } = 2.5;
