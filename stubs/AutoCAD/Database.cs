@@ -31,6 +31,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
         }
 
         public long Value { get; }
+
+        public override string ToString() => Value.ToString("X");
     }
 
     /// <summary>Refers to one object of a database; Null refers to none.</summary>
@@ -70,6 +72,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public static bool operator ==(ObjectId a, ObjectId b) => a.Equals(b);
 
         public static bool operator !=(ObjectId a, ObjectId b) => !a.Equals(b);
+
+        public override string ToString() => Target == null ? "(null)" : "(" + Handle + ")";
     }
 
     public class ObjectIdCollection : IEnumerable
