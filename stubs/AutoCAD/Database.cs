@@ -55,8 +55,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public RXClass ObjectClass => Target == null ? null : new RXClass(Target.GetType().Name);
 
-        public Database Database => Target?.Database;
-
         public DBObject GetObject(OpenMode mode)
         {
             if (Target == null) throw new Exception(ErrorStatus.NullObjectId);
@@ -91,10 +89,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             _ids.AddRange(ids);
         }
 
-        public int Count => _ids.Count;
-
-        public ObjectId this[int index] => _ids[index];
-
         public IEnumerator GetEnumerator() => _ids.GetEnumerator();
     }
 
@@ -102,15 +96,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
     {
         private readonly List<DBObject> _objects = new List<DBObject>();
 
-        public int Count => _objects.Count;
-
-        public DBObject this[int index] => _objects[index];
-
-        public int Add(DBObject value)
-        {
-            _objects.Add(value);
-            return _objects.Count - 1;
-        }
+        internal void Add(DBObject value) => _objects.Add(value);
 
         public IEnumerator GetEnumerator() => _objects.GetEnumerator();
     }
@@ -120,17 +106,15 @@ namespace Autodesk.AutoCAD.DatabaseServices
     {
         private bool _writeEnabled = true;
 
-        public Database Database { get; internal set; }
+        internal Database Database { get; set; }
 
         internal DBObject Owner { get; set; }
 
-        public Handle Handle { get; internal set; }
+        internal Handle Handle { get; set; }
 
         public ObjectId Id => Database == null ? ObjectId.Null : new ObjectId(this);
 
-        public ObjectId OwnerId => Owner == null ? ObjectId.Null : Owner.Id;
-
-        public bool IsErased { get; private set; }
+        internal bool IsErased { get; private set; }
 
         /// <summary>New objects are writable; database objects as they were last opened.</summary>
         public bool IsWriteEnabled
@@ -314,13 +298,13 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
     public class Layout : DBObject
     {
-        public string LayoutName { get; set; }
+        internal string LayoutName { get; set; }
 
         public ObjectId BlockTableRecordId => Block.Id;
 
         internal BlockTableRecord Block { get; set; }
 
-        public bool ModelType => Block.Name == BlockTableRecord.ModelSpace;
+        internal bool ModelType => Block.Name == BlockTableRecord.ModelSpace;
     }
 
     public class DBDictionary : DBObject, IOwner
@@ -429,9 +413,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public ObjectId CurrentSpaceId => CurrentLayout.Block.Id;
 
-        /// <summary>The file last read or saved.</summary>
-        public string Filename { get; private set; } = string.Empty;
-
         public void ReadDwgFile(string fileName, FileShare fileSharing, bool allowCPConversion, string password)
         {
             if (!File.Exists(fileName)) throw new Exception(ErrorStatus.FileNotFound, fileName);
@@ -439,14 +420,12 @@ namespace Autodesk.AutoCAD.DatabaseServices
             using (var reader = new StreamReader(fileName))
                 DrawingText.Read(this, reader, fileName);
             SetDefaults();
-            Filename = fileName;
         }
 
         public void SaveAs(string fileName, DwgVersion version)
         {
             using (var writer = new StreamWriter(fileName))
                 DrawingText.Write(this, writer);
-            Filename = fileName;
         }
 
         /// <summary>
