@@ -86,7 +86,12 @@ namespace Tests.Drawing
 			Assert.Contains(walls, m => m.StartPoint == new Point3d(3400, 0, 0) && m.EndPoint == new Point3d(4800, -5000, 0));
 			Assert.Contains(walls, m => m.StartPoint == new Point3d(11900, 0, 0));
 			Assert.Contains(entities.OfType<Line>(), m => m.Layer == "L00_WALLS" && m.StartPoint == new Point3d(2000, 0, 0) && m.EndPoint == new Point3d(2000, 300, 0));
-			Assert.Equal(4, entities.OfType<RotatedDimension>().Count(m => m.DimensionText.EndsWith("检查室净尺寸")));
+			// Dimensions in both copies, in the template's dimension style.
+			var dimensions = entities.OfType<RotatedDimension>().ToList();
+			var style = ((DimStyleTable)doc.Database.DimStyleTableId.GetObject(OpenMode.ForRead))["CM-HSCAD"];
+			Assert.Contains(dimensions, m => m.GeometricExtents.MaxPoint.X < 7000);
+			Assert.Contains(dimensions, m => m.GeometricExtents.MinPoint.X > 8000);
+			Assert.All(dimensions, m => Assert.Equal(style, m.DimensionStyle));
 			// The cable trench is hatched on the ground plan.
 			Assert.Contains(entities, m => m is Hatch && m.Layer == "L20_FLOOR_MOUNTING_ELECT");
 		}
