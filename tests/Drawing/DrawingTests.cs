@@ -92,8 +92,8 @@ namespace Tests.Drawing
 			Assert.Contains(dimensions, m => m.GeometricExtents.MaxPoint.X < 7000);
 			Assert.Contains(dimensions, m => m.GeometricExtents.MinPoint.X > 8000);
 			Assert.All(dimensions, m => Assert.Equal(style, m.DimensionStyle));
-			// The cable trench is hatched on the ground plan.
-			Assert.Contains(entities, m => m is Hatch && m.Layer == "L20_FLOOR_MOUNTING_ELECT");
+			// On the ground plan the cable trench and its extension to the electric cabinet are hatched.
+			Assert.Equal(2, entities.OfType<Hatch>().Count(m => m.Layer == "L20_FLOOR_MOUNTING_ELECT"));
 		}
 
 		[Fact]
