@@ -15,7 +15,7 @@ namespace Siemens.Galvevan.Services
     }
 
     public GetServiceResultArgs(ServiceParameter service)
-      : base(null)
+      : base(true)
     {
       m_service = service;
     }

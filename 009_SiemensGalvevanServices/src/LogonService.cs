@@ -1,6 +1,5 @@
 using System;
 using Siemens.Runtime;
-using Siemens.Galvevan.Foundation.Ipc;
 using Siemens.Galvevan.Services.LogonWebService;
 using Siemens.Galvevan.Services.PassphraseLoginWebService;
 using Siemens.Galvevan.Services.AuthenticationAuthorityWebService;
@@ -13,7 +12,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 using SoapHeaderAuthentication = Siemens.Galvevan.Services.AuthenticationAuthorityWebService.SoapHeaderAuthentication;
-using Siemens.Galvevan.Foundation.Addressing;
 
 namespace Siemens.Galvevan.Services
 {

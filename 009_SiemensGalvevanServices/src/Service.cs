@@ -11,6 +11,7 @@
     using Siemens.Galvevan.Services.Exceptions;
     using Siemens.Diagnostics;
     using Siemens.Runtime;
+    using String = System.String;
 #endregion
 
 
