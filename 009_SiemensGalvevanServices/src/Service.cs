@@ -12,6 +12,7 @@
     using Siemens.Diagnostics;
     using Siemens.Runtime;
     using String = System.String;
+    using Uri = System.Uri;
 #endregion
 
 
