@@ -1,0 +1,54 @@
+// In-memory state of the server stand-in. Each service adds its own part in its own file
+// (partial class Store); all calls run under lock (store), see Server.Operation.Call.
+using System;
+using System.Collections.Generic;
+
+namespace StandIn
+{
+    public partial class Store
+    {
+        private long m_lastId;
+
+        /// <summary>
+        /// User name → passphrase.
+        /// </summary>
+        public Dictionary<string, string> Users { get; } = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>
+        /// Authentication statement → user name.
+        /// </summary>
+        public Dictionary<string, string> Statements { get; } = new Dictionary<string, string>();
+
+        public void AddUser(string sUser, string sPassphrase)
+        {
+            lock (this)
+            {
+                Users[sUser] = sPassphrase;
+            }
+        }
+
+        /// <summary>
+        /// A new authentication statement for the user.
+        /// </summary>
+        public string NewStatement(string sUser)
+        {
+            string statement = Guid.NewGuid().ToString("N");
+            Statements[statement] = sUser;
+            return statement;
+        }
+
+        public string UserOf(string sStatement)
+        {
+            string user;
+            return sStatement != null && Statements.TryGetValue(sStatement, out user) ? user : null;
+        }
+
+        /// <summary>
+        /// A new id, unique in this store.
+        /// </summary>
+        public string NewId()
+        {
+            return (++m_lastId).ToString();
+        }
+    }
+}
