@@ -55,17 +55,10 @@ namespace StandIn
             }
             else
             {
-                string file = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "users.txt");
+                string file = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server.txt");
                 if (File.Exists(file))
                 {
-                    foreach (string line in File.ReadAllLines(file))
-                    {
-                        string[] parts = line.Trim().Split(new[] { ' ', '\t' }, 2, StringSplitOptions.RemoveEmptyEntries);
-                        if (parts.Length == 2 && !parts[0].StartsWith("#"))
-                        {
-                            server.Store.AddUser(parts[0], parts[1]);
-                        }
-                    }
+                    server.Store.Load(File.ReadAllLines(file));
                 }
             }
             Console.WriteLine("Server listening on http://127.0.0.1:" + server.Port + "/ (" + server.Paths.Count + " services)");

@@ -19,6 +19,25 @@ namespace StandIn
         /// </summary>
         public Dictionary<string, string> Statements { get; } = new Dictionary<string, string>();
 
+        /// <summary>
+        /// Reads settings lines: "user name passphrase", "context id country area".
+        /// </summary>
+        public void Load(string[] lines)
+        {
+            foreach (string line in lines)
+            {
+                string[] parts = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                if (parts.Length == 3 && parts[0] == "user")
+                {
+                    AddUser(parts[1], parts[2]);
+                }
+                else if (parts.Length == 4 && parts[0] == "context")
+                {
+                    Contexts[parts[1]] = new[] { parts[2], parts[3] };
+                }
+            }
+        }
+
         public void AddUser(string sUser, string sPassphrase)
         {
             lock (this)
