@@ -1,0 +1,72 @@
+using System.Threading;
+using Siemens.Galvevan.Services;
+using Siemens.Galvevan.Services.ContactService;
+using Siemens.Galvevan.Services.Exceptions;
+using Xunit;
+using Registry = Siemens.Runtime.Registry;
+
+namespace Tests.Services
+{
+    public class LogonTests
+    {
+        private static LogonParameters Parameters(string sPassphrase)
+        {
+            LogonParameters parameters = new LogonParameters();
+            parameters.Server = Stand.Host;
+            parameters.Port = Stand.Port;
+            parameters.UserId = "alice";
+            parameters.Password = sPassphrase;
+            parameters.UseHttps = false;
+            parameters.UseStandardProxy = false;
+            return parameters;
+        }
+
+        [Fact]
+        public void StartAndTestLogonGetAStatementOfTheServer()
+        {
+            ContactConfigurationManagement management = new ContactConfigurationManagement();
+            Assert.True(management.Start(Stand.Host, Stand.Port, "alice", "secret", false, false, false).Successful);
+            Assert.NotNull(management.ServiceInfo);
+            Assert.Equal("alice", Stand.Server.Store.UserOf(management.AuthenticationStatement));
+
+            TestLogonResultArgs result = Service.TestLogon(Parameters("secret"));
+            Assert.True(result.Successful);
+            Assert.Equal("alice", result.SymUserId);
+            Assert.Equal("alice", Stand.Server.Store.UserOf(result.AutenticationStatement));
+        }
+
+        [Fact]
+        public void WrongPassphraseGivesTheLogonTexts()
+        {
+            TestLogonResultArgs result = Service.TestLogon(Parameters("wrong"));
+            Assert.False(result.Successful);
+            GalvevanLogonConfigurationException exception = Assert.IsType<GalvevanLogonConfigurationException>(result.Exception);
+            Assert.Equal("2000", exception.ErrorCode);
+            Assert.Equal("Invalid username name or password.", exception.ProblemText);
+            Assert.Equal("Please check your username and password", exception.SolutionText);
+        }
+
+        [Fact]
+        public void StatementIsRenewedByTheTimer()
+        {
+            Registry.Write(Registry.RegistryRoots.LocalMachine, "Software\\Siemens\\PridaLor", "RenewAuthenticationStatementTime", 200);
+            ContactConfigurationManagement management = new ContactConfigurationManagement();
+            try
+            {
+                ManualResetEvent changed = new ManualResetEvent(false);
+                management.AuthenticationStatementChanged += delegate { changed.Set(); };
+                Assert.True(management.Start(Stand.Host, Stand.Port, "bob", "1234", false, false, false).Successful);
+                string first = management.AuthenticationStatement;
+
+                Assert.True(changed.WaitOne(10000));
+                Assert.NotEqual(first, management.AuthenticationStatement);
+                Assert.Equal("bob", Stand.Server.Store.UserOf(management.AuthenticationStatement));
+            }
+            finally
+            {
+                Registry.Delete(Registry.RegistryRoots.LocalMachine, "Software\\Siemens\\PridaLor", "RenewAuthenticationStatementTime");
+                management.SetFirstLogin();
+            }
+        }
+    }
+}
