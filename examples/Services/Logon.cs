@@ -1,5 +1,6 @@
 using System;
 using Siemens.Galvevan.Services;
+using Siemens.Galvevan.Services.Exceptions;
 
 namespace Examples.Services
 {
@@ -20,7 +21,8 @@ namespace Examples.Services
             Console.WriteLine("TestLogon: " + Service.TestLogon(parameters));
             parameters.Password = Passphrase + "-wrong";
             TestLogonResultArgs wrong = Service.TestLogon(parameters);
-            Console.WriteLine("TestLogon with a wrong passphrase: " + wrong);
+            GalvevanLogonConfigurationException problem = wrong.Exception as GalvevanLogonConfigurationException;
+            Console.WriteLine("TestLogon with a wrong passphrase: " + (problem == null ? wrong.ToString() : problem.ErrorCode + " " + problem.ProblemText + " - " + problem.SolutionText));
         }
     }
 }
