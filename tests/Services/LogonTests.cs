@@ -47,6 +47,19 @@ namespace Tests.Services
         }
 
         [Fact]
+        public void PassphraseIsChanged()
+        {
+            Stand.Server.Store.AddUser("carol", "old");
+            ContactConfigurationManagement management = new ContactConfigurationManagement();
+            Assert.True(management.Start(Stand.Host, Stand.Port, "alice", "secret", false, false, false).Successful);
+
+            Assert.True(management.LogonAndChangePassphrase("carol", "new", "old").Successful);
+            ContactConfigurationManagement carol = new ContactConfigurationManagement();
+            Assert.True(carol.Start(Stand.Host, Stand.Port, "carol", "new", false, false, false).Successful);
+            Assert.Equal("carol", Stand.Server.Store.UserOf(carol.AuthenticationStatement));
+        }
+
+        [Fact]
         public void StatementIsRenewedByTheTimer()
         {
             Registry.Write(Registry.RegistryRoots.LocalMachine, "Software\\Siemens\\PridaLor", "RenewAuthenticationStatementTime", 200);
