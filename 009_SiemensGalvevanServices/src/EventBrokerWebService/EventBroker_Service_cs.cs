@@ -5,6 +5,7 @@ namespace Siemens.Galvevan.Services.EventBrokerWebService {
     using System.Web.Services.Protocols;
     using System;
     using System.Xml.Serialization;
+    using Siemens.Galvevan.Services.JournalFacadeWebService;
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace Siemens.Galvevan.Services.EventBrokerWebService {
+namespace Siemens.Galvevan.Services.JournalFacadeWebService {
     using System.Diagnostics;
     using System.Web.Services;
     using System.ComponentModel;

@@ -7,6 +7,7 @@ namespace Siemens.Galvevan.Services.EventBrokerWebService {
     using System.Web.Services.Protocols;
     using System;
     using System.Xml.Serialization;
+    using Siemens.Galvevan.Services.JournalFacadeWebService;
     
     
     [System.SerializableAttribute()]

@@ -61,7 +61,7 @@ namespace Siemens.Galvevan.Services.JournalFacadeService
             m_JournalFacadeService = new Journalfacade_Service();
             // The SOAP proxy timeout is in milliseconds. When the registry value is missing, 5000
             // means every call waits at most 5 seconds before it fails and the retry loop starts.
-            m_JournalFacadeService.Timeout = Registry.ReadInt32(Registry.RegistryRoots.LocalComputer, "software\\siemens\\pridalor", "SoapRequestTimeout", 5000);
+            m_JournalFacadeService.Timeout = Registry.ReadInt32(Registry.RegistryRoots.LocalMachine, "software\\siemens\\pridalor", "SoapRequestTimeout", 5000);
 
             //add event handler
             m_JournalFacadeService.getJournalRecordListCompleted += new getJournalRecordListCompletedEventHandler(m_JournalFacadeService_getJournalRecordListCompleted);
@@ -217,7 +217,7 @@ namespace Siemens.Galvevan.Services.JournalFacadeService
             // rotation going over all known servers before asking the directory again.
             if (m_listServices.Count < 1)
             {
-                ServiceResultArgs result1 =  GetServiceInfosEx(m_ServiceName, "");
+                GetServicesResultArgs result1 =  GetServiceInfosEx(m_ServiceName, "");
 
                 m_listServices.AddRange(result1.Services);
             }

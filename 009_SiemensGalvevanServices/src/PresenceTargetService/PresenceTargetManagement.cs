@@ -1,10 +1,8 @@
 using System;
 using Siemens.Runtime;
 using System.Collections.Generic;
-using Siemens.Galvevan.Services.WebServiceException;
 using Siemens.Diagnostics;
 using Siemens.Galvevan.Services.PresenceTargetWebService;
-using Siemens.Galvevan.Services.AuthenticationAuthorityWebService;
 
 using System.Windows.Forms;
 
