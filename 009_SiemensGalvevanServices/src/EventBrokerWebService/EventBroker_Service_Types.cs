@@ -353,9 +353,6 @@ namespace Siemens.Galvevan.Services.EventBrokerWebService {
     }
     
     /// <remarks/>
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(JournalAddedEvent))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(JournalDeletedEvent))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(V2PresenceUserStatusUpdateEvent))]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3053")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -3,27 +3,26 @@
 using System.Collections.Generic;
 using Siemens.Galvevan.Services.PresenceTargetWebService;
 
-namespace Server
+namespace StandIn
 {
-	public class PresenceTargetStandIn
+	public class PresenceTargetHandler : Handler<PresenceTarget_Service>
 	{
-		private readonly Dictionary<string, PresenceTargetTableEntry[]> m_tables = new Dictionary<string, PresenceTargetTableEntry[]>();
-
 		/// <summary>A user who never set a table has an empty one.</summary>
 		public PresenceTargetTableEntry[] getPresenceTargetTable(GetPresenceTargetTableRequest request)
 		{
-			lock (m_tables)
-			{
-				PresenceTargetTableEntry[] table;
-				return m_tables.TryGetValue(request.userid, out table) ? table : new PresenceTargetTableEntry[0];
-			}
+			PresenceTargetTableEntry[] table;
+			return Store.PresenceTargetTables.TryGetValue(request.userid, out table) ? table : new PresenceTargetTableEntry[0];
 		}
 
 		public SetPresenceTargetTableReply setPresenceTargetTable(SetPresenceTableRequest request)
 		{
-			lock (m_tables)
-				m_tables[request.userid] = request.newPresenceTargetTable ?? new PresenceTargetTableEntry[0];
+			Store.PresenceTargetTables[request.userid] = request.newPresenceTargetTable ?? new PresenceTargetTableEntry[0];
 			return new SetPresenceTargetTableReply { result = true };
 		}
+	}
+
+	public partial class Store
+	{
+		public readonly Dictionary<string, PresenceTargetTableEntry[]> PresenceTargetTables = new Dictionary<string, PresenceTargetTableEntry[]>();
 	}
 }

@@ -10,40 +10,21 @@ using SubscribeReply = Siemens.Galvevan.Services.PresenceWebService31.SubscribeR
 using UnsubscribeRequest = Siemens.Galvevan.Services.PresenceWebService31.UnsubscribeRequest;
 using UnsubscribeReply = Siemens.Galvevan.Services.PresenceWebService31.UnsubscribeReply;
 
-namespace Server
+namespace StandIn
 {
-	public class PresenceStandIn
+	public class PresenceHandler : Handler<Presence_Service>
 	{
 		// Permission values as PresenceManagement31.Permissions numbers them.
 		private const int None = -1, Active = 0, Blocked = 1, Pending = 2;
 		/// <summary>Status reported for a user who set none or whom the subscriber may not see.</summary>
 		private const int UnknownStatus = -1;
 
-		private readonly EventBrokerStandIn m_eventBroker;
-		private readonly string m_sResponsibility;
-		// key "presentity|subscriber" (or "presentity|watcher" for ACLs) -> permission
-		private readonly Dictionary<string, int> m_subscriptions = new Dictionary<string, int>();
-		private readonly Dictionary<string, int> m_acls = new Dictionary<string, int>();
-		private readonly Dictionary<string, int> m_status = new Dictionary<string, int>();
-		// key "presentity|item" -> value for location, timeZone, freeFormNote and the preferences
-		private readonly Dictionary<string, string> m_data = new Dictionary<string, string>();
-
-		/// <param name="sResponsibility">address of this server, reported as responsible for every user</param>
-		public PresenceStandIn(EventBrokerStandIn eventBroker, string sResponsibility)
-		{
-			m_eventBroker = eventBroker;
-			m_sResponsibility = sResponsibility;
-		}
-
 		/// <summary>A new subscription is pending unless the presentity's ACL already decides it.</summary>
 		public SubscribeReply subscribe(SubscribeRequest request)
 		{
-			lock (m_data)
-			{
-				int iAcl;
-				m_subscriptions[Key(request.presentity, request.subscriber)] = m_acls.TryGetValue(Key(request.presentity, request.subscriber), out iAcl) ? iAcl : Pending;
-				return new SubscribeReply { success = true };
-			}
+			int iAcl;
+			Store.PresenceSubscriptions[Key(request.presentity, request.subscriber)] = Store.PresenceAcls.TryGetValue(Key(request.presentity, request.subscriber), out iAcl) ? iAcl : Pending;
+			return new SubscribeReply { success = true };
 		}
 
 		public string[] subscribeList(SubscribeListRequest request)
@@ -55,8 +36,7 @@ namespace Server
 
 		public UnsubscribeReply unsubscribe(UnsubscribeRequest request)
 		{
-			lock (m_data)
-				return new UnsubscribeReply { success = m_subscriptions.Remove(Key(request.presentity, request.subscriber)) };
+			return new UnsubscribeReply { success = Store.PresenceSubscriptions.Remove(Key(request.presentity, request.subscriber)) };
 		}
 
 		public AcceptSubscriberReply acceptSubscriber(AcceptSubscriberRequest request)
@@ -72,8 +52,7 @@ namespace Server
 		/// <summary>Rejecting drops the subscription; the subscriber may ask again.</summary>
 		public RejectSubscriberReply rejectSubscriber(RejectSubscriberRequest request)
 		{
-			lock (m_data)
-				return new RejectSubscriberReply { success = m_subscriptions.Remove(Key(request.presentity, request.subscriber)) };
+			return new RejectSubscriberReply { success = Store.PresenceSubscriptions.Remove(Key(request.presentity, request.subscriber)) };
 		}
 
 		public PresenceSubscriberPresentityStatus[] getSubscriptionsForPresentity(GetSubscriptionsForPresentityRequest request)
@@ -89,39 +68,31 @@ namespace Server
 		/// <summary>Setting an ACL also decides a subscription the watcher already has.</summary>
 		public SetACLReply setACL(SetACLRequest request)
 		{
-			lock (m_data)
-			{
-				string sKey = Key(request.aclInfo.presentity ?? request.presentity, request.aclInfo.watcher);
-				m_acls[sKey] = request.aclInfo.permission;
-				if (m_subscriptions.ContainsKey(sKey))
-					m_subscriptions[sKey] = request.aclInfo.permission;
-				return new SetACLReply { success = true };
-			}
+			string sKey = Key(request.aclInfo.presentity ?? request.presentity, request.aclInfo.watcher);
+			Store.PresenceAcls[sKey] = request.aclInfo.permission;
+			if (Store.PresenceSubscriptions.ContainsKey(sKey))
+				Store.PresenceSubscriptions[sKey] = request.aclInfo.permission;
+			return new SetACLReply { success = true };
 		}
 
 		/// <summary>Without an ACL entry the permission is None (-1).</summary>
 		public GetACLReply getACL(GetACLRequest request)
 		{
-			lock (m_data)
-			{
-				int iPermission;
-				if (!m_acls.TryGetValue(Key(request.presentity, request.watcher), out iPermission))
-					iPermission = None;
-				return new GetACLReply { aclInfo = new PresenceACLInfo { presentity = request.presentity, watcher = request.watcher, permission = iPermission } };
-			}
+			int iPermission;
+			if (!Store.PresenceAcls.TryGetValue(Key(request.presentity, request.watcher), out iPermission))
+				iPermission = None;
+			return new GetACLReply { aclInfo = new PresenceACLInfo { presentity = request.presentity, watcher = request.watcher, permission = iPermission } };
 		}
 
 		public DeleteACLReply deleteACL(DeleteACLRequest request)
 		{
-			lock (m_data)
-				return new DeleteACLReply { success = m_acls.Remove(Key(request.presentity, request.watcher)) };
+			return new DeleteACLReply { success = Store.PresenceAcls.Remove(Key(request.presentity, request.watcher)) };
 		}
 
 		public SetUserPresenceStatusReply setUserPresenceStatus(SetUserPresenceStatusRequest request)
 		{
-			lock (m_data)
-				m_status[request.presentity] = request.status;
-			m_eventBroker.Publish(request.presentity, new V2PresenceUserStatusUpdateEvent { presentity = request.presentity, status = request.status });
+			Store.PresenceStatus[request.presentity] = request.status;
+			Store.Publish(request.presentity, new V2PresenceUserStatusUpdateEvent { presentity = request.presentity, status = request.status });
 			return new SetUserPresenceStatusReply { success = true };
 		}
 
@@ -224,7 +195,7 @@ namespace Server
 
 		public GetResponsibilityForUserIdReply getResponsibilityForUserId(GetResponsibilityForUserIdRequest request)
 		{
-			return new GetResponsibilityForUserIdReply { responsibility = m_sResponsibility };
+			return new GetResponsibilityForUserIdReply { responsibility = "http://" + RequestHost + ":" + Server.Port };
 		}
 
 		/// <summary>0: the server's own presence (no Sametime or OCS behind it).</summary>
@@ -240,61 +211,46 @@ namespace Server
 
 		private bool Decide(string sPresentity, string sSubscriber, int iPermission)
 		{
-			lock (m_data)
-			{
-				if (!m_subscriptions.ContainsKey(Key(sPresentity, sSubscriber)))
-					return false;
-				m_subscriptions[Key(sPresentity, sSubscriber)] = iPermission;
-				return true;
-			}
+			if (!Store.PresenceSubscriptions.ContainsKey(Key(sPresentity, sSubscriber)))
+				return false;
+			Store.PresenceSubscriptions[Key(sPresentity, sSubscriber)] = iPermission;
+			return true;
 		}
 
 		/// <summary>The status a subscriber sees: the user's own, or one whose subscription is active.</summary>
 		private int Status(string sPresentity, string sSubscriber)
 		{
-			lock (m_data)
-			{
-				int iPermission, iStatus;
-				bool bAllowed = sPresentity == sSubscriber || (m_subscriptions.TryGetValue(Key(sPresentity, sSubscriber), out iPermission) && iPermission == Active);
-				return bAllowed && m_status.TryGetValue(sPresentity, out iStatus) ? iStatus : UnknownStatus;
-			}
+			int iPermission, iStatus;
+			bool bAllowed = sPresentity == sSubscriber || (Store.PresenceSubscriptions.TryGetValue(Key(sPresentity, sSubscriber), out iPermission) && iPermission == Active);
+			return bAllowed && Store.PresenceStatus.TryGetValue(sPresentity, out iStatus) ? iStatus : UnknownStatus;
 		}
 
 		/// <summary>Subscriptions of a presentity or of a subscriber, with the given permission or any (-1).</summary>
 		private PresenceSubscriberPresentityStatus[] Subscriptions(string sPresentity, string sSubscriber, int iStatus)
 		{
-			lock (m_data)
+			List<PresenceSubscriberPresentityStatus> list = new List<PresenceSubscriberPresentityStatus>();
+			foreach (KeyValuePair<string, int> subscription in Store.PresenceSubscriptions)
 			{
-				List<PresenceSubscriberPresentityStatus> list = new List<PresenceSubscriberPresentityStatus>();
-				foreach (KeyValuePair<string, int> subscription in m_subscriptions)
-				{
-					string[] parts = subscription.Key.Split('|');
-					if ((sPresentity == null || parts[0] == sPresentity) && (sSubscriber == null || parts[1] == sSubscriber) && (iStatus == None || iStatus == subscription.Value))
-						list.Add(new PresenceSubscriberPresentityStatus { presentity = parts[0], subscriber = parts[1], status = subscription.Value });
-				}
-				return list.ToArray();
+				string[] parts = subscription.Key.Split('|');
+				if ((sPresentity == null || parts[0] == sPresentity) && (sSubscriber == null || parts[1] == sSubscriber) && (iStatus == None || iStatus == subscription.Value))
+					list.Add(new PresenceSubscriberPresentityStatus { presentity = parts[0], subscriber = parts[1], status = subscription.Value });
 			}
+			return list.ToArray();
 		}
 
 		/// <summary>Stores a value, or removes it when null; returns whether the item had a value before.</summary>
 		private bool Set(string sPresentity, string sItem, string sValue)
 		{
-			lock (m_data)
-			{
-				bool bHad = m_data.Remove(Key(sPresentity, sItem));
-				if (sValue != null)
-					m_data[Key(sPresentity, sItem)] = sValue;
-				return bHad;
-			}
+			bool bHad = Store.PresenceData.Remove(Key(sPresentity, sItem));
+			if (sValue != null)
+				Store.PresenceData[Key(sPresentity, sItem)] = sValue;
+			return bHad;
 		}
 
 		private string Get(string sPresentity, string sItem)
 		{
-			lock (m_data)
-			{
-				string sValue;
-				return m_data.TryGetValue(Key(sPresentity, sItem), out sValue) ? sValue : null;
-			}
+			string sValue;
+			return Store.PresenceData.TryGetValue(Key(sPresentity, sItem), out sValue) ? sValue : null;
 		}
 
 		private PresenceUserDataEntry Entry(string sPresentity, string sItem)
@@ -302,5 +258,17 @@ namespace Server
 			string sValue = Get(sPresentity, sItem);
 			return sValue == null ? null : new PresenceUserDataEntry { value = sValue };
 		}
+	}
+
+	public partial class Store
+	{
+		/// <summary>"presentity|subscriber" → permission of the subscription.</summary>
+		public readonly Dictionary<string, int> PresenceSubscriptions = new Dictionary<string, int>();
+		/// <summary>"presentity|watcher" → permission the presentity grants.</summary>
+		public readonly Dictionary<string, int> PresenceAcls = new Dictionary<string, int>();
+		/// <summary>User → the status the user set.</summary>
+		public readonly Dictionary<string, int> PresenceStatus = new Dictionary<string, int>();
+		/// <summary>"presentity|item" → location, timeZone, freeFormNote and the preferences.</summary>
+		public readonly Dictionary<string, string> PresenceData = new Dictionary<string, string>();
 	}
 }
