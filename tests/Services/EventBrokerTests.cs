@@ -1,0 +1,145 @@
+using System;
+using Siemens.Galvevan.Services.EventBrokerService;
+using Siemens.Galvevan.Services.EventBrokerWebService;
+using Siemens.Galvevan.Services.JournalFacadeService;
+using Siemens.Galvevan.Services.PresenceService;
+using Siemens.Galvevan.Services.PresenceTargetService;
+using Siemens.Galvevan.Services.PresenceTargetWebService;
+using Xunit;
+using JFJournalFilter = Siemens.Galvevan.Services.JournalFacadeWebService.JFJournalFilter;
+using UserStatus = Siemens.Galvevan.Services.PresenceService.PresenceManagement31.UserStatus;
+using Permissions = Siemens.Galvevan.Services.PresenceService.PresenceManagement31.Permissions;
+
+namespace Tests.Services
+{
+	/// <summary>
+	/// Event broker, journal, presence 3.1 and presence target through their management classes
+	/// against the server stand-in on a free loopback port (users alice and bob).
+	/// </summary>
+	public class EventBrokerTests : IDisposable
+	{
+		private readonly StandIn.Server m_server = StandIn.Server.Start(0);
+
+		public EventBrokerTests()
+		{
+			m_server.Store.AddUser("alice", "secret");
+			m_server.Store.AddUser("bob", "1234");
+		}
+
+		public void Dispose()
+		{
+			m_server.Stop();
+		}
+
+		/// <summary>Logs the management class on as the user, as the program does with Start.</summary>
+		private void Logon(Func<string, int, string, string, bool, bool, bool, Siemens.Galvevan.Services.ServiceResultArgs> start, string sUser, string sPassword)
+		{
+			Assert.True(start("127.0.0.1", m_server.Port, sUser, sPassword, false, false, false).Successful);
+		}
+
+		[Fact]
+		public void PullEventsHandsOutAPresenceChangeUntilUnsubscribed()
+		{
+			EventBrokerManagement broker = new EventBrokerManagement();
+			Logon(broker.Start, "alice", "secret");
+			PresenceManagement31 bob = new PresenceManagement31();
+			Logon(bob.Start, "bob", "1234");
+			string sSession = broker.initiateSession("tests").sessionId;
+			string sSubscription = broker.subscribe(sSession, "V2PresenceUserStatusUpdateEvent", "bob");
+
+			bob.SetUserPresenceStatus("bob", UserStatus.OSC_Busy);
+			EventDTO[] events = broker.PullEvents(sSession);
+			Assert.Equal(sSubscription, Assert.Single(events).subscriptionId);
+			Assert.Equal(4, ((V2PresenceUserStatusUpdateEvent)events[0].eventObject).status);
+
+			broker.unsubscribe(sSession, sSubscription);
+			bob.SetUserPresenceStatus("bob", UserStatus.OSC_Available);
+			Assert.Null(broker.PullEvents(sSession));
+			Assert.True(broker.refreshSession(sSession));
+			Assert.Equal(sSession, broker.terminateSession(sSession));
+			Assert.False(broker.refreshSession(sSession));
+		}
+
+		[Fact]
+		public void JournalRecordsAreListedAndDeletedByIdAndByFilter()
+		{
+			JournalFacadeManagement journal = new JournalFacadeManagement();
+			Logon(journal.Start, "alice", "secret");
+			JFJournalFilter all = new JFJournalFilter { enumValue = "ALL" };
+			Assert.True(journal.CreateJournalEntries("alice", "sip:alice@127.0.0.1", true).Successful);
+			journal.CreateJournalEntries("alice", "sip:alice@127.0.0.1", true);
+			journal.CreateJournalEntries("alice", "sip:alice@127.0.0.1", true);
+
+			var records = journal.GetJournalRecordList("sip:alice@127.0.0.1", 0, 0, all, 10, "alice").journalRecordList;
+			Assert.Equal(3, records.Length);
+			Assert.True(journal.DeleteJournalRecordsEx("sip:alice@127.0.0.1", new[] { records[0].recordId }, "alice").Successful);
+			Assert.False(journal.DeleteJournalRecordsEx("sip:alice@127.0.0.1", new[] { records[0].recordId }, "alice").Successful);
+			Assert.Equal(2, journal.GetJournalRecordList("sip:alice@127.0.0.1", 0, 0, all, 10, "alice").journalRecordList.Length);
+			Assert.Equal("2", journal.DeleteJournalRecordsByFilter("sip:alice@127.0.0.1", all, "alice").tag);
+			Assert.Null(journal.GetJournalRecordList("sip:alice@127.0.0.1", 0, 0, all, 10, "alice").journalRecordList);
+		}
+
+		[Fact]
+		public void JournalEventingTurnsJournalEventsOnAndOff()
+		{
+			JournalFacadeManagement journal = new JournalFacadeManagement();
+			Logon(journal.Start, "alice", "secret");
+			EventBrokerManagement broker = new EventBrokerManagement();
+			Logon(broker.Start, "alice", "secret");
+			string sSession = broker.initiateSession("tests").sessionId;
+			broker.subscribe(sSession, "JournalAddedEvent", "alice");
+
+			Assert.True(journal.EnableEventingEx("alice").Successful);
+			journal.CreateJournalEntries("alice", "sip:alice@127.0.0.1", true);
+			Assert.Equal("sip:alice@127.0.0.1", ((JournalAddedEvent)Assert.Single(broker.PullEvents(sSession)).eventObject).journalRecord.deviceA);
+			Assert.True(journal.DisableEventingRequest("alice"));
+			journal.CreateJournalEntries("alice", "sip:alice@127.0.0.1", true);
+			Assert.Null(broker.PullEvents(sSession));
+		}
+
+		[Fact]
+		public void AcceptedSubscriberReadsTheStatusThePresentitySet()
+		{
+			PresenceManagement31 alice = new PresenceManagement31();
+			Logon(alice.Start, "alice", "secret");
+			PresenceManagement31 bob = new PresenceManagement31();
+			Logon(bob.Start, "bob", "1234");
+			Assert.True(alice.Subscribe("bob", "alice").Successful);
+			bob.SetUserPresenceStatus("bob", UserStatus.OSC_Busy);
+			Assert.Equal(-1, alice.GetUserPresenceStatus("alice", new[] { "bob" }).PresenceUserStates[0].status);
+
+			Assert.True(bob.AcceptSubscriber("bob", "alice").Successful);
+			Assert.Equal((int)UserStatus.OSC_Busy, alice.GetUserPresenceStatus("alice", new[] { "bob" }).PresenceUserStates[0].status);
+			Assert.Equal((int)UserStatus.OSC_Busy, alice.GetPresenceStatus(new[] { "bob" }, "alice")[0].userStatus);
+			Assert.Equal("alice", Assert.Single(bob.GetSubscriptionsForPresentity("bob", Permissions.Active)).subscriber);
+		}
+
+		[Fact]
+		public void AclsLocationNoteAndPreferencesReadBackWhatWasSet()
+		{
+			PresenceManagement31 bob = new PresenceManagement31();
+			Logon(bob.Start, "bob", "1234");
+			Assert.True(bob.SetAcl("bob", "alice", Permissions.Blocked).Successful);
+			Assert.Equal(Permissions.Blocked, bob.GetAcl("bob", "alice").Permission);
+			Assert.True(bob.DeleteAcl("bob", "alice").Successful);
+			Assert.Equal(Permissions.None, bob.GetAcl("bob", "alice").Permission);
+
+			Assert.True(bob.OverrideUserLocation("bob", "Munich").Successful);
+			Assert.Equal("Munich", bob.GetUserLocation("bob").value);
+			Assert.True(bob.OverrideUserFreeFormNote("bob", "in the lab").Successful);
+			Assert.True(bob.SetUserPreferenceMaxCalls("bob", 3));
+			Assert.Equal(3, bob.GetUserPreferenceMaxCalls("bob"));
+			Assert.True(bob.SetUserPreferenceReciprocate("bob", true).Successful);
+			Assert.True(bob.GetUserPreferenceReciprocate("bob").ReciprocatePreference);
+		}
+
+		[Fact]
+		public void PresenceTargetTableReadsBackWhatWasSet()
+		{
+			PresenceTargetManagement targets = new PresenceTargetManagement();
+			Logon(targets.Start, "alice", "secret");
+			Assert.True(targets.SetPresenceTargetTable("alice", new[] { new PresenceTargetTableEntry { presenceStatus = 4, target = "sip:voicemail@127.0.0.1" } }));
+			Assert.Equal("sip:voicemail@127.0.0.1", Assert.Single(targets.GetPresenceTargetTable("alice")).target);
+		}
+	}
+}
