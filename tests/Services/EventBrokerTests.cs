@@ -16,19 +16,16 @@ namespace Tests.Services
 	/// Event broker, journal, presence 3.1 and presence target through their management classes
 	/// against the server stand-in on a free loopback port (users alice and bob).
 	/// </summary>
-	public class EventBrokerTests : IDisposable
+	public class EventBrokerTests
 	{
-		private readonly StandIn.Server m_server = StandIn.Server.Start(0);
+		private static readonly StandIn.Server m_server = StartServer();
 
-		public EventBrokerTests()
+		private static StandIn.Server StartServer()
 		{
-			m_server.Store.AddUser("alice", "secret");
-			m_server.Store.AddUser("bob", "1234");
-		}
-
-		public void Dispose()
-		{
-			m_server.Stop();
+			StandIn.Server server = StandIn.Server.Start(0);
+			server.Store.AddUser("alice", "secret");
+			server.Store.AddUser("bob", "1234");
+			return server;
 		}
 
 		/// <summary>Logs the management class on as the user, as the program does with Start.</summary>
@@ -66,17 +63,17 @@ namespace Tests.Services
 			JournalFacadeManagement journal = new JournalFacadeManagement();
 			Logon(journal.Start, "alice", "secret");
 			JFJournalFilter all = new JFJournalFilter { enumValue = "ALL" };
-			Assert.True(journal.CreateJournalEntries("alice", "sip:alice@127.0.0.1", true).Successful);
-			journal.CreateJournalEntries("alice", "sip:alice@127.0.0.1", true);
-			journal.CreateJournalEntries("alice", "sip:alice@127.0.0.1", true);
+			Assert.True(journal.CreateJournalEntries("alice", "sip:alice-list@127.0.0.1", true).Successful);
+			journal.CreateJournalEntries("alice", "sip:alice-list@127.0.0.1", true);
+			journal.CreateJournalEntries("alice", "sip:alice-list@127.0.0.1", true);
 
-			var records = journal.GetJournalRecordList("sip:alice@127.0.0.1", 0, 0, all, 10, "alice").journalRecordList;
+			var records = journal.GetJournalRecordList("sip:alice-list@127.0.0.1", 0, 0, all, 10, "alice").journalRecordList;
 			Assert.Equal(3, records.Length);
-			Assert.True(journal.DeleteJournalRecordsEx("sip:alice@127.0.0.1", new[] { records[0].recordId }, "alice").Successful);
-			Assert.False(journal.DeleteJournalRecordsEx("sip:alice@127.0.0.1", new[] { records[0].recordId }, "alice").Successful);
-			Assert.Equal(2, journal.GetJournalRecordList("sip:alice@127.0.0.1", 0, 0, all, 10, "alice").journalRecordList.Length);
-			Assert.Equal("2", journal.DeleteJournalRecordsByFilter("sip:alice@127.0.0.1", all, "alice").tag);
-			Assert.Null(journal.GetJournalRecordList("sip:alice@127.0.0.1", 0, 0, all, 10, "alice").journalRecordList);
+			Assert.True(journal.DeleteJournalRecordsEx("sip:alice-list@127.0.0.1", new[] { records[0].recordId }, "alice").Successful);
+			Assert.False(journal.DeleteJournalRecordsEx("sip:alice-list@127.0.0.1", new[] { records[0].recordId }, "alice").Successful);
+			Assert.Equal(2, journal.GetJournalRecordList("sip:alice-list@127.0.0.1", 0, 0, all, 10, "alice").journalRecordList.Length);
+			Assert.Equal("2", journal.DeleteJournalRecordsByFilter("sip:alice-list@127.0.0.1", all, "alice").tag);
+			Assert.Null(journal.GetJournalRecordList("sip:alice-list@127.0.0.1", 0, 0, all, 10, "alice").journalRecordList);
 		}
 
 		[Fact]
