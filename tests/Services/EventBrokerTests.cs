@@ -14,24 +14,14 @@ namespace Tests.Services
 {
 	/// <summary>
 	/// Event broker, journal, presence 3.1 and presence target through their management classes
-	/// against the server stand-in on a free loopback port (users alice and bob).
+	/// against the shared server stand-in (Stand; users alice and bob).
 	/// </summary>
 	public class EventBrokerTests
 	{
-		private static readonly StandIn.Server m_server = StartServer();
-
-		private static StandIn.Server StartServer()
-		{
-			StandIn.Server server = StandIn.Server.Start(0);
-			server.Store.AddUser("alice", "secret");
-			server.Store.AddUser("bob", "1234");
-			return server;
-		}
-
 		/// <summary>Logs the management class on as the user, as the program does with Start.</summary>
 		private void Logon(Func<string, int, string, string, bool, bool, bool, Siemens.Galvevan.Services.ServiceResultArgs> start, string sUser, string sPassword)
 		{
-			Assert.True(start("127.0.0.1", m_server.Port, sUser, sPassword, false, false, false).Successful);
+			Assert.True(start(Stand.Host, Stand.Port, sUser, sPassword, false, false, false).Successful);
 		}
 
 		[Fact]
