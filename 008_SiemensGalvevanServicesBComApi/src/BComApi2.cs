@@ -5,11 +5,8 @@ using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 using Siemens.Runtime;
 using Siemens.Diagnostics;
-using Siemens.Galvevan.Services.Service;
 using Siemens.Galvevan.Services.BComApi.BComApiSvc;
-using TerminationCause = Siemens.Galvevan.Services.BComApi.BComApiSvc.TerminationCause;
 using Siemens.Galvevan.Services.BComApi.Properties;
-using InitiationCause = Siemens.Galvevan.Services.BComApi.BComApiSvc.InitiationCause;
 
 
 namespace Siemens.Galvevan.Services.BComApi {

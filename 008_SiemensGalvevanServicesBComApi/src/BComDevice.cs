@@ -2,7 +2,6 @@ using System;
 using Siemens.Galvevan.Services.BComApi;
 using Siemens.Galvevan.Services.BComApi.BComApiSvc;
 using Siemens.Diagnostics;
-using Siemens.Runtime;
 
 namespace Siemens.Galvevan.Services.BComApi
 {

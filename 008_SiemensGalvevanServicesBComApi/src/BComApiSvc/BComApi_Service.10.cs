@@ -7,11 +7,6 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
     using System.ComponentModel;
     
     
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="BComApi_Binding", Namespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf")]
     public partial class BComApi_Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
@@ -31,7 +26,7 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.Protocols.SoapHeaderAttribute("SoapHeaderAuthenticationValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
         [return: System.Xml.Serialization.XmlElementAttribute("VoiceConnectionAddCallbackReply")]
         public VoiceConnectionAddCallbackReply voiceConnectionAddCallback(VoiceConnectionAddCallbackRequest VoiceConnectionAddCallbackRequest) {
@@ -62,7 +57,7 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.Protocols.SoapHeaderAttribute("SoapHeaderAuthenticationValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
         [return: System.Xml.Serialization.XmlElementAttribute("VoiceConnectionAlternateReply")]
         public VoiceConnectionAlternateReply voiceConnectionAlternate(VoiceConnectionAlternateRequest VoiceConnectionAlternateRequest) {
@@ -93,7 +88,7 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.Protocols.SoapHeaderAttribute("SoapHeaderAuthenticationValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
         [return: System.Xml.Serialization.XmlElementAttribute("VoiceConnectionAnswerReply")]
         public VoiceConnectionAnswerReply voiceConnectionAnswer(VoiceConnectionAnswerRequest VoiceConnectionAnswerRequest) {
@@ -124,7 +119,7 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.Protocols.SoapHeaderAttribute("SoapHeaderAuthenticationValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
         [return: System.Xml.Serialization.XmlElementAttribute("VoiceConnectionDeflectONSReply")]
         public VoiceConnectionDeflectONSReply voiceConnectionDeflectONS(VoiceConnectionDeflectONSRequest VoiceConnectionDeflectONSRequest) {
@@ -155,7 +150,7 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.Protocols.SoapHeaderAttribute("SoapHeaderAuthenticationValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
         [return: System.Xml.Serialization.XmlElementAttribute("VoiceConnectionGetDataReply")]
         public VoiceConnectionGetDataReply voiceConnectionGetData(VoiceConnectionGetDataRequest VoiceConnectionGetDataRequest) {
@@ -186,7 +181,7 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.Protocols.SoapHeaderAttribute("SoapHeaderAuthenticationValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
         [return: System.Xml.Serialization.XmlElementAttribute("VoiceConnectionGetFailedReasonReply")]
         public VoiceConnectionGetFailedReasonReply voiceConnectionGetFailedReason(VoiceConnectionGetFailedReasonRequest VoiceConnectionGetFailedReasonRequest) {
@@ -217,7 +212,7 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.Protocols.SoapHeaderAttribute("SoapHeaderAuthenticationValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
         [return: System.Xml.Serialization.XmlElementAttribute("VoiceConnectionGetInitiationCauseReply")]
         public VoiceConnectionGetInitiationCauseReply voiceConnectionGetInitiationCause(VoiceConnectionGetInitiationCauseRequest VoiceConnectionGetInitiationCauseRequest) {
@@ -248,7 +243,7 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.Protocols.SoapHeaderAttribute("SoapHeaderAuthenticationValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
         [return: System.Xml.Serialization.XmlElementAttribute("VoiceConnectionGetServicesPermittedReply")]
         public VoiceConnectionGetServicesPermittedReply voiceConnectionGetServicesPermitted(VoiceConnectionGetServicesPermittedRequest VoiceConnectionGetServicesPermittedRequest) {
@@ -279,7 +274,7 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.Protocols.SoapHeaderAttribute("SoapHeaderAuthenticationValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
         [return: System.Xml.Serialization.XmlElementAttribute("VoiceConnectionGetTerminationCauseReply")]
         public VoiceConnectionGetTerminationCauseReply voiceConnectionGetTerminationCause(VoiceConnectionGetTerminationCauseRequest VoiceConnectionGetTerminationCauseRequest) {
@@ -310,7 +305,7 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.Protocols.SoapHeaderAttribute("SoapHeaderAuthenticationValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
         [return: System.Xml.Serialization.XmlElementAttribute("VoiceConnectionHoldReply")]
         public VoiceConnectionHoldReply voiceConnectionHold(VoiceConnectionHoldRequest VoiceConnectionHoldRequest) {
@@ -341,7 +336,7 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.Protocols.SoapHeaderAttribute("SoapHeaderAuthenticationValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
         [return: System.Xml.Serialization.XmlElementAttribute("VoiceConnectionRetrieveReply")]
         public VoiceConnectionRetrieveReply voiceConnectionRetrieve(VoiceConnectionRetrieveRequest VoiceConnectionRetrieveRequest) {
@@ -372,7 +367,7 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.Protocols.SoapHeaderAttribute("SoapHeaderAuthenticationValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
         [return: System.Xml.Serialization.XmlElementAttribute("VoiceConnectionTransferReply")]
         public VoiceConnectionTransferReply voiceConnectionTransfer(VoiceConnectionTransferRequest VoiceConnectionTransferRequest) {
@@ -403,7 +398,7 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.example/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", ResponseNamespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.Protocols.SoapHeaderAttribute("SoapHeaderAuthenticationValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
         [return: System.Xml.Serialization.XmlElementAttribute("VoiceConnectionTransferONSReply")]
         public VoiceConnectionTransferONSReply voiceConnectionTransferONS(VoiceConnectionTransferONSRequest VoiceConnectionTransferONSRequest) {

@@ -8,68 +8,6 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
     public partial class BComApi_Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <summary>
-        /// Each completion event is raised only by its own On…Completed handler, after the matching
-        /// Async call finishes. Subscribers must be attached before the call starts.
-        /// </summary>
-        public event voiceCommunicationSetAttributeCompletedEventHandler voiceCommunicationSetAttributeCompleted;
-        
-        public event voiceCommunicationSetAttribute_1_0_54CompletedEventHandler voiceCommunicationSetAttribute_1_0_54Completed;
-        
-        public event voiceCommunicationSetAttribute_1_0_56CompletedEventHandler voiceCommunicationSetAttribute_1_0_56Completed;
-        
-        public event voiceCommunicationSetAttribute_1_0_60CompletedEventHandler voiceCommunicationSetAttribute_1_0_60Completed;
-        
-        public event voiceCommunicationSetAttribute_1_0_62CompletedEventHandler voiceCommunicationSetAttribute_1_0_62Completed;
-        
-        public event voiceCommunicationTransferCompletedEventHandler voiceCommunicationTransferCompleted;
-        
-        public event voiceConnectionAddCallbackCompletedEventHandler voiceConnectionAddCallbackCompleted;
-        
-        public event voiceConnectionAlternateCompletedEventHandler voiceConnectionAlternateCompleted;
-        
-        public event voiceConnectionAnswerCompletedEventHandler voiceConnectionAnswerCompleted;
-        
-        public event voiceConnectionDeflectONSCompletedEventHandler voiceConnectionDeflectONSCompleted;
-        
-        public event voiceConnectionGetDataCompletedEventHandler voiceConnectionGetDataCompleted;
-        
-        public event voiceConnectionGetFailedReasonCompletedEventHandler voiceConnectionGetFailedReasonCompleted;
-        
-        public event voiceConnectionGetInitiationCauseCompletedEventHandler voiceConnectionGetInitiationCauseCompleted;
-        
-        public event voiceConnectionGetServicesPermittedCompletedEventHandler voiceConnectionGetServicesPermittedCompleted;
-        
-        public event voiceConnectionGetTerminationCauseCompletedEventHandler voiceConnectionGetTerminationCauseCompleted;
-        
-        public event voiceConnectionHoldCompletedEventHandler voiceConnectionHoldCompleted;
-        
-        public event voiceConnectionRetrieveCompletedEventHandler voiceConnectionRetrieveCompleted;
-        
-        public event voiceConnectionTransferCompletedEventHandler voiceConnectionTransferCompleted;
-        
-        public event voiceConnectionTransferONSCompletedEventHandler voiceConnectionTransferONSCompleted;
-        
-        public event voiceConnectionTransferURICompletedEventHandler voiceConnectionTransferURICompleted;
-        
-        public event voiceDeviceAddCallbackCompletedEventHandler voiceDeviceAddCallbackCompleted;
-        
-        public event voiceDeviceCanAddCallbackCompletedEventHandler voiceDeviceCanAddCallbackCompleted;
-        
-        public event voiceDeviceCanForwardCompletedEventHandler voiceDeviceCanForwardCompleted;
-        
-        public event voiceDeviceClearCallbackCompletedEventHandler voiceDeviceClearCallbackCompleted;
-        
-        public event voiceDeviceClearForwardingCompletedEventHandler voiceDeviceClearForwardingCompleted;
-        
-        public event voiceDeviceGetForwardingCompletedEventHandler voiceDeviceGetForwardingCompleted;
-        
-        public event voiceDeviceSetForwardingCompletedEventHandler voiceDeviceSetForwardingCompleted;
-        
-        public event voiceDeviceSetForwardingURICompletedEventHandler voiceDeviceSetForwardingURICompleted;
-        
-        public event waitForMultipleEventsCompletedEventHandler waitForMultipleEventsCompleted;
-        
-        /// <summary>
         /// The InOut header direction means SoapHeaderAuthenticationValue is serialized into every
         /// request and overwritten with the header the service returns. Whatever the reply carries
         /// is what the next call on this instance will send.

@@ -49,17 +49,17 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         private void OnbcomUserGetDataOperationCompleted(object arg) {
-            // When x is null the completed result, any error and the cancel flag are all dropped
-            // without a trace. Asynchronous failures therefore only surface if x is set before the
+            // When bcomUserGetDataCompleted is null the completed result, any error and the cancel flag are all dropped
+            // without a trace. Asynchronous failures therefore only surface if bcomUserGetDataCompleted is set before the
             // call finishes.
-            if ((this.x != null)) {
+            if ((this.bcomUserGetDataCompleted != null)) {
                 // InvokeAsync hands its callback an InvokeCompletedEventArgs. The cast holds only
                 // while this method is wired to InvokeAsync and not reused as a general callback.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are passed through unchanged. A SOAP
                 // fault or transport error is not thrown here; it only appears in the Error
                 // property of the new args.
-                this.x(this, new bcomUserGetDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bcomUserGetDataCompleted(this, new bcomUserGetDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -89,10 +89,10 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         private void OnbcomUserGetLogStringOperationCompleted(object arg) {
-            // When y is null the outcome of the log string call is discarded, including any error.
-            if ((this.y != null)) {
+            // When bcomUserGetLogStringCompleted is null the outcome of the log string call is discarded, including any error.
+            if ((this.bcomUserGetLogStringCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.y(this, new bcomUserGetLogStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bcomUserGetLogStringCompleted(this, new bcomUserGetLogStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -120,10 +120,10 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         private void OnbcomUserGetONSDeviceOperationCompleted(object arg) {
-            // When z is null the device query result and any error are discarded.
-            if ((this.z != null)) {
+            // When bcomUserGetONSDeviceCompleted is null the device query result and any error are discarded.
+            if ((this.bcomUserGetONSDeviceCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.z(this, new bcomUserGetONSDeviceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bcomUserGetONSDeviceCompleted(this, new bcomUserGetONSDeviceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -155,11 +155,11 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         private void OnbcomUserRemoveConnectionListenerOperationCompleted(object arg) {
-            // When aa is null the server's answer to the listener removal is lost. The caller
+            // When bcomUserRemoveConnectionListenerCompleted is null the server's answer to the listener removal is lost. The caller
             // cannot learn whether the removal failed.
-            if ((this.aa != null)) {
+            if ((this.bcomUserRemoveConnectionListenerCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aa(this, new bcomUserRemoveConnectionListenerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bcomUserRemoveConnectionListenerCompleted(this, new bcomUserRemoveConnectionListenerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -186,11 +186,11 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         private void OnbcomUserRemoveDeviceListenerOperationCompleted(object arg) {
-            // When ab is null the outcome of the device listener removal is dropped, including any
+            // When bcomUserRemoveDeviceListenerCompleted is null the outcome of the device listener removal is dropped, including any
             // error.
-            if ((this.ab != null)) {
+            if ((this.bcomUserRemoveDeviceListenerCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ab(this, new bcomUserRemoveDeviceListenerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bcomUserRemoveDeviceListenerCompleted(this, new bcomUserRemoveDeviceListenerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -218,10 +218,10 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         private void OnbcomUserResyncDevicesOperationCompleted(object arg) {
-            // When ac is null the resync outcome and any error are discarded.
-            if ((this.ac != null)) {
+            // When bcomUserResyncDevicesCompleted is null the resync outcome and any error are discarded.
+            if ((this.bcomUserResyncDevicesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ac(this, new bcomUserResyncDevicesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bcomUserResyncDevicesCompleted(this, new bcomUserResyncDevicesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -249,10 +249,10 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         private void OncomConnectionDeflectOperationCompleted(object arg) {
-            // When ad is null a failed deflect goes unnoticed by the caller.
-            if ((this.ad != null)) {
+            // When comConnectionDeflectCompleted is null a failed deflect goes unnoticed by the caller.
+            if ((this.comConnectionDeflectCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ad(this, new comConnectionDeflectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.comConnectionDeflectCompleted(this, new comConnectionDeflectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -280,10 +280,10 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         private void OncomConnectionDeflectURIOperationCompleted(object arg) {
-            // When ae is null the result of the URI deflect is dropped.
-            if ((this.ae != null)) {
+            // When comConnectionDeflectURICompleted is null the result of the URI deflect is dropped.
+            if ((this.comConnectionDeflectURICompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ae(this, new comConnectionDeflectURICompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.comConnectionDeflectURICompleted(this, new comConnectionDeflectURICompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -310,10 +310,10 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         private void OncomConnectionDropOperationCompleted(object arg) {
-            // When af is null a failed drop is not reported anywhere.
-            if ((this.af != null)) {
+            // When comConnectionDropCompleted is null a failed drop is not reported anywhere.
+            if ((this.comConnectionDropCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.af(this, new comConnectionDropCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.comConnectionDropCompleted(this, new comConnectionDropCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -341,10 +341,10 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         private void OncomConnectionGetCommunicationOperationCompleted(object arg) {
-            // When ag is null the communication reply is discarded.
-            if ((this.ag != null)) {
+            // When comConnectionGetCommunicationCompleted is null the communication reply is discarded.
+            if ((this.comConnectionGetCommunicationCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ag(this, new comConnectionGetCommunicationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.comConnectionGetCommunicationCompleted(this, new comConnectionGetCommunicationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -371,10 +371,10 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         private void OncomConnectionGetEndpointOperationCompleted(object arg) {
-            // When ah is null the endpoint reply and any error are discarded.
-            if ((this.ah != null)) {
+            // When comConnectionGetEndpointCompleted is null the endpoint reply and any error are discarded.
+            if ((this.comConnectionGetEndpointCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ah(this, new comConnectionGetEndpointCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.comConnectionGetEndpointCompleted(this, new comConnectionGetEndpointCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -401,10 +401,10 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         private void OncomConnectionGetLogStringOperationCompleted(object arg) {
-            // When ai is null the log string reply is discarded.
-            if ((this.ai != null)) {
+            // When comConnectionGetLogStringCompleted is null the log string reply is discarded.
+            if ((this.comConnectionGetLogStringCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ai(this, new comConnectionGetLogStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.comConnectionGetLogStringCompleted(this, new comConnectionGetLogStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -432,10 +432,10 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         private void OncomConnectionGetStateOperationCompleted(object arg) {
-            // When aj is null the state reply and any error are discarded.
-            if ((this.aj != null)) {
+            // When comConnectionGetStateCompleted is null the state reply and any error are discarded.
+            if ((this.comConnectionGetStateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aj(this, new comConnectionGetStateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.comConnectionGetStateCompleted(this, new comConnectionGetStateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

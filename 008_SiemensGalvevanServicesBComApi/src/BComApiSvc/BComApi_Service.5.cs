@@ -33,12 +33,12 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
             // The field tested here is read twice, once for the check and once for the call. If it
             // is cleared from another thread in between, the call can fail. When it is null, the
             // result and any error from the call are dropped silently.
-            if ((this.ak != null)) {
+            if ((this.comConnectionIsMyConnectionCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are passed through unchanged. Reading
                 // the typed result of a call that failed or was cancelled throws, rather than
                 // returning a default value.
-                this.ak(this, new comConnectionIsMyConnectionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.comConnectionIsMyConnectionCompleted(this, new comConnectionIsMyConnectionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -91,9 +91,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// reply, including any fault, is discarded.
         /// </summary>
         private void OncomSessionCreateVoiceCommunicationOperationCompleted(object arg) {
-            if ((this.al != null)) {
+            if ((this.comSessionCreateVoiceCommunicationCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.al(this, new comSessionCreateVoiceCommunicationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.comSessionCreateVoiceCommunicationCompleted(this, new comSessionCreateVoiceCommunicationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -134,9 +134,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// Nothing is raised when the field tested here is null.
         /// </summary>
         private void OncomSessionGetAttachedDataOperationCompleted(object arg) {
-            if ((this.am != null)) {
+            if ((this.comSessionGetAttachedDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.am(this, new comSessionGetAttachedDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.comSessionGetAttachedDataCompleted(this, new comSessionGetAttachedDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -181,9 +181,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// that result throws instead of yielding null.
         /// </summary>
         private void OncomSessionGetCommunicationsOperationCompleted(object arg) {
-            if ((this.an != null)) {
+            if ((this.comSessionGetCommunicationsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.an(this, new comSessionGetCommunicationsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.comSessionGetCommunicationsCompleted(this, new comSessionGetCommunicationsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -222,9 +222,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// otherwise lost.
         /// </summary>
         private void OncomSessionGetKeysOfAttachedDataOperationCompleted(object arg) {
-            if ((this.ao != null)) {
+            if ((this.comSessionGetKeysOfAttachedDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ao(this, new comSessionGetKeysOfAttachedDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.comSessionGetKeysOfAttachedDataCompleted(this, new comSessionGetKeysOfAttachedDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -265,9 +265,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// unnoticed.
         /// </summary>
         private void OncomSessionGetLogStringOperationCompleted(object arg) {
-            if ((this.ap != null)) {
+            if ((this.comSessionGetLogStringCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ap(this, new comSessionGetLogStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.comSessionGetLogStringCompleted(this, new comSessionGetLogStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -303,9 +303,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// Error property.
         /// </summary>
         private void OncomSessionGetPermanentOperationCompleted(object arg) {
-            if ((this.aq != null)) {
+            if ((this.comSessionGetPermanentCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aq(this, new comSessionGetPermanentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.comSessionGetPermanentCompleted(this, new comSessionGetPermanentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -344,9 +344,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// caller cannot learn whether the release succeeded.
         /// </summary>
         private void OncomSessionReleaseOperationCompleted(object arg) {
-            if ((this.ar != null)) {
+            if ((this.comSessionReleaseCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ar(this, new comSessionReleaseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.comSessionReleaseCompleted(this, new comSessionReleaseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -381,9 +381,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// When the field tested here is null, the removal result and any fault are dropped.
         /// </summary>
         private void OncomSessionRemoveAttachedDataOperationCompleted(object arg) {
-            if ((this.at != null)) {
+            if ((this.comSessionRemoveAttachedDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.at(this, new comSessionRemoveAttachedDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.comSessionRemoveAttachedDataCompleted(this, new comSessionRemoveAttachedDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -418,9 +418,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// Completion of a set operation is forwarded only when the field tested here is assigned.
         /// </summary>
         private void OncomSessionSetAttachedDataOperationCompleted(object arg) {
-            if ((this.au != null)) {
+            if ((this.comSessionSetAttachedDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.au(this, new comSessionSetAttachedDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.comSessionSetAttachedDataCompleted(this, new comSessionSetAttachedDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -456,9 +456,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// property.
         /// </summary>
         private void OncomSessionSetPermanentOperationCompleted(object arg) {
-            if ((this.av != null)) {
+            if ((this.comSessionSetPermanentCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.av(this, new comSessionSetPermanentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.comSessionSetPermanentCompleted(this, new comSessionSetPermanentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -495,9 +495,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// The clear-preferred-device result is forwarded only if the field tested here is set.
         /// </summary>
         private void OncommunicationClearPreferredDeviceOperationCompleted(object arg) {
-            if ((this.aw != null)) {
+            if ((this.communicationClearPreferredDeviceCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aw(this, new communicationClearPreferredDeviceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.communicationClearPreferredDeviceCompleted(this, new communicationClearPreferredDeviceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -533,9 +533,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// Nothing is raised for a finished conference request when the field tested here is null.
         /// </summary>
         private void OncommunicationConferenceOperationCompleted(object arg) {
-            if ((this.ax != null)) {
+            if ((this.communicationConferenceCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ax(this, new communicationConferenceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.communicationConferenceCompleted(this, new communicationConferenceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -573,9 +573,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// here is assigned.
         /// </summary>
         private void OncommunicationConnectOperationCompleted(object arg) {
-            if ((this.ay != null)) {
+            if ((this.communicationConnectCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ay(this, new communicationConnectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.communicationConnectCompleted(this, new communicationConnectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

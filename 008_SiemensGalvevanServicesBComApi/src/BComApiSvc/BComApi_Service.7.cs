@@ -6,10 +6,6 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
     using System.ComponentModel;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="BComApi_Binding", Namespace="http://galvevan.siemens.com/bcom/bcomapisvc/generated/interf")]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
     public partial class BComApi_Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
         #region Methods

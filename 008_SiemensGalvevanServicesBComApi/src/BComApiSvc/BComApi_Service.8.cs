@@ -54,14 +54,14 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// cancelled. arg is always the InvokeCompletedEventArgs built by the base class.
         /// </summary>
         private void OngetVersionOperationCompleted(object arg) {
-            // If cb is null, the outcome is dropped without notice, including any error.
+            // If getVersionCompleted is null, the outcome is dropped without notice, including any error.
             // Subscribing after InvokeAsync but before completion still receives the result,
             // because the check is made only at completion.
-            if ((this.cb != null)) {
+            if ((this.getVersionCompleted != null)) {
                 // The error, the cancelled flag and the user state are copied unchanged into the
                 // typed event args. The caller must check Error before using the result.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cb(this, new getVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getVersionCompleted(this, new getVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -101,9 +101,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// If cc is null, the completion, including any error, is discarded.
         /// </summary>
         private void OninvalidNumberGetDataOperationCompleted(object arg) {
-            if ((this.cc != null)) {
+            if ((this.invalidNumberGetDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cc(this, new invalidNumberGetDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.invalidNumberGetDataCompleted(this, new invalidNumberGetDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -141,9 +141,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// If cd is null, the result is dropped.
         /// </summary>
         private void OninvalidNumberGetLogStringOperationCompleted(object arg) {
-            if ((this.cd != null)) {
+            if ((this.invalidNumberGetLogStringCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cd(this, new invalidNumberGetLogStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.invalidNumberGetLogStringCompleted(this, new invalidNumberGetLogStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -182,9 +182,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// If ce is null, the result is dropped.
         /// </summary>
         private void OnpassthroughNumberGetDataOperationCompleted(object arg) {
-            if ((this.ce != null)) {
+            if ((this.passthroughNumberGetDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ce(this, new passthroughNumberGetDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.passthroughNumberGetDataCompleted(this, new passthroughNumberGetDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -220,9 +220,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// If cf is null, the result is dropped.
         /// </summary>
         private void OnpassthroughNumberGetLogStringOperationCompleted(object arg) {
-            if ((this.cf != null)) {
+            if ((this.passthroughNumberGetLogStringCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cf(this, new passthroughNumberGetLogStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.passthroughNumberGetLogStringCompleted(this, new passthroughNumberGetLogStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -258,9 +258,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// If cg is null, the result is dropped.
         /// </summary>
         private void OnprivateAddressGetDataOperationCompleted(object arg) {
-            if ((this.cg != null)) {
+            if ((this.privateAddressGetDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cg(this, new privateAddressGetDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.privateAddressGetDataCompleted(this, new privateAddressGetDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -296,9 +296,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// If ch is null, the result is dropped.
         /// </summary>
         private void OnprivateAddressGetLogStringOperationCompleted(object arg) {
-            if ((this.ch != null)) {
+            if ((this.privateAddressGetLogStringCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ch(this, new privateAddressGetLogStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.privateAddressGetLogStringCompleted(this, new privateAddressGetLogStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -334,9 +334,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// If ci is null, the result is dropped.
         /// </summary>
         private void OnpublicAddressGetDataOperationCompleted(object arg) {
-            if ((this.ci != null)) {
+            if ((this.publicAddressGetDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ci(this, new publicAddressGetDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.publicAddressGetDataCompleted(this, new publicAddressGetDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -372,9 +372,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// If cj is null, the result is dropped.
         /// </summary>
         private void OnpublicAddressGetLogStringOperationCompleted(object arg) {
-            if ((this.cj != null)) {
+            if ((this.publicAddressGetLogStringCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cj(this, new publicAddressGetLogStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.publicAddressGetLogStringCompleted(this, new publicAddressGetLogStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -414,9 +414,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// If ck is null, the result is dropped.
         /// </summary>
         private void OnqueueConnectionForwardOperationCompleted(object arg) {
-            if ((this.ck != null)) {
+            if ((this.queueConnectionForwardCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ck(this, new queueConnectionForwardCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.queueConnectionForwardCompleted(this, new queueConnectionForwardCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -453,9 +453,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// If cl is null, the result is dropped.
         /// </summary>
         private void OnqueueConnectionForwardURIOperationCompleted(object arg) {
-            if ((this.cl != null)) {
+            if ((this.queueConnectionForwardURICompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cl(this, new queueConnectionForwardURICompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.queueConnectionForwardURICompleted(this, new queueConnectionForwardURICompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -491,9 +491,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// If cm is null, the result is dropped.
         /// </summary>
         private void OnrefreshObjectsOperationCompleted(object arg) {
-            if ((this.cm != null)) {
+            if ((this.refreshObjectsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cm(this, new refreshObjectsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.refreshObjectsCompleted(this, new refreshObjectsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -529,9 +529,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// If cn is null, the result is dropped.
         /// </summary>
         private void OntestApiOperationCompleted(object arg) {
-            if ((this.cn != null)) {
+            if ((this.testApiCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cn(this, new testApiCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.testApiCompleted(this, new testApiCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -567,9 +567,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// If co is null, the result is dropped.
         /// </summary>
         private void OnvoiceCommunicationCreateComConferenceAttributeOperationCompleted(object arg) {
-            if ((this.co != null)) {
+            if ((this.voiceCommunicationCreateComConferenceAttributeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.co(this, new voiceCommunicationCreateComConferenceAttributeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.voiceCommunicationCreateComConferenceAttributeCompleted(this, new voiceCommunicationCreateComConferenceAttributeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

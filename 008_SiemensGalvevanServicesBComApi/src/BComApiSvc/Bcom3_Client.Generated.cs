@@ -57,12 +57,12 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// and UserState are copied one-for-one into the typed args.
         /// </summary>
         private void OnbcomDeviceGetComSysIdOperationCompleted(object arg) {
-            // When j is null the completion is silently dropped, and any error of the call goes
+            // When bcomDeviceGetComSysIdCompleted is null the completion is silently dropped, and any error of the call goes
             // unseen.
-            if ((this.j != null)) {
+            if ((this.bcomDeviceGetComSysIdCompleted != null)) {
                 // The cast holds because InvokeAsync always completes with this args type.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.j(this, new bcomDeviceGetComSysIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bcomDeviceGetComSysIdCompleted(this, new bcomDeviceGetComSysIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -94,10 +94,10 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         private void OnbcomDeviceGetDataOperationCompleted(object arg) {
-            // The completion is dropped when k is null.
-            if ((this.k != null)) {
+            // The completion is dropped when bcomDeviceGetDataCompleted is null.
+            if ((this.bcomDeviceGetDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.k(this, new bcomDeviceGetDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bcomDeviceGetDataCompleted(this, new bcomDeviceGetDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -131,10 +131,10 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         private void OnbcomDeviceGetDeviceEndpointsOperationCompleted(object arg) {
-            // The completion is dropped when l is null.
-            if ((this.l != null)) {
+            // The completion is dropped when bcomDeviceGetDeviceEndpointsCompleted is null.
+            if ((this.bcomDeviceGetDeviceEndpointsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.l(this, new bcomDeviceGetDeviceEndpointsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bcomDeviceGetDeviceEndpointsCompleted(this, new bcomDeviceGetDeviceEndpointsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -166,9 +166,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// The completion is dropped when m is null.
         /// </summary>
         private void OnbcomDeviceGetLogStringOperationCompleted(object arg) {
-            if ((this.m != null)) {
+            if ((this.bcomDeviceGetLogStringCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.m(this, new bcomDeviceGetLogStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bcomDeviceGetLogStringCompleted(this, new bcomDeviceGetLogStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -199,9 +199,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// The completion is dropped when n is null.
         /// </summary>
         private void OnbcomDeviceGetPbxBComDeviceIdOperationCompleted(object arg) {
-            if ((this.n != null)) {
+            if ((this.bcomDeviceGetPbxBComDeviceIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.n(this, new bcomDeviceGetPbxBComDeviceIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bcomDeviceGetPbxBComDeviceIdCompleted(this, new bcomDeviceGetPbxBComDeviceIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -233,10 +233,10 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         private void OnbcomGetComEndpointsForNumberOperationCompleted(object arg) {
-            // The completion is dropped when o is null.
-            if ((this.o != null)) {
+            // The completion is dropped when bcomGetComEndpointsForNumberCompleted is null.
+            if ((this.bcomGetComEndpointsForNumberCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.o(this, new bcomGetComEndpointsForNumberCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bcomGetComEndpointsForNumberCompleted(this, new bcomGetComEndpointsForNumberCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -268,9 +268,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// The completion is dropped when p is null.
         /// </summary>
         private void OnbcomGetLogStringOperationCompleted(object arg) {
-            if ((this.p != null)) {
+            if ((this.bcomGetLogStringCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.p(this, new bcomGetLogStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bcomGetLogStringCompleted(this, new bcomGetLogStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -302,9 +302,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// The completion is dropped when q is null.
         /// </summary>
         private void OnbcomGetUserOperationCompleted(object arg) {
-            if ((this.q != null)) {
+            if ((this.bcomGetUserCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.q(this, new bcomGetUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bcomGetUserCompleted(this, new bcomGetUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -336,9 +336,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// The completion is dropped when r is null.
         /// </summary>
         private void OnbcomUserAddConnectionListenerOperationCompleted(object arg) {
-            if ((this.r != null)) {
+            if ((this.bcomUserAddConnectionListenerCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.r(this, new bcomUserAddConnectionListenerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bcomUserAddConnectionListenerCompleted(this, new bcomUserAddConnectionListenerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -370,9 +370,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// The completion is dropped when t is null.
         /// </summary>
         private void OnbcomUserAddDeviceListenerOperationCompleted(object arg) {
-            if ((this.t != null)) {
+            if ((this.bcomUserAddDeviceListenerCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.t(this, new bcomUserAddDeviceListenerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bcomUserAddDeviceListenerCompleted(this, new bcomUserAddDeviceListenerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -404,9 +404,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// The completion is dropped when u is null.
         /// </summary>
         private void OnbcomUserCloseOperationCompleted(object arg) {
-            if ((this.u != null)) {
+            if ((this.bcomUserCloseCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.u(this, new bcomUserCloseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bcomUserCloseCompleted(this, new bcomUserCloseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -438,9 +438,9 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         /// The completion is dropped when v is null.
         /// </summary>
         private void OnbcomUserCreateComSessionOperationCompleted(object arg) {
-            if ((this.v != null)) {
+            if ((this.bcomUserCreateComSessionCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.v(this, new bcomUserCreateComSessionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bcomUserCreateComSessionCompleted(this, new bcomUserCreateComSessionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -472,10 +472,10 @@ namespace Siemens.Galvevan.Services.BComApi.BComApiSvc {
         }
         
         private void OnbcomUserGetComSessionsOperationCompleted(object arg) {
-            // The completion is dropped when w is null.
-            if ((this.w != null)) {
+            // The completion is dropped when bcomUserGetComSessionsCompleted is null.
+            if ((this.bcomUserGetComSessionsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.w(this, new bcomUserGetComSessionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bcomUserGetComSessionsCompleted(this, new bcomUserGetComSessionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }
