@@ -1,0 +1,951 @@
+// Stand-in for the B-COM call-control service that 008's BComApi_Service talks to. Every user of
+// the store has one voice device with one endpoint and a private number (4701, 4702, … in the order
+// the users are first seen). API sessions hold listeners and their queued events; com sessions hold
+// voice communications whose connections change state only through the calls made here (connect,
+// answer, hold, retrieve, alternate, drop): no telephony. Attached data, device forwarding and
+// callback are kept per object. The API session is this service's own log-on, so its operations
+// need no authentication statement.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using Siemens.Galvevan.Services.BComApi.BComApiSvc;
+
+namespace StandIn
+{
+    public partial class Store
+    {
+        public BComApiState BComApi { get; } = new BComApiState();
+    }
+
+    /// <summary>
+    /// The B-COM objects of the store.
+    /// </summary>
+    public class BComApiState
+    {
+        public Dictionary<string, List<ApiEvent>> Sessions = new Dictionary<string, List<ApiEvent>>();
+        public Dictionary<string, string> Listeners = new Dictionary<string, string>();
+        public Dictionary<string, HashSet<string>> UserListeners = new Dictionary<string, HashSet<string>>(StringComparer.OrdinalIgnoreCase);
+        public Dictionary<string, string> Numbers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        public Dictionary<string, BComSession> ComSessions = new Dictionary<string, BComSession>();
+        public Dictionary<string, BComCommunication> Communications = new Dictionary<string, BComCommunication>();
+        public Dictionary<string, BComConnection> Connections = new Dictionary<string, BComConnection>();
+        public Dictionary<string, Dictionary<string, string>> Forwardings = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
+        public HashSet<string> Callbacks = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+    }
+
+    public class BComSession
+    {
+        public string Ref;
+        public string User;
+        public bool Permanent;
+        public Dictionary<string, string> Data = new Dictionary<string, string>();
+        public List<BComCommunication> Communications = new List<BComCommunication>();
+    }
+
+    public class BComCommunication
+    {
+        public string Ref;
+        public BComSession Session;
+        public List<BComConnection> Connections = new List<BComConnection>();
+        public Dictionary<string, string> Data = new Dictionary<string, string>();
+    }
+
+    public class BComConnection
+    {
+        public string Ref;
+        public BComCommunication Communication;
+        public string User;
+        public string State;
+        public bool Originator;
+        public string Initiation = "NORMAL";
+        public string Termination;
+        public string Causing = "";
+    }
+
+    public class BComApiHandler : Handler<BComApi_Service>
+    {
+        public const string Version = "1.0.62";
+
+        private BComApiState State
+        {
+            get { return Store.BComApi; }
+        }
+
+        private static Fault Error(string code, string text)
+        {
+            return new Fault("ComException", code + ": " + text, 1);
+        }
+
+        private string Id(string prefix)
+        {
+            return prefix + "$" + Store.NewId();
+        }
+
+        #region Session
+
+        [Anonymous]
+        public ApiSessionOpenReply apiSessionOpen(ApiSessionOpenRequest request)
+        {
+            string session = Id("ApiSession");
+            State.Sessions[session] = new List<ApiEvent>();
+            return new ApiSessionOpenReply { apisession = session };
+        }
+
+        [Anonymous]
+        public ApiSessionSetClientVersionReply apiSessionSetClientVersion(ApiSessionSetClientVersionRequest request)
+        {
+            Session(request.apisession);
+            return new ApiSessionSetClientVersionReply();
+        }
+
+        [Anonymous]
+        public ApiSessionCloseReply apiSessionClose(ApiSessionCloseRequest request)
+        {
+            Session(request.apisession);
+            State.Sessions.Remove(request.apisession);
+            foreach (string listener in State.Listeners.Where(l => l.Value == request.apisession).Select(l => l.Key).ToList())
+            {
+                State.Listeners.Remove(listener);
+                foreach (HashSet<string> listeners in State.UserListeners.Values)
+                {
+                    listeners.Remove(listener);
+                }
+            }
+            Monitor.PulseAll(Store);
+            return new ApiSessionCloseReply();
+        }
+
+        [Anonymous]
+        public GetVersionReply getVersion(GetVersionRequest request)
+        {
+            Session(request.apisession);
+            return new GetVersionReply { version = Version };
+        }
+
+        [Anonymous]
+        public GetBComDelegateReply getBComDelegate(GetBComDelegateRequest request)
+        {
+            Session(request.apisession);
+            return new GetBComDelegateReply { bcomdelegateref = "BComDelegate$" + request.apisession };
+        }
+
+        /// <summary>
+        /// Servertime in ms since 1970; one provider per voice device.
+        /// </summary>
+        [Anonymous]
+        public GetStatusInfoReply getStatusInfo(GetStatusInfoRequest request)
+        {
+            DateTime start = DateTime.UtcNow;
+            Session(request.apisession);
+            ProviderStatus[] providers = Numbers().Keys.Select(user => new ProviderStatus { name = "VoiceDevice$" + user }).ToArray();
+            return new GetStatusInfoReply
+            {
+                result = providers,
+                servertime = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds,
+                duration = (long)(DateTime.UtcNow - start).TotalMilliseconds
+            };
+        }
+
+        /// <summary>
+        /// Hands out the session's queued events; with none queued, waits for one up to the timeout
+        /// (the wait lets go of the store, so other calls go on).
+        /// </summary>
+        [Anonymous]
+        public ApiEvent[] waitForMultipleEvents(WaitForMultipleEventsRequest request)
+        {
+            List<ApiEvent> queue = Session(request.apisession);
+            if (queue.Count == 0 && request.timeout > 0)
+            {
+                Monitor.Wait(Store, Math.Min(request.timeout, 60000));
+            }
+            ApiEvent[] events = queue.ToArray();
+            queue.Clear();
+            return events;
+        }
+
+        private List<ApiEvent> Session(string session)
+        {
+            List<ApiEvent> queue;
+            if (session == null || !State.Sessions.TryGetValue(session, out queue))
+            {
+                throw new Fault("ComException", "unknown API session " + session, 1);
+            }
+            return queue;
+        }
+
+        #endregion
+
+        #region Users, devices and numbers
+
+        /// <summary>
+        /// User → number; users not yet numbered get the next numbers in name order.
+        /// </summary>
+        private Dictionary<string, string> Numbers()
+        {
+            foreach (string user in Store.Users.Keys.OrderBy(u => u, StringComparer.OrdinalIgnoreCase).Where(u => !State.Numbers.ContainsKey(u)).ToList())
+            {
+                State.Numbers[user] = (4701 + State.Numbers.Count).ToString();
+            }
+            return State.Numbers;
+        }
+
+        /// <summary>
+        /// The user a reference, user id, number or tel:/sip:/user: URI names, or null.
+        /// </summary>
+        private string Resolve(string name)
+        {
+            name = (name ?? "").Trim();
+            int dollar = name.IndexOf('$');
+            if (dollar >= 0)
+            {
+                string value = name.Substring(dollar + 1);
+                return name.StartsWith("PrivateAddress$") ? Resolve(value) : Numbers().Keys.FirstOrDefault(u => u.Equals(value, StringComparison.OrdinalIgnoreCase));
+            }
+            int colon = name.IndexOf(':');
+            if (colon >= 0)
+            {
+                name = name.Substring(colon + 1);
+            }
+            int at = name.IndexOf('@');
+            if (at >= 0)
+            {
+                name = name.Substring(0, at);
+            }
+            return Numbers().Where(n => n.Key.Equals(name, StringComparison.OrdinalIgnoreCase) || n.Value == name.TrimStart('+')).Select(n => n.Key).FirstOrDefault();
+        }
+
+        private string UserOf(string reference)
+        {
+            string user = Resolve(reference);
+            if (user == null)
+            {
+                throw Error("INVALID_OBJECT", "no user, device or number " + reference);
+            }
+            return user;
+        }
+
+        [Anonymous]
+        public BcomGetUserReply bcomGetUser(BcomGetUserRequest request)
+        {
+            Session(request.apisession);
+            return new BcomGetUserReply { userref = "BComUser$" + UserOf(request.userid) };
+        }
+
+        [Anonymous]
+        public BcomUserGetDataReply bcomUserGetData(BcomUserGetDataRequest request)
+        {
+            string user = UserOf(request.userref);
+            return new BcomUserGetDataReply { userid = user, publishedno = "PrivateAddress$" + Numbers()[user] };
+        }
+
+        [Anonymous]
+        public BcomUserGetONSDeviceReply bcomUserGetONSDevice(BcomUserGetONSDeviceRequest request)
+        {
+            return new BcomUserGetONSDeviceReply { deviceref = "VoiceDevice$" + UserOf(request.userref) };
+        }
+
+        [Anonymous]
+        public BcomDeviceGetDataReply bcomDeviceGetData(BcomDeviceGetDataRequest request)
+        {
+            UserOf(request.deviceref);
+            return new BcomDeviceGetDataReply { resourcetype = "VOICE", mediatype = "VOICE" };
+        }
+
+        [Anonymous]
+        public string[] bcomDeviceGetDeviceEndpoints(BcomDeviceGetDeviceEndpointsRequest request)
+        {
+            return new[] { "DeviceEndpoint$" + UserOf(request.deviceref) };
+        }
+
+        [Anonymous]
+        public DeviceEndpointGetEndpointAddressReply deviceEndpointGetEndpointAddress(DeviceEndpointGetEndpointAddressRequest request)
+        {
+            return new DeviceEndpointGetEndpointAddressReply { endpointaddressref = "PrivateAddress$" + Numbers()[UserOf(request.endpointref)] };
+        }
+
+        [Anonymous]
+        public DeviceEndpointGetBComDeviceReply deviceEndpointGetBComDevice(DeviceEndpointGetBComDeviceRequest request)
+        {
+            return new DeviceEndpointGetBComDeviceReply { deviceref = "VoiceDevice$" + UserOf(request.endpointref) };
+        }
+
+        [Anonymous]
+        public DeviceEndpointGetTypeReply deviceEndpointGetType(DeviceEndpointGetTypeRequest request)
+        {
+            UserOf(request.endpointref);
+            return new DeviceEndpointGetTypeReply { type = "PHONE" };
+        }
+
+        [Anonymous]
+        public PrivateAddressGetDataReply privateAddressGetData(PrivateAddressGetDataRequest request)
+        {
+            string number = Numbers()[UserOf(request.endpointref)];
+            return new PrivateAddressGetDataReply { privatenumber = number, normalizednumber = number, phonecontext = "", typeofnumber = 4 };
+        }
+
+        [Anonymous]
+        public InvalidNumberGetDataReply invalidNumberGetData(InvalidNumberGetDataRequest request)
+        {
+            string number = request.endpointref.Substring(request.endpointref.IndexOf('$') + 1);
+            return new InvalidNumberGetDataReply { invalidnumber = number, normalizednumber = number, typeofnumber = 0 };
+        }
+
+        /// <summary>
+        /// A known number gives its user's device endpoint, any other an InvalidNumber.
+        /// </summary>
+        [Anonymous]
+        public string[] bcomGetComEndpointsForNumber(BcomGetComEndpointsForNumberRequest request)
+        {
+            Session(request.apisession);
+            string user = Resolve(request.number);
+            return new[] { user != null ? "DeviceEndpoint$" + user : "InvalidNumber$" + request.number };
+        }
+
+        #endregion
+
+        #region Listeners
+
+        [Anonymous]
+        public BcomCreateConnectionListenerReply bcomCreateConnectionListener(BcomCreateConnectionListenerRequest request)
+        {
+            return new BcomCreateConnectionListenerReply { listenerref = NewListener("ConnectionListener", request.apisession) };
+        }
+
+        [Anonymous]
+        public BcomCreateDeviceListenerReply bcomCreateDeviceListener(BcomCreateDeviceListenerRequest request)
+        {
+            return new BcomCreateDeviceListenerReply { listenerref = NewListener("DeviceListener", request.apisession) };
+        }
+
+        [Anonymous]
+        public BcomUserAddConnectionListenerReply bcomUserAddConnectionListener(BcomUserAddConnectionListenerRequest request)
+        {
+            return new BcomUserAddConnectionListenerReply { listenerref = AddListener("ConnectionListener", request.apisession, request.userref, request.listenerref) };
+        }
+
+        [Anonymous]
+        public BcomUserAddDeviceListenerReply bcomUserAddDeviceListener(BcomUserAddDeviceListenerRequest request)
+        {
+            return new BcomUserAddDeviceListenerReply { listenerref = AddListener("DeviceListener", request.apisession, request.userref, request.listenerref) };
+        }
+
+        [Anonymous]
+        public BcomUserRemoveConnectionListenerReply bcomUserRemoveConnectionListener(BcomUserRemoveConnectionListenerRequest request)
+        {
+            Listeners(UserOf(request.userref)).Remove(request.listenerref);
+            return new BcomUserRemoveConnectionListenerReply();
+        }
+
+        [Anonymous]
+        public BcomUserRemoveDeviceListenerReply bcomUserRemoveDeviceListener(BcomUserRemoveDeviceListenerRequest request)
+        {
+            Listeners(UserOf(request.userref)).Remove(request.listenerref);
+            return new BcomUserRemoveDeviceListenerReply();
+        }
+
+        private string NewListener(string kind, string session)
+        {
+            Session(session);
+            string listener = Id(kind);
+            State.Listeners[listener] = session;
+            return listener;
+        }
+
+        private string AddListener(string kind, string session, string userRef, string listener)
+        {
+            if (string.IsNullOrEmpty(listener))
+            {
+                listener = NewListener(kind, session);
+            }
+            else if (!State.Listeners.ContainsKey(listener))
+            {
+                throw Error("INVALID_OBJECT", "no listener " + listener);
+            }
+            Listeners(UserOf(userRef)).Add(listener);
+            return listener;
+        }
+
+        private HashSet<string> Listeners(string user)
+        {
+            HashSet<string> listeners;
+            if (!State.UserListeners.TryGetValue(user, out listeners))
+            {
+                State.UserListeners[user] = listeners = new HashSet<string>();
+            }
+            return listeners;
+        }
+
+        #endregion
+
+        #region Com sessions and attached data
+
+        [Anonymous]
+        public BcomUserCreateComSessionReply bcomUserCreateComSession(BcomUserCreateComSessionRequest request)
+        {
+            return new BcomUserCreateComSessionReply { sessionref = NewComSession(UserOf(request.userref)) };
+        }
+
+        [Anonymous]
+        public DeviceEndpointCreateComSessionReply deviceEndpointCreateComSession(DeviceEndpointCreateComSessionRequest request)
+        {
+            return new DeviceEndpointCreateComSessionReply { sessionref = NewComSession(UserOf(request.endpointref)) };
+        }
+
+        [Anonymous]
+        public string[] bcomUserGetComSessions(BcomUserGetComSessionsRequest request)
+        {
+            string user = UserOf(request.userref);
+            return State.ComSessions.Values.Where(s => s.User.Equals(user, StringComparison.OrdinalIgnoreCase)).Select(s => s.Ref).ToArray();
+        }
+
+        private string NewComSession(string user)
+        {
+            BComSession session = new BComSession { Ref = Id("ComSession"), User = user };
+            State.ComSessions[session.Ref] = session;
+            return session.Ref;
+        }
+
+        private BComSession ComSession(string reference)
+        {
+            BComSession session;
+            if (reference == null || !State.ComSessions.TryGetValue(reference, out session))
+            {
+                throw Error("INVALID_OBJECT", "no com session " + reference);
+            }
+            return session;
+        }
+
+        [Anonymous]
+        public ComSessionReleaseReply comSessionRelease(ComSessionReleaseRequest request)
+        {
+            State.ComSessions.Remove(ComSession(request.sessionref).Ref);
+            return new ComSessionReleaseReply();
+        }
+
+        [Anonymous]
+        public ComSessionGetPermanentReply comSessionGetPermanent(ComSessionGetPermanentRequest request)
+        {
+            return new ComSessionGetPermanentReply { permanent = ComSession(request.sessionref).Permanent };
+        }
+
+        [Anonymous]
+        public ComSessionSetPermanentReply comSessionSetPermanent(ComSessionSetPermanentRequest request)
+        {
+            ComSession(request.sessionref).Permanent = request.permanent;
+            return new ComSessionSetPermanentReply();
+        }
+
+        [Anonymous]
+        public ComSessionSetAttachedDataReply comSessionSetAttachedData(ComSessionSetAttachedDataRequest request)
+        {
+            ComSession(request.sessionref).Data[request.key] = request.datastring;
+            return new ComSessionSetAttachedDataReply();
+        }
+
+        [Anonymous]
+        public ComSessionGetAttachedDataReply comSessionGetAttachedData(ComSessionGetAttachedDataRequest request)
+        {
+            string data;
+            ComSession(request.sessionref).Data.TryGetValue(request.key, out data);
+            return new ComSessionGetAttachedDataReply { datastring = data };
+        }
+
+        [Anonymous]
+        public string[] comSessionGetKeysOfAttachedData(ComSessionGetKeysOfAttachedDataRequest request)
+        {
+            return ComSession(request.sessionref).Data.Keys.ToArray();
+        }
+
+        [Anonymous]
+        public ComSessionRemoveAttachedDataReply comSessionRemoveAttachedData(ComSessionRemoveAttachedDataRequest request)
+        {
+            ComSession(request.sessionref).Data.Remove(request.key);
+            return new ComSessionRemoveAttachedDataReply();
+        }
+
+        [Anonymous]
+        public CommunicationSetAttachedDataReply communicationSetAttachedData(CommunicationSetAttachedDataRequest request)
+        {
+            Communication(request.communicationref).Data[request.key] = request.datastring;
+            return new CommunicationSetAttachedDataReply();
+        }
+
+        [Anonymous]
+        public CommunicationGetAttachedDataReply communicationGetAttachedData(CommunicationGetAttachedDataRequest request)
+        {
+            string data;
+            Communication(request.communicationref).Data.TryGetValue(request.key, out data);
+            return new CommunicationGetAttachedDataReply { datastring = data };
+        }
+
+        [Anonymous]
+        public string[] communicationGetKeysOfAttachedData(CommunicationGetKeysOfAttachedDataRequest request)
+        {
+            return Communication(request.communicationref).Data.Keys.ToArray();
+        }
+
+        [Anonymous]
+        public CommunicationRemoveAttachedDataReply communicationRemoveAttachedData(CommunicationRemoveAttachedDataRequest request)
+        {
+            Communication(request.communicationref).Data.Remove(request.key);
+            return new CommunicationRemoveAttachedDataReply();
+        }
+
+        #endregion
+
+        #region Communications
+
+        [Anonymous]
+        public ComSessionCreateVoiceCommunicationReply comSessionCreateVoiceCommunication(ComSessionCreateVoiceCommunicationRequest request)
+        {
+            BComSession session = ComSession(request.sessionref);
+            BComCommunication communication = new BComCommunication { Ref = Id("VoiceCommunication"), Session = session };
+            session.Communications.Add(communication);
+            State.Communications[communication.Ref] = communication;
+            return new ComSessionCreateVoiceCommunicationReply { communicationref = communication.Ref };
+        }
+
+        [Anonymous]
+        public string[] comSessionGetCommunications(ComSessionGetCommunicationsRequest request)
+        {
+            return ComSession(request.sessionref).Communications.Select(c => c.Ref).ToArray();
+        }
+
+        private BComCommunication Communication(string reference)
+        {
+            BComCommunication communication;
+            if (reference == null || !State.Communications.TryGetValue(reference, out communication))
+            {
+                throw Error("INVALID_OBJECT", "no communication " + reference);
+            }
+            return communication;
+        }
+
+        [Anonymous]
+        public CommunicationConnectReply communicationConnect(CommunicationConnectRequest request)
+        {
+            return new CommunicationConnectReply { connectionref = Connect(Communication(request.communicationref), UserOf(request.endpointref)) };
+        }
+
+        [Anonymous]
+        public CommunicationConnectURIReply communicationConnectURI(CommunicationConnectURIRequest request)
+        {
+            return new CommunicationConnectURIReply { connectionref = Connect(Communication(request.communicationref), UserOf(request.endpointuri)) };
+        }
+
+        /// <summary>
+        /// Calls the user from the communication's owner: the caller's connection rings back, the
+        /// called one alerts. Immediate forwarding, and busy forwarding while the called user is in
+        /// a call, lead the call on to the forwarding target. Returns the caller's connection.
+        /// </summary>
+        private string Connect(BComCommunication communication, string called)
+        {
+            string caller = communication.Session.User;
+            if (communication.Connections.Count > 0)
+            {
+                throw Error("INVALID_STATE", communication.Ref + " is already connected");
+            }
+            string reason = "NORMAL";
+            for (int hops = 0; hops < 5; hops++)
+            {
+                string target = Forwarding(called, "IMMEDIATE") ?? (Busy(called) ? Forwarding(called, "BUSY") : null);
+                if (target == null)
+                {
+                    break;
+                }
+                called = target;
+                reason = "FORWARD";
+            }
+            if (called.Equals(caller, StringComparison.OrdinalIgnoreCase))
+            {
+                throw Error("CONNECTION_EXISTS", caller + " cannot call the own extension");
+            }
+            BComConnection mine = NewConnection(communication, caller, "INITIATED");
+            mine.Originator = true;
+            Post(mine, "Initiated");
+            if (Busy(called))
+            {
+                Change(mine, "BUSY", "Busy");
+                return mine.Ref;
+            }
+            BComConnection other = NewConnection(communication, called, "ALERTING");
+            other.Initiation = reason;
+            other.Causing = mine.Ref;
+            Change(mine, "RINGBACK", "Ringback");
+            Post(other, "Alerting");
+            return mine.Ref;
+        }
+
+        private bool Busy(string user)
+        {
+            return State.Connections.Values.Any(c => c.User.Equals(user, StringComparison.OrdinalIgnoreCase) && (c.State == "CONNECTED" || c.State == "HELD"));
+        }
+
+        private BComConnection NewConnection(BComCommunication communication, string user, string state)
+        {
+            BComConnection connection = new BComConnection { Ref = Id("VoiceConnection"), Communication = communication, User = user, State = state };
+            communication.Connections.Add(connection);
+            State.Connections[connection.Ref] = connection;
+            return connection;
+        }
+
+        [Anonymous]
+        public string[] communicationGetComConnections(CommunicationGetComConnectionsRequest request)
+        {
+            return Communication(request.communicationref).Connections.Select(c => c.Ref).ToArray();
+        }
+
+        [Anonymous]
+        public CommunicationGetMyConnectionReply communicationGetMyConnection(CommunicationGetMyConnectionRequest request)
+        {
+            BComCommunication communication = Communication(request.communicationref);
+            BComConnection mine = communication.Connections.FirstOrDefault(c => c.User.Equals(communication.Session.User, StringComparison.OrdinalIgnoreCase));
+            return new CommunicationGetMyConnectionReply { connectionref = mine == null ? "" : mine.Ref };
+        }
+
+        [Anonymous]
+        public CommunicationGetComSessionReply communicationGetComSession(CommunicationGetComSessionRequest request)
+        {
+            return new CommunicationGetComSessionReply { sessionref = Communication(request.communicationref).Session.Ref };
+        }
+
+        [Anonymous]
+        public VoiceCommunicationGetServicesPermittedReply voiceCommunicationGetServicesPermitted(VoiceCommunicationGetServicesPermittedRequest request)
+        {
+            return new VoiceCommunicationGetServicesPermittedReply { result = Communication(request.communicationref).Connections.Count == 0 ? "<canConnect/>" : "" };
+        }
+
+        #endregion
+
+        #region Connections
+
+        private BComConnection Connection(string reference)
+        {
+            BComConnection connection;
+            if (reference == null || !State.Connections.TryGetValue(reference, out connection))
+            {
+                throw Error("INVALID_OBJECT", "no connection " + reference);
+            }
+            return connection;
+        }
+
+        /// <summary>
+        /// The connection, which must be in the state the action needs.
+        /// </summary>
+        private BComConnection Connection(string reference, string state, string action)
+        {
+            BComConnection connection = Connection(reference);
+            if (connection.State != state)
+            {
+                throw Error("INVALID_STATE", "cannot " + action + " " + reference + " in state " + connection.State);
+            }
+            return connection;
+        }
+
+        [Anonymous]
+        public ComConnectionGetStateReply comConnectionGetState(ComConnectionGetStateRequest request)
+        {
+            return new ComConnectionGetStateReply { state = Connection(request.connectionref).State };
+        }
+
+        [Anonymous]
+        public ComConnectionGetCommunicationReply comConnectionGetCommunication(ComConnectionGetCommunicationRequest request)
+        {
+            return new ComConnectionGetCommunicationReply { communicationref = Connection(request.connectionref).Communication.Ref };
+        }
+
+        [Anonymous]
+        public ComConnectionGetEndpointReply comConnectionGetEndpoint(ComConnectionGetEndpointRequest request)
+        {
+            return new ComConnectionGetEndpointReply { endpointref = "DeviceEndpoint$" + Connection(request.connectionref).User };
+        }
+
+        [Anonymous]
+        public ComConnectionIsMyConnectionReply comConnectionIsMyConnection(ComConnectionIsMyConnectionRequest request)
+        {
+            BComConnection connection = Connection(request.connectionref);
+            return new ComConnectionIsMyConnectionReply { ismyconnection = connection.User.Equals(connection.Communication.Session.User, StringComparison.OrdinalIgnoreCase) };
+        }
+
+        [Anonymous]
+        public VoiceConnectionGetDataReply voiceConnectionGetData(VoiceConnectionGetDataRequest request)
+        {
+            VoiceConnectionData data = Display(Connection(request.connectionref));
+            return new VoiceConnectionGetDataReply { displayname = data.displayname, displaynumber = data.displaynumber };
+        }
+
+        [Anonymous]
+        public VoiceConnectionGetInitiationCauseReply voiceConnectionGetInitiationCause(VoiceConnectionGetInitiationCauseRequest request)
+        {
+            BComConnection connection = Connection(request.connectionref);
+            return new VoiceConnectionGetInitiationCauseReply { reason = connection.Initiation, isoriginator = connection.Originator, isphoneinitiated = false, causingconnectionref = connection.Causing };
+        }
+
+        [Anonymous]
+        public VoiceConnectionGetTerminationCauseReply voiceConnectionGetTerminationCause(VoiceConnectionGetTerminationCauseRequest request)
+        {
+            BComConnection connection = Connection(request.connectionref);
+            return new VoiceConnectionGetTerminationCauseReply { valid = connection.Termination != null, reason = connection.Termination ?? "UNKNOWN", isoriginator = connection.Originator, causingconnectionref = connection.Causing };
+        }
+
+        [Anonymous]
+        public VoiceConnectionGetServicesPermittedReply voiceConnectionGetServicesPermitted(VoiceConnectionGetServicesPermittedRequest request)
+        {
+            return new VoiceConnectionGetServicesPermittedReply { result = Permitted(Connection(request.connectionref).State) };
+        }
+
+        private static string Permitted(string state)
+        {
+            switch (state)
+            {
+                case "ALERTING": return "<canAnswer/><canDrop/>";
+                case "CONNECTED": return "<canHold/><canDrop/>";
+                case "HELD": return "<canRetrieve/><canAlternate/><canDrop/>";
+                case "TERMINATED": return "";
+                default: return "<canDrop/>";
+            }
+        }
+
+        [Anonymous]
+        public VoiceConnectionAnswerReply voiceConnectionAnswer(VoiceConnectionAnswerRequest request)
+        {
+            BComConnection connection = Connection(request.connectionref, "ALERTING", "answer");
+            Change(connection, "CONNECTED", "Connected");
+            foreach (BComConnection other in connection.Communication.Connections.Where(c => c.State == "RINGBACK").ToList())
+            {
+                Change(other, "CONNECTED", "Connected");
+            }
+            return new VoiceConnectionAnswerReply();
+        }
+
+        [Anonymous]
+        public VoiceConnectionHoldReply voiceConnectionHold(VoiceConnectionHoldRequest request)
+        {
+            Change(Connection(request.connectionref, "CONNECTED", "hold"), "HELD", "Held");
+            return new VoiceConnectionHoldReply();
+        }
+
+        [Anonymous]
+        public VoiceConnectionRetrieveReply voiceConnectionRetrieve(VoiceConnectionRetrieveRequest request)
+        {
+            Change(Connection(request.connectionref, "HELD", "retrieve"), "CONNECTED", "Connected");
+            return new VoiceConnectionRetrieveReply();
+        }
+
+        /// <summary>
+        /// Retrieves the held connection and holds the user's connected one.
+        /// </summary>
+        [Anonymous]
+        public VoiceConnectionAlternateReply voiceConnectionAlternate(VoiceConnectionAlternateRequest request)
+        {
+            BComConnection held = Connection(request.connectionref, "HELD", "alternate");
+            foreach (BComConnection active in State.Connections.Values.Where(c => c.User == held.User && c.State == "CONNECTED").ToList())
+            {
+                Change(active, "HELD", "Held");
+            }
+            Change(held, "CONNECTED", "Connected");
+            return new VoiceConnectionAlternateReply();
+        }
+
+        /// <summary>
+        /// Ends the connection; a communication left with one party ends as well.
+        /// </summary>
+        [Anonymous]
+        public ComConnectionDropReply comConnectionDrop(ComConnectionDropRequest request)
+        {
+            BComConnection connection = Connection(request.connectionref);
+            if (connection.State == "TERMINATED")
+            {
+                throw Error("INVALID_STATE", "cannot drop " + request.connectionref + " in state TERMINATED");
+            }
+            connection.Termination = "NORMAL";
+            Change(connection, "TERMINATED", "Terminated");
+            List<BComConnection> rest = connection.Communication.Connections.Where(c => c.State != "TERMINATED").ToList();
+            if (rest.Count < 2)
+            {
+                foreach (BComConnection other in rest)
+                {
+                    other.Termination = "NORMAL";
+                    other.Causing = connection.Ref;
+                    Change(other, "TERMINATED", "Terminated");
+                }
+            }
+            return new ComConnectionDropReply();
+        }
+
+        #endregion
+
+        #region Events
+
+        private void Change(BComConnection connection, string state, string eventType)
+        {
+            connection.State = state;
+            Post(connection, eventType);
+        }
+
+        /// <summary>
+        /// Queues the event about the connection for the connection listeners of every user in its
+        /// communication, each seen from that user's endpoint.
+        /// </summary>
+        private void Post(BComConnection connection, string eventType)
+        {
+            BComCommunication communication = connection.Communication;
+            foreach (string user in communication.Connections.Select(c => c.User).Distinct(StringComparer.OrdinalIgnoreCase).ToList())
+            {
+                foreach (string listener in Listeners(user).Where(l => l.StartsWith("ConnectionListener$")))
+                {
+                    ApiEvent theEvent = new ApiEvent
+                    {
+                        eventtype = eventType,
+                        listenerref = listener,
+                        endpointref = "DeviceEndpoint$" + user,
+                        version = 2,
+                        connectionref = connection.Ref,
+                        connectionstate = connection.State,
+                        connectionendpoint = "DeviceEndpoint$" + connection.User,
+                        communicationref = communication.Ref,
+                        voiceconnectiondata = Display(connection),
+                        connectiondata = new ConnectionData { ismyconnection = connection.User.Equals(user, StringComparison.OrdinalIgnoreCase) },
+                        connections = communication.Connections.Select(c => new ConnectionInfo
+                        {
+                            connectionref = c.Ref,
+                            connectionstate = c.State,
+                            endpointref = "DeviceEndpoint$" + c.User,
+                            ismyconnection = c.User.Equals(user, StringComparison.OrdinalIgnoreCase),
+                            voiceconnectiondata = Display(c)
+                        }).ToArray()
+                    };
+                    if (eventType == "Terminated")
+                    {
+                        theEvent.terminationcause = new VoiceConnectionTerminationCause { reason = connection.Termination, isoriginator = connection.Originator, causingconnectionref = connection.Causing };
+                    }
+                    Queue(listener, theEvent);
+                }
+            }
+        }
+
+        private void Queue(string listener, ApiEvent theEvent)
+        {
+            string session;
+            if (State.Listeners.TryGetValue(listener, out session) && State.Sessions.ContainsKey(session))
+            {
+                State.Sessions[session].Add(theEvent);
+                Monitor.PulseAll(Store);
+            }
+        }
+
+        /// <summary>
+        /// What the connection shows: the other party of its communication.
+        /// </summary>
+        private VoiceConnectionData Display(BComConnection connection)
+        {
+            BComConnection other = connection.Communication.Connections.FirstOrDefault(c => c != connection);
+            return other == null
+                ? new VoiceConnectionData { displayname = "", displaynumber = "" }
+                : new VoiceConnectionData { displayname = other.User, displaynumber = Numbers()[other.User] };
+        }
+
+        #endregion
+
+        #region Voice device callback and forwarding
+
+        [Anonymous]
+        public VoiceDeviceCanAddCallbackReply voiceDeviceCanAddCallback(VoiceDeviceCanAddCallbackRequest request)
+        {
+            UserOf(request.deviceref);
+            return new VoiceDeviceCanAddCallbackReply { canaddcallback = true };
+        }
+
+        [Anonymous]
+        public VoiceDeviceAddCallbackReply voiceDeviceAddCallback(VoiceDeviceAddCallbackRequest request)
+        {
+            State.Callbacks.Add(UserOf(request.deviceref));
+            DeviceChanged(UserOf(request.deviceref));
+            return new VoiceDeviceAddCallbackReply();
+        }
+
+        [Anonymous]
+        public VoiceDeviceClearCallbackReply voiceDeviceClearCallback(VoiceDeviceClearCallbackRequest request)
+        {
+            State.Callbacks.Remove(UserOf(request.deviceref));
+            DeviceChanged(UserOf(request.deviceref));
+            return new VoiceDeviceClearCallbackReply();
+        }
+
+        [Anonymous]
+        public VoiceDeviceCanForwardReply voiceDeviceCanForward(VoiceDeviceCanForwardRequest request)
+        {
+            UserOf(request.deviceref);
+            return new VoiceDeviceCanForwardReply { forwardtypes = "IMMEDIATE BUSY NOANSWER" };
+        }
+
+        [Anonymous]
+        public VoiceDeviceSetForwardingReply voiceDeviceSetForwarding(VoiceDeviceSetForwardingRequest request)
+        {
+            SetForwarding(request.deviceref, request.forwardtype, request.targetendpoint);
+            return new VoiceDeviceSetForwardingReply();
+        }
+
+        [Anonymous]
+        public VoiceDeviceSetForwardingURIReply voiceDeviceSetForwardingURI(VoiceDeviceSetForwardingURIRequest request)
+        {
+            SetForwarding(request.deviceref, request.forwardtype, request.targeturi);
+            return new VoiceDeviceSetForwardingURIReply();
+        }
+
+        [Anonymous]
+        public VoiceDeviceGetForwardingReply voiceDeviceGetForwarding(VoiceDeviceGetForwardingRequest request)
+        {
+            string target = Forwarding(UserOf(request.deviceref), request.forwardtype);
+            return new VoiceDeviceGetForwardingReply { targetendpoint = target == null ? "" : "DeviceEndpoint$" + target };
+        }
+
+        [Anonymous]
+        public VoiceDeviceClearForwardingReply voiceDeviceClearForwarding(VoiceDeviceClearForwardingRequest request)
+        {
+            string user = UserOf(request.deviceref);
+            Dictionary<string, string> forwardings;
+            if (State.Forwardings.TryGetValue(user, out forwardings))
+            {
+                forwardings.Remove(request.forwardtype);
+            }
+            DeviceChanged(user);
+            return new VoiceDeviceClearForwardingReply();
+        }
+
+        private void SetForwarding(string device, string type, string target)
+        {
+            string user = UserOf(device);
+            string to = UserOf(target);
+            if (to.Equals(user, StringComparison.OrdinalIgnoreCase))
+            {
+                throw Error("CONNECTION_EXISTS", user + " cannot forward to the own extension");
+            }
+            Dictionary<string, string> forwardings;
+            if (!State.Forwardings.TryGetValue(user, out forwardings))
+            {
+                State.Forwardings[user] = forwardings = new Dictionary<string, string>();
+            }
+            forwardings[type] = to;
+            DeviceChanged(user);
+        }
+
+        private string Forwarding(string user, string type)
+        {
+            Dictionary<string, string> forwardings;
+            string target;
+            return State.Forwardings.TryGetValue(user, out forwardings) && forwardings.TryGetValue(type, out target) ? target : null;
+        }
+
+        private void DeviceChanged(string user)
+        {
+            foreach (string listener in Listeners(user).Where(l => l.StartsWith("DeviceListener$")))
+            {
+                Queue(listener, new ApiEvent { eventtype = "DeviceChanged", listenerref = listener, endpointref = "DeviceEndpoint$" + user, deviceref = "VoiceDevice$" + user, version = 2 });
+            }
+        }
+
+        #endregion
+    }
+}
