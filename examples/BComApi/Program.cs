@@ -2,6 +2,7 @@
 // user's number from the first user's device, answers on the called side, drops the call and
 // prints the listener events both users receive.
 using System;
+using System.Collections.Generic;
 using System.Threading;
 using Siemens.Galvevan.Services.BComApi;
 
@@ -16,12 +17,15 @@ public static class Program
         BComUser caller = service.GetUser(args.Length > 1 ? args[1] : "alice");
         BComUser called = service.GetUser(args.Length > 2 ? args[2] : "bob");
         VoiceConnection incoming = null;
+        // The service holds its objects weakly: the program keeps its listeners.
+        List<ConnectionListener> listeners = new List<ConnectionListener>();
         foreach (BComUser user in new[] { caller, called })
         {
             string name = user.UserId;
             DeviceEndpoint endpoint = user.ONSDevice.DeviceEndpoitnts[0];
             Console.WriteLine(name + ": number " + user.ONSNumber.NormalizedNumber + ", device " + user.ONSDevice.Id + ", endpoint " + endpoint.Id + " (" + endpoint.Type + ")");
             ConnectionListener listener = user.AddConnectionListener();
+            listeners.Add(listener);
             ConnectionListener.ConnectionEventDelegate print = (sender, e) =>
                 Console.WriteLine("  [" + name + "] " + e.Connection.Id + " of " + e.Connection.ComEndpoint.Id + " -> " + e.Connection.State);
             listener.Initiated += print;
@@ -49,6 +53,7 @@ public static class Program
         Wait(() => incoming.State == ConnectionState.TERMINATED);
         Console.WriteLine("dropped: " + mine.Id + " " + mine.State + ", " + incoming.Id + " " + incoming.State);
         service.Close();
+        GC.KeepAlive(listeners);
         return 0;
     }
 

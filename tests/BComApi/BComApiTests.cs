@@ -1,0 +1,209 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using Siemens.Galvevan.Services.BComApi;
+using Xunit;
+
+namespace Tests.BComApi
+{
+	/// <summary>
+	/// One server stand-in (users alice and bob) on a free loopback port for the class.
+	/// </summary>
+	public class BComApiServer : IDisposable
+	{
+		public StandIn.Server Server = StandIn.Server.Start(0);
+
+		public BComApiServer()
+		{
+			Server.Store.AddUser("alice", "secret");
+			Server.Store.AddUser("bob", "1234");
+		}
+
+		public BComService Open()
+		{
+			BComService service = new BComService("http://127.0.0.1:" + Server.Port + "/com/siemens/galvevan/bcom/bcomapisvc/generated/interf/BComApi");
+			service.Open("tests");
+			return service;
+		}
+
+		public void Dispose()
+		{
+			Server.Stop();
+		}
+	}
+
+	public class BComApiTests : IClassFixture<BComApiServer>
+	{
+		private readonly BComApiServer server;
+
+		/// <summary>
+		/// The service holds its objects weakly: the listeners must be kept by their user.
+		/// </summary>
+		private static readonly List<ConnectionListener> listeners = new List<ConnectionListener>();
+
+		public BComApiTests(BComApiServer server)
+		{
+			this.server = server;
+		}
+
+		private static void Wait(Func<bool> done)
+		{
+			for (int i = 0; i < 200 && !done(); i++) {
+				Thread.Sleep(25);
+			}
+			Assert.True(done());
+		}
+
+		/// <summary>
+		/// A call from alice's device to bob's number, with the events alice's listener receives; bob's
+		/// alerting connection comes with his listener's event.
+		/// </summary>
+		private class Call
+		{
+			public BComService Service;
+			public VoiceConnection Mine, Incoming;
+			public List<string> Events = new List<string>();
+		}
+
+		private Call MakeCall()
+		{
+			Call call = new Call { Service = server.Open() };
+			BComUser alice = call.Service.GetUser("alice"), bob = call.Service.GetUser("bob");
+			ConnectionListener listener = alice.AddConnectionListener(), bobs = bob.AddConnectionListener();
+			listeners.Add(listener);
+			listeners.Add(bobs);
+			ConnectionListener.ConnectionEventDelegate record = (sender, e) => { lock (call.Events) call.Events.Add(e.Connection.Id + " " + e.Connection.State); };
+			listener.Initiated += record;
+			listener.Ringback += record;
+			listener.Alerting += record;
+			listener.Connected += record;
+			listener.Held += record;
+			listener.Terminated += record;
+			bobs.Alerting += (sender, e) => call.Incoming = (VoiceConnection)e.Connection;
+			ComEndpoint target = call.Service.GetEndpointForNumber("alice", bob.ONSNumber.NormalizedNumber);
+			call.Mine = (VoiceConnection)alice.ONSDevice.DeviceEndpoitnts[0].CreateComSession().CreateVoiceCommunication().Connect(target);
+			Wait(() => call.Incoming != null);
+			return call;
+		}
+
+		[Fact]
+		public void SessionOpensWithTheServerVersionAndCloses()
+		{
+			BComService service = server.Open();
+			Assert.StartsWith("ApiSession$", service.SessionId);
+			Assert.Equal("1.0.62", service.Version);
+			service.Close();
+			Assert.Throws<BComApiServerException>(() => service.GetStatusInfo());
+		}
+
+		[Fact]
+		public void UserHasItsDeviceEndpointAndNumber()
+		{
+			BComService service = server.Open();
+			BComUser alice = service.GetUser("alice");
+			Assert.Equal("alice", alice.UserId);
+			BComDevice device = alice.ONSDevice;
+			Assert.IsType<VoiceDevice>(device);
+			Assert.Equal(DeviceType.VOICE, device.DeviceType);
+			DeviceEndpoint endpoint = device.DeviceEndpoitnts.Single();
+			Assert.Same(device, endpoint.BComDevice);
+			Assert.Same(alice.ONSNumber, endpoint.EndpointAddress);
+			service.Close();
+		}
+
+		[Fact]
+		public void NumberLookupFindsTheUsersEndpoint()
+		{
+			BComService service = server.Open();
+			BComUser bob = service.GetUser("bob");
+			Assert.Same(bob.ONSDevice.DeviceEndpoitnts[0], service.GetEndpointForNumber("alice", bob.ONSNumber.NormalizedNumber));
+			Assert.IsType<InvalidNumber>(service.GetEndpointForNumber("alice", "0815"));
+			Assert.Throws<BComApiException>(() => service.GetEndpointForNumber(null, "0815"));
+			service.Close();
+		}
+
+		[Fact]
+		public void CallIsAnsweredHeldRetrievedAndDropped()
+		{
+			Call call = MakeCall();
+			VoiceConnection mine = call.Mine, incoming = call.Incoming;
+			Assert.Equal(ConnectionState.ALERTING, incoming.State);
+			Assert.Equal("alice", incoming.DisplayName);
+			incoming.Answer();
+			Wait(() => mine.State == ConnectionState.CONNECTED && incoming.State == ConnectionState.CONNECTED);
+			mine.Hold();
+			Wait(() => mine.State == ConnectionState.HELD);
+			mine.Retrieve();
+			Wait(() => mine.State == ConnectionState.CONNECTED);
+			mine.Drop();
+			Wait(() => mine.State == ConnectionState.TERMINATED && incoming.State == ConnectionState.TERMINATED);
+			Assert.Equal(TerminationReason.NORMAL, incoming.TerminationCause.Reason);
+			call.Service.Close();
+		}
+
+		[Fact]
+		public void AnsweringTheCallingSideGivesAComException()
+		{
+			Call call = MakeCall();
+			ComException e = Assert.Throws<ComException>(() => call.Mine.Answer());
+			Assert.Equal(ComExceptionCode.INVALID_STATE, e.Code);
+			call.Mine.Drop();
+			call.Service.Close();
+		}
+
+		[Fact]
+		public void ListenerReceivesTheConnectionEventsInOrder()
+		{
+			Call call = MakeCall();
+			call.Incoming.Answer();
+			Wait(() => call.Events.Count >= 5);
+			call.Mine.Drop();
+			Wait(() => call.Events.Count >= 7);
+			string m = call.Mine.Id, i = call.Incoming.Id;
+			Assert.Equal(new[] { m + " INITIATED", m + " RINGBACK", i + " ALERTING", i + " CONNECTED", m + " CONNECTED", m + " TERMINATED", i + " TERMINATED" }, call.Events);
+			call.Service.Close();
+		}
+
+		[Fact]
+		public void StatusInfoCarriesTheServerTime()
+		{
+			BComService service = server.Open();
+			StatusInfo status = service.GetStatusInfo();
+			Assert.InRange(status.ServerTime, DateTime.UtcNow.AddMinutes(-1), DateTime.UtcNow.AddMinutes(1));
+			Assert.Equal(2, status.ProviderStatus.Length);
+			service.Close();
+		}
+
+		[Fact]
+		public void AttachedDataIsSetReadListedAndRemoved()
+		{
+			BComService service = server.Open();
+			ComSession session = service.GetUser("alice").CreateComSession();
+			session.SetAttachedData("note", "call back");
+			session.SetAttachedData("blob", new byte[] { 1, 2, 3 });
+			Assert.Equal("call back", session.GetAttachedDataString("note"));
+			Assert.Equal(new byte[] { 1, 2, 3 }, session.GetAttachedDataByteArray("blob"));
+			Assert.Equal(new[] { "blob", "note" }, session.AttachedDataKeys.OrderBy(k => k));
+			session.RemoveAttachedData("note");
+			Assert.Null(session.GetAttachedDataString("note"));
+			Assert.Equal(new[] { "blob" }, session.AttachedDataKeys);
+			service.Close();
+		}
+
+		[Fact]
+		public void VoiceDeviceForwardingIsSetReadAndCleared()
+		{
+			BComService service = server.Open();
+			VoiceDevice device = (VoiceDevice)service.GetUser("alice").ONSDevice;
+			DeviceEndpoint bob = service.GetUser("bob").ONSDevice.DeviceEndpoitnts[0];
+			Assert.Contains(ForwardingType.IMMEDIATE, device.CanForward);
+			device.SetForwarding(ForwardingType.BUSY, bob);
+			Assert.Same(bob, device.GetForwarding(ForwardingType.BUSY));
+			Assert.Null(device.GetForwarding(ForwardingType.IMMEDIATE));
+			device.ClearForwarding(ForwardingType.BUSY);
+			Assert.Null(device.GetForwarding(ForwardingType.BUSY));
+			service.Close();
+		}
+	}
+}
