@@ -18,6 +18,7 @@ namespace Tests.BComApi
 		{
 			Server.Store.AddUser("alice", "secret");
 			Server.Store.AddUser("bob", "1234");
+			Server.Store.AddUser("carol", "5678");
 		}
 
 		public BComService Open()
@@ -80,7 +81,7 @@ namespace Tests.BComApi
 			listener.Connected += record;
 			listener.Held += record;
 			listener.Terminated += record;
-			bobs.Alerting += (sender, e) => call.Incoming = (VoiceConnection)e.Connection;
+			bobs.Alerting += (sender, e) => call.Incoming = call.Incoming ?? (VoiceConnection)e.Connection;
 			ComEndpoint target = call.Service.GetEndpointForNumber("alice", bob.ONSNumber.NormalizedNumber);
 			call.Mine = (VoiceConnection)alice.ONSDevice.DeviceEndpoitnts[0].CreateComSession().CreateVoiceCommunication().Connect(target);
 			Wait(() => call.Incoming != null);
@@ -143,6 +144,35 @@ namespace Tests.BComApi
 		}
 
 		[Fact]
+		public void AnsweredCallIsTransferredToTheThirdUser()
+		{
+			Call call = MakeCall();
+			call.Incoming.Answer();
+			Wait(() => call.Mine.State == ConnectionState.CONNECTED);
+			VoiceConnection carol = (VoiceConnection)call.Incoming.Transfer(call.Service.GetUser("carol").ONSDevice.DeviceEndpoitnts[0]);
+			Wait(() => call.Incoming.State == ConnectionState.TERMINATED && carol.State == ConnectionState.ALERTING);
+			Assert.Equal(TerminationReason.TRANSFER, call.Incoming.TerminationCause.Reason);
+			Assert.Equal(InitiationReason.TRANSFER, carol.InitiationCause.Reason);
+			Assert.Same(call.Incoming, carol.InitiationCause.CausingConnection);
+			carol.Answer();
+			Wait(() => carol.State == ConnectionState.CONNECTED);
+			call.Service.Close();
+		}
+
+		[Fact]
+		public void ConferenceAttributeIsCreatedAndChanged()
+		{
+			Call call = MakeCall();
+			VoiceCommunication communication = (VoiceCommunication)call.Mine.Communication;
+			Assert.IsNotType<ComConferenceAttribute>(communication.VoiceCommunicationAttribute);
+			ComConferenceAttribute attribute = communication.CreateComConferenceAttribute();
+			Assert.StartsWith("Conference$", attribute.ConferenceId);
+			attribute.ConferencePrompting = true;
+			Assert.True(((ComConferenceAttribute)communication.VoiceCommunicationAttribute).ConferencePrompting);
+			call.Service.Close();
+		}
+
+		[Fact]
 		public void AnsweringTheCallingSideGivesAComException()
 		{
 			Call call = MakeCall();
@@ -171,7 +201,7 @@ namespace Tests.BComApi
 			BComService service = server.Open();
 			StatusInfo status = service.GetStatusInfo();
 			Assert.InRange(status.ServerTime, DateTime.UtcNow.AddMinutes(-1), DateTime.UtcNow.AddMinutes(1));
-			Assert.Equal(2, status.ProviderStatus.Length);
+			Assert.Equal(3, status.ProviderStatus.Length);
 			service.Close();
 		}
 

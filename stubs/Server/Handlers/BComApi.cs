@@ -49,6 +49,10 @@ namespace StandIn
         public BComSession Session;
         public List<BComConnection> Connections = new List<BComConnection>();
         public Dictionary<string, string> Data = new Dictionary<string, string>();
+        public string Prompting = "PROMPT_INITIATOR";
+        public bool ComConference;
+        public string ConferenceId = "";
+        public bool ConferencePrompting;
     }
 
     public class BComConnection
@@ -162,6 +166,13 @@ namespace StandIn
             ApiEvent[] events = queue.ToArray();
             queue.Clear();
             return events;
+        }
+
+        [Anonymous]
+        public GetStatusInfoShortReply getStatusInfoShort(GetStatusInfoShortRequest request)
+        {
+            Session(request.apisession);
+            return new GetStatusInfoShortReply { result = Numbers().Keys.Select(user => new ProviderStatus { name = "VoiceDevice$" + user }).ToArray() };
         }
 
         private List<ApiEvent> Session(string session)
@@ -616,6 +627,33 @@ namespace StandIn
             return new VoiceCommunicationGetServicesPermittedReply { result = Communication(request.communicationref).Connections.Count == 0 ? "<canConnect/>" : "" };
         }
 
+        [Anonymous]
+        public VoiceCommunicationCreateComConferenceAttributeReply voiceCommunicationCreateComConferenceAttribute(VoiceCommunicationCreateComConferenceAttributeRequest request)
+        {
+            BComCommunication communication = Communication(request.communicationref);
+            communication.ComConference = true;
+            communication.ConferenceId = Id("Conference");
+            return new VoiceCommunicationCreateComConferenceAttributeReply();
+        }
+
+        [Anonymous]
+        public VoiceCommunicationGetAttribute_1_0_60Reply voiceCommunicationGetAttribute_1_0_60(VoiceCommunicationGetAttribute_1_0_60Request request)
+        {
+            BComCommunication communication = Communication(request.communicationref);
+            return new VoiceCommunicationGetAttribute_1_0_60Reply { prompting = communication.Prompting, comconferenceattribute = communication.ComConference, conferenceid = communication.ConferenceId, conferenceprompting = communication.ConferencePrompting };
+        }
+
+        [Anonymous]
+        public VoiceCommunicationSetAttribute_1_0_62Reply voiceCommunicationSetAttribute_1_0_62(VoiceCommunicationSetAttribute_1_0_62Request request)
+        {
+            BComCommunication communication = Communication(request.communicationref);
+            communication.Prompting = request.prompting;
+            communication.ComConference = request.comconferenceattribute;
+            communication.ConferenceId = request.conferenceid ?? "";
+            communication.ConferencePrompting = request.conferenceprompting;
+            return new VoiceCommunicationSetAttribute_1_0_62Reply();
+        }
+
         #endregion
 
         #region Connections
@@ -772,6 +810,54 @@ namespace StandIn
                 }
             }
             return new ComConnectionDropReply();
+        }
+
+        [Anonymous]
+        public VoiceConnectionTransferReply voiceConnectionTransfer(VoiceConnectionTransferRequest request)
+        {
+            return new VoiceConnectionTransferReply { connectionref = Move(Connection(request.connectionref), UserOf(request.transfertoendpointref), "TRANSFER") };
+        }
+
+        [Anonymous]
+        public VoiceConnectionTransferURIReply voiceConnectionTransferURI(VoiceConnectionTransferURIRequest request)
+        {
+            return new VoiceConnectionTransferURIReply { connectionref = Move(Connection(request.connectionref), UserOf(request.transfertouri), "TRANSFER") };
+        }
+
+        [Anonymous]
+        public ComConnectionDeflectReply comConnectionDeflect(ComConnectionDeflectRequest request)
+        {
+            return new ComConnectionDeflectReply { connectionref = Move(Connection(request.connectionref, "ALERTING", "deflect"), UserOf(request.endpointref), "DEFLECT") };
+        }
+
+        [Anonymous]
+        public ComConnectionDeflectURIReply comConnectionDeflectURI(ComConnectionDeflectURIRequest request)
+        {
+            return new ComConnectionDeflectURIReply { connectionref = Move(Connection(request.connectionref, "ALERTING", "deflect"), UserOf(request.endpointuri), "DEFLECT") };
+        }
+
+        /// <summary>
+        /// Hands the connection's part of the call to the user: a transferred (connected or held)
+        /// or deflected (alerting) connection ends, and a new one alerts at the user. Returns the
+        /// new connection.
+        /// </summary>
+        private string Move(BComConnection connection, string user, string reason)
+        {
+            if (reason == "TRANSFER" && connection.State != "CONNECTED" && connection.State != "HELD")
+            {
+                throw Error("INVALID_STATE", "cannot transfer " + connection.Ref + " in state " + connection.State);
+            }
+            if (connection.Communication.Connections.Any(c => c.State != "TERMINATED" && c.User.Equals(user, StringComparison.OrdinalIgnoreCase)))
+            {
+                throw Error("CONNECTION_EXISTS", user + " is already in " + connection.Communication.Ref);
+            }
+            BComConnection moved = NewConnection(connection.Communication, user, "ALERTING");
+            moved.Initiation = reason;
+            moved.Causing = connection.Ref;
+            Post(moved, "Alerting");
+            connection.Termination = reason;
+            Change(connection, "TERMINATED", "Terminated");
+            return moved.Ref;
         }
 
         #endregion
