@@ -11,6 +11,8 @@
     using Siemens.Galvevan.Services.Exceptions;
     using Siemens.Diagnostics;
     using Siemens.Runtime;
+    using String = System.String;
+    using Uri = System.Uri;
 #endregion
 
 
