@@ -59,8 +59,12 @@ namespace Tests.OptiClientCommon
 				{
 					Ui.Pump(100);
 					Control list = (Control)Ui.Field(dialog, "controllistComponentInfos");
-					Assert.Contains(((Siemens.OptiClient.Forms.Controllist)list).ControlItems.Cast<Control>(),
-						c => c is ComponentItemControl cic && cic.ComponentItem == item);
+					ComponentItemControl card = ((Siemens.OptiClient.Forms.Controllist)list).ControlItems.OfType<ComponentItemControl>().Single(c => c.ComponentItem == item);
+					Control infos = (Control)Ui.Field(card, "panelInfoItems");
+					Assert.Equal(2, infos.Controls.Count);
+					item.InfoItems.Add("W2", ComponentStates.Warning, "Line is noisy");
+					Ui.Pump(50);
+					Assert.Equal(3, infos.Controls.Count);
 
 					list.ContextMenu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "Kopieren").PerformClick();
 					string report = Clipboard.GetText();
