@@ -4,12 +4,11 @@
 set -o pipefail
 cd "$(dirname "$0")/.."
 dotnet build Backend.slnx -nologo -v q -clp:ErrorsOnly || exit 1
-RUNNER="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export TRACE_FILE="${TRACE_FILE:-$PWD/tests/bin/trace.log}"
 export MONO_EVENTLOG_TYPE="local:$PWD/tests/bin/eventlog"
 : > "$TRACE_FILE"
 OUT=$(mktemp)
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" tests/bin/Tests.dll -noshadow -parallel none "$@" 2>&1 | tee "$OUT"
+timeout 2400 xvfb-run -a -s "-screen 0 1280x1024x24" mono tests/bin/xunit.console.exe tests/bin/Tests.dll -noshadow -appdomains denied -parallel none "$@" 2>&1 | tee "$OUT"
 RC=$?
 TOTALS=$(grep -E '^=== TEST EXECUTION SUMMARY ===' -A20 "$OUT" | grep -oE 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' | tail -1)
 TOTAL=$(echo "$TOTALS" | sed -E 's/Total: ([0-9]+).*/\1/'); ERR=$(echo "$TOTALS" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
