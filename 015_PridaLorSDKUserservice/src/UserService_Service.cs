@@ -1,4 +1,4 @@
-namespace PridaLor.SDK.Userservice {
+namespace Siemens.Galvevan.Services.UserWebService {
     using System;
     using System.Web.Services;
     using System.Diagnostics;
@@ -109,7 +109,7 @@ namespace PridaLor.SDK.Userservice {
         private bool useDefaultCredentialsSetExplicitly;
         
         public UserService_Service() {
-            this.Url = global::PridaLor.SDK.Properties.Settings.Default._00Base_Userservice_UserService_Service;
+            this.Url = global::Siemens.Galvevan.Services.Properties.Settings.Default.Siemens_Galvevan_Services_Service_UserWebService_UserService_Service;
             if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
                 this.UseDefaultCredentials = true;
                 this.useDefaultCredentialsSetExplicitly = false;
