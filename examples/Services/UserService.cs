@@ -1,0 +1,40 @@
+using System;
+using System.Linq;
+using Siemens.Galvevan.Services.UserService;
+using Siemens.Galvevan.Services.UserWebService;
+
+namespace Examples.Services
+{
+    public static partial class Calls
+    {
+        /// <summary>
+        /// Creates a user, finds it by display name and device address, updates it, adds and
+        /// deletes a device and an external identifier, sets attributes and time zone, deletes it.
+        /// </summary>
+        public static void Users()
+        {
+            UserServiceManagement users = new UserServiceManagement();
+            Console.WriteLine("Start: " + users.Start(Server, Port, User, Passphrase, false, false, false).Successful);
+            UserIdentityDTO id = users.Create(new UserDTO { accountName = "bob", displayName = "Bob Builder" });
+            Console.WriteLine("Create: " + id.fullyQualifiedUserId);
+            DeviceDtoResultArgs device = users.CreateAssociatedDevice(new DeviceDTO { address = "+498912345", name = "desk" }, id);
+            Console.WriteLine("CreateAssociatedDevice: " + device.Successful + " " + device.DeviceDto.address);
+            Console.WriteLine("FindUsersByDisplayName Bob*: " + string.Join(", ", users.FindUsersByDisplayName("Bob*", new FinderContextDTO()).Select(u => u.displayName)));
+            Console.WriteLine("FindUsersByAssignedDeviceAddress *12345: " + string.Join(", ", users.FindUsersByAssignedDeviceAddress("*12345", new FinderContextDTO()).Select(u => u.accountName)));
+            users.Update(new UserDTO { userId = id, accountName = "bob", displayName = "Robert Builder" });
+            Console.WriteLine("Update, GetByIdentity: " + users.GetByIdentity(id).displayName);
+            users.SetExternalIdentifier(new ExternalIdentifierDTO { externalIdentifier = "bob.b", externalSystemIdentity = "mail" }, id);
+            Console.WriteLine("SetExternalIdentifier, RetrieveByExternalIdentifier: " + users.RetrieveByExternalIdentifier("bob.b", "mail").accountName);
+            users.DeleteExternalIdentifier(new ExternalIdentifierDTO { externalIdentifier = "bob.b", externalSystemIdentity = "mail" }, id);
+            Console.WriteLine("DeleteExternalIdentifier, identifiers left: " + (users.GetExternalIdentifiers(id)?.Length ?? 0));
+            users.SetCustomAttributes(new[] { new KeyValuesPairDTO { key = "room", values = new[] { "4.12" } } }, id);
+            Console.WriteLine("SetCustomAttributes, room: " + users.GetCustomAttributes(id).Single(a => a.key == "room").values[0]);
+            users.SetHomeTimeZone("Europe/Berlin", id);
+            Console.WriteLine("SetHomeTimeZone: " + users.GetByIdentity(id).homeTimeZone);
+            users.DeleteAssociatedDevice(device.DeviceDto, id);
+            Console.WriteLine("DeleteAssociatedDevice, devices left: " + (users.GetDeviceList(id).DeviceListDto.associatedDevices?.Length ?? 0));
+            users.Delete(id);
+            Console.WriteLine("Delete, FindUsers: " + (users.FindUsers(new FinderContextDTO())?.Length ?? 0) + " users");
+        }
+    }
+}
