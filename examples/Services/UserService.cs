@@ -17,7 +17,7 @@ namespace Examples.Services
             Console.WriteLine("Start: " + users.Start(Server, Port, User, Passphrase, false, false, false).Successful);
             UserIdentityDTO id = users.Create(new UserDTO { accountName = "bob", displayName = "Bob Builder" });
             Console.WriteLine("Create: " + id.fullyQualifiedUserId);
-            DeviceDtoResultArgs device = users.CreateAssociatedDevice(new DeviceDTO { address = "+498912345", name = "desk" }, id);
+            DeviceDtoResultArgs device = users.CreateAssociatedDevice(new DeviceDTO { address = "+498912345" }, id);
             Console.WriteLine("CreateAssociatedDevice: " + device.Successful + " " + device.DeviceDto.address);
             Console.WriteLine("FindUsersByDisplayName Bob*: " + string.Join(", ", users.FindUsersByDisplayName("Bob*", new FinderContextDTO()).Select(u => u.displayName)));
             Console.WriteLine("FindUsersByAssignedDeviceAddress *12345: " + string.Join(", ", users.FindUsersByAssignedDeviceAddress("*12345", new FinderContextDTO()).Select(u => u.accountName)));

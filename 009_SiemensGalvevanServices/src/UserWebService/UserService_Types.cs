@@ -35,7 +35,6 @@ namespace Siemens.Galvevan.Services.UserWebService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://galvevan.siemens.com/userservice/generated/interf")]
     public class DeviceDTO {
         public string address { get; set; }
-        public string name { get; set; }
     }
     
     [System.SerializableAttribute()]
