@@ -68,12 +68,12 @@ namespace Tests.Services
             {
                 ManualResetEvent changed = new ManualResetEvent(false);
                 management.AuthenticationStatementChanged += delegate { changed.Set(); };
-                Assert.True(management.Start(Stand.Host, Stand.Port, "bob", "1234", false, false, false).Successful);
+                Assert.True(management.Start(Stand.Host, Stand.Port, "dave", "5678", false, false, false).Successful);
                 string first = management.AuthenticationStatement;
 
                 Assert.True(changed.WaitOne(10000));
                 Assert.NotEqual(first, management.AuthenticationStatement);
-                Assert.Equal("bob", Stand.Server.Store.UserOf(management.AuthenticationStatement));
+                Assert.Equal("dave", Stand.Server.Store.UserOf(management.AuthenticationStatement));
             }
             finally
             {

@@ -3,7 +3,7 @@ namespace Tests.Services
     /// <summary>
     /// One server stand-in on a free loopback port for all Services tests: the services library
     /// caches statements process-wide (per user and passphrase), so every test logs on to the same
-    /// server. Users alice/secret and bob/1234; numbering context munich (49, 89).
+    /// server. Users alice/secret, bob/1234 and dave/5678 (whom only the renewal test logs on); numbering context munich (49, 89).
     /// </summary>
     internal static class Stand
     {
@@ -18,7 +18,7 @@ namespace Tests.Services
         private static StandIn.Server Start()
         {
             StandIn.Server server = StandIn.Server.Start(0);
-            server.Store.Load(new[] { "user alice secret", "user bob 1234", "context munich 49 89" });
+            server.Store.Load(new[] { "user alice secret", "user bob 1234", "user dave 5678", "context munich 49 89" });
             return server;
         }
     }
