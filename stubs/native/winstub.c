@@ -1,10 +1,11 @@
 /*
  * Stand-in for the Windows DLLs that the libraries P/Invoke (kernel32, bstrc20 trace monitor, psapi,
- * wtsapi32, advapi32, ocInstEv). Built with gcc into libwinstub.so and mapped by Mono's dllmap
- * (dllmap.config, copied beside each assembly as <assembly>.dll.config). Only the entry points the
- * code calls. Where a job needs a result it does the real work on Linux: INI files, processes from
- * /proc, trace text to the file named by TRACE_FILE (else stderr). Strings arrive as UTF-8
- * (CharSet.Ansi/Auto under Mono), except GetPrivateProfileSectionNames, whose buffer is UTF-16.
+ * wtsapi32, advapi32, ocInstEv, user32, comctl32). Built with gcc into libwinstub.so and mapped by
+ * Mono's dllmap (dllmap.config, copied beside each assembly as <assembly>.dll.config). Only the entry
+ * points the code calls. Where a job needs a result it does the real work on Linux: INI files,
+ * processes from /proc, trace text to the file named by TRACE_FILE (else stderr). Window hooks and
+ * subclassing are plain: they answer "no hook". Strings arrive as UTF-8 (CharSet.Ansi/Auto under
+ * Mono), except where a declaration says CharSet.Unicode.
  */
 #define _GNU_SOURCE
 #include <stdio.h>
@@ -539,3 +540,51 @@ int QueryDNSForSIPEntries(const char *domain, char *entry, int size)
 	}
 	return 2;
 }
+
+/* ---- user32, comctl32: X11 has no native menus or window procedures, so hooks and subclassing
+ * answer "no hook" / "nothing done" and the callers leave the windows as they are ---- */
+
+intptr_t SetWindowsHookExW(int id, void *proc, intptr_t module, int thread)
+{
+	(void)id; (void)proc; (void)module; (void)thread;
+	return 0;
+}
+
+BOOL UnhookWindowsHookEx(intptr_t hook) { (void)hook; return 1; }
+
+int CallNextHookEx(intptr_t hook, int code, intptr_t wParam, void *lParam)
+{
+	(void)hook; (void)code; (void)wParam; (void)lParam;
+	return 0;
+}
+
+int GetWindowThreadProcessId(intptr_t window, int processId)
+{
+	(void)window; (void)processId;
+	return (int)gettid();
+}
+
+int GetClassNameW(intptr_t window, uint16_t *name, int size)
+{
+	(void)window;
+	if (name && size > 0) name[0] = 0;
+	return 0;
+}
+
+intptr_t SetWindowLongW(intptr_t window, int index, void *value)
+{
+	(void)window; (void)index; (void)value;
+	return 0;
+}
+
+int CallWindowProcW(void *proc, intptr_t window, int msg, intptr_t wParam, intptr_t lParam)
+{
+	(void)proc; (void)window; (void)msg; (void)wParam; (void)lParam;
+	return 0;
+}
+
+intptr_t GetWindowDC(intptr_t window) { (void)window; return 0; }
+
+int ReleaseDC(intptr_t window, intptr_t dc) { (void)window; (void)dc; return 1; }
+
+BOOL InitCommonControlsEx(void *init) { (void)init; return 1; }
