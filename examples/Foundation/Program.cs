@@ -1,16 +1,20 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using Siemens.Runtime;
 using OptiPath = Siemens.OptiClient.Runtime.Path;
 
-// Sets the foundation parts going: trace, INI file, registry, SIP/tel addresses, processes,
-// a delayed delegate, the OptiClient paths and the IP addresses.
+// Sets the foundation parts going: trace, event log, INI file, registry, SIP/tel addresses,
+// processes, a delayed delegate, the OptiClient paths and the IP addresses.
 class Program
 {
 	static void Main()
 	{
 		Siemens.Diagnostics.Trace.WriteLine("Foundation example started", "EXMPL");
+		Siemens.Diagnostics.EventLog.Write("Foundation example started", EventLogEntryType.Information, "FoundationExample");
+		Console.WriteLine("Event log entries of FoundationExample: {0}", new System.Diagnostics.EventLog("Application").Entries.Cast<EventLogEntry>().Count(e => e.Source == "FoundationExample"));
 
 		string sIni = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "foundation-example.ini");
 		Ini.WriteItem("Server", "Host", "127.0.0.1", sIni);
@@ -28,7 +32,8 @@ class Program
 		Console.WriteLine("Process 'mono' running: {0}, 'no-such-program' running: {1}", Siemens.Runtime.Process.IsRunning("mono-sgen") || Siemens.Runtime.Process.IsRunning("mono"), Siemens.Runtime.Process.IsRunning("no-such-program"));
 
 		ManualResetEvent done = new ManualResetEvent(false);
-		ThreadStart delayed = delegate { Console.WriteLine("Delayed delegate ran after 300 ms"); done.Set(); };
+		Stopwatch watch = Stopwatch.StartNew();
+		ThreadStart delayed = delegate { Console.WriteLine("Delayed delegate (300 ms) ran after {0} ms", watch.ElapsedMilliseconds); done.Set(); };
 		new Siemens.Runtime.Threading.StartDelegateThread("example", ThreadPriority.Normal, 300, delayed, null).Start();
 		done.WaitOne(5000);
 

@@ -3,7 +3,9 @@
  * wtsapi32, advapi32, ocInstEv, user32, comctl32). Built with gcc into libwinstub.so and mapped by
  * Mono's dllmap (dllmap.config, copied beside each assembly as <assembly>.dll.config). Only the entry
  * points the code calls. Where a job needs a result it does the real work on Linux: INI files,
- * processes from /proc, trace text to the file named by TRACE_FILE (else stderr). Window hooks and
+ * processes from /proc, drive types from /proc/mounts, libraries and the running program (the
+ * assembly mono runs), the local address towards a destination, trace text to the file named by
+ * TRACE_FILE (else stderr). Window hooks and
  * subclassing are plain: they answer "no hook". Strings arrive as UTF-8 (CharSet.Ansi/Auto under
  * Mono), except where a declaration says CharSet.Unicode.
  */
@@ -22,6 +24,9 @@
 #include <dlfcn.h>
 #include <link.h>
 #include <ifaddrs.h>
+#include <iconv.h>
+#include <mntent.h>
+#include <sys/socket.h>
 #include <netinet/in.h>
 #include <arpa/inet.h>
 #include <arpa/nameser.h>
@@ -82,41 +87,108 @@ int TraceMsgDotNet(const char *category, int thread, const char *msg, BOOL onlyW
 
 #define DRIVE_NO_ROOT_DIR 1
 #define DRIVE_FIXED 3
+#define DRIVE_REMOTE 4
 
+/* Remote when the folder's file system (the last mount over the longest matching mount point of
+ * /proc/mounts) is a network one, else fixed; no root given means the current folder. */
 int GetDriveType(const char *root)
 {
+	static const char *network[] = { "nfs", "nfs4", "cifs", "smb3", "smbfs", "ncpfs", "afs", "ceph", "glusterfs", "fuse.sshfs", NULL };
+	char path[PATH_MAX];
 	struct stat st;
-	if (!root || !*root) return DRIVE_FIXED;
-	return stat(root, &st) == 0 && S_ISDIR(st.st_mode) ? DRIVE_FIXED : DRIVE_NO_ROOT_DIR;
+	struct mntent *m;
+	size_t best = 0;
+	int type = DRIVE_FIXED, i;
+	FILE *f;
+	if (!root || !*root) root = ".";
+	if (!realpath(root, path) || stat(path, &st) != 0 || !S_ISDIR(st.st_mode)) return DRIVE_NO_ROOT_DIR;
+	if (!(f = setmntent("/proc/mounts", "r"))) return DRIVE_FIXED;
+	while ((m = getmntent(f))) {
+		size_t n = strlen(m->mnt_dir);
+		if (n < best || strncmp(path, m->mnt_dir, n) != 0 || (n > 1 && path[n] && path[n] != '/')) continue;
+		best = n;
+		type = DRIVE_FIXED;
+		for (i = 0; network[i]; i++)
+			if (strcmp(m->mnt_type, network[i]) == 0) type = DRIVE_REMOTE;
+	}
+	endmntent(f);
+	return type;
 }
 
-/* ---- INI files (Get/WritePrivateProfile*) ---- */
+/* Text converted between two iconv encodings into a new buffer ended by two NUL bytes; *size
+ * gives the bytes in and receives the bytes out (without the NULs). Stops at an invalid sequence. */
+static char *convert(const char *to, const char *from, const char *text, size_t *size)
+{
+	iconv_t cd = iconv_open(to, from);
+	size_t in = *size, left = *size * 2;
+	char *out = malloc(left + 2), *p = out;
+	if (cd != (iconv_t)-1) {
+		iconv(cd, (char **)&text, &in, &p, &left);
+		iconv_close(cd);
+	}
+	p[0] = p[1] = 0;
+	*size = (size_t)(p - out);
+	return out;
+}
 
-typedef struct { char **lines; int count; } ini_file;
+/* ---- INI files (Get/WritePrivateProfile*); lines are kept in UTF-8, a file that starts with the
+ * UTF-16 byte-order mark is read and written in UTF-16 ---- */
+
+typedef struct { char **lines; int count; int utf16; } ini_file;
 
 static void ini_load(const char *path, ini_file *ini)
 {
 	FILE *f = fopen(path, "r");
-	char buf[4096];
-	ini->lines = NULL; ini->count = 0;
+	char buf[4096], *text = NULL;
+	size_t size = 0, n;
+	ini->lines = NULL; ini->count = 0; ini->utf16 = 0;
 	if (!f) return;
-	while (fgets(buf, sizeof buf, f)) {
-		size_t n = strlen(buf);
-		while (n && (buf[n - 1] == '\n' || buf[n - 1] == '\r')) buf[--n] = 0;
-		ini->lines = realloc(ini->lines, sizeof(char *) * (ini->count + 1));
-		ini->lines[ini->count++] = strdup(buf);
+	while ((n = fread(buf, 1, sizeof buf, f)) > 0) {
+		text = realloc(text, size + n + 1);
+		memcpy(text + size, buf, n);
+		size += n;
 	}
 	fclose(f);
+	if (text) text[size] = 0;
+	if (size >= 2 && (unsigned char)text[0] == 0xFF && (unsigned char)text[1] == 0xFE) {
+		char *wide = text;
+		size -= 2;
+		text = convert("UTF-8", "UTF-16LE", wide + 2, &size);
+		free(wide);
+		ini->utf16 = 1;
+	}
+	for (n = 0; n < size; n++) {
+		size_t len = strcspn(text + n, "\n");
+		char *line = text + n;
+		line[len] = 0;
+		n += len;
+		while (len && line[len - 1] == '\r') line[--len] = 0;
+		ini->lines = realloc(ini->lines, sizeof(char *) * (ini->count + 1));
+		ini->lines[ini->count++] = strdup(line);
+	}
+	free(text);
 }
 
 static int ini_save(const char *path, ini_file *ini)
 {
-	FILE *f = fopen(path, "w");
-	int i;
+	FILE *f = fopen(path, "w"), *m;
+	char *text = NULL;
+	size_t size = 0;
+	int i, ok;
 	if (!f) return 0;
-	for (i = 0; i < ini->count; i++) fprintf(f, "%s\n", ini->lines[i]);
+	m = open_memstream(&text, &size);
+	for (i = 0; i < ini->count; i++) fprintf(m, "%s\n", ini->lines[i]);
+	fclose(m);
+	if (ini->utf16) {
+		char *wide = convert("UTF-16LE", "UTF-8", text, &size);
+		free(text);
+		text = wide;
+		fputs("\xFF\xFE", f);
+	}
+	ok = fwrite(text, 1, size, f) == size;
 	fclose(f);
-	return 1;
+	free(text);
+	return ok;
 }
 
 static void ini_free(ini_file *ini)
@@ -278,16 +350,24 @@ int WritePrivateProfileSectionW(const char *section, const char *data, const cha
 int GetPrivateProfileSectionNames(uint16_t *ret, int size, const uint16_t *wfile)
 {
 	ini_file ini;
-	char name[1024], file[PATH_MAX];
+	char name[1024], *file;
+	size_t len = 0;
 	int i, n = 0;
-	for (i = 0; wfile && wfile[i] && i < PATH_MAX - 1; i++) file[i] = (char)wfile[i];
-	file[i] = 0;
+	while (wfile && wfile[len]) len++;
+	len *= 2;
+	file = convert("UTF-8", "UTF-16LE", (const char *)wfile, &len);
 	ini_load(file, &ini);
+	free(file);
 	for (i = 0; i < ini.count; i++) {
-		const unsigned char *s;
+		char *wide;
 		if (!ini_section(ini.lines[i], name, sizeof name)) continue;
-		if (n + (int)strlen(name) + 2 > size) break;
-		for (s = (const unsigned char *)name; *s; s++) ret[n++] = *s;
+		len = strlen(name);
+		wide = convert("UTF-16LE", "UTF-8", name, &len);
+		len /= 2;
+		if (n + (int)len + 2 > size) { free(wide); break; }
+		memcpy(ret + n, wide, len * 2);
+		free(wide);
+		n += (int)len;
 		ret[n++] = 0;
 	}
 	if (size > 0) ret[n < size ? n : size - 1] = 0;
@@ -442,12 +522,33 @@ BOOL LookupAccountSid(const char *system, void *sid, char *account, int *account
 #define MAX_FILES 64
 static char *loaded_files[MAX_FILES];
 
+/* The running program's file: the main assembly of the mono that loaded this library (as
+ * Assembly.GetEntryAssembly), else the executable. */
+static void program_file(char *name, int size)
+{
+	void *(*get_main)(void) = (void *(*)(void))dlsym(RTLD_DEFAULT, "mono_assembly_get_main");
+	void *(*get_image)(void *) = (void *(*)(void *))dlsym(RTLD_DEFAULT, "mono_assembly_get_image");
+	const char *(*get_file)(void *) = (const char *(*)(void *))dlsym(RTLD_DEFAULT, "mono_image_get_filename");
+	void *assembly = get_main && get_image && get_file ? get_main() : NULL;
+	ssize_t r;
+	if (assembly && realpath(get_file(get_image(assembly)), name)) return;
+	r = readlink("/proc/self/exe", name, size - 1);
+	name[r > 0 ? r : 0] = 0;
+}
+
+/* A bare name is looked for in the program's folder first, then as dlopen and the working folder
+ * find it. */
 intptr_t LoadLibrary(const char *name)
 {
-	char path[PATH_MAX];
+	char path[PATH_MAX], own[PATH_MAX], *slash;
 	void *lib;
 	int i;
 	if (!name) return 0;
+	program_file(own, sizeof own);
+	if (!strchr(name, '/') && (slash = strrchr(own, '/'))) {
+		snprintf(slash + 1, (size_t)(own + sizeof own - slash - 1), "%s", name);
+		if (access(own, F_OK) == 0) name = own;
+	}
 	if ((lib = dlopen(name, RTLD_LAZY))) return (intptr_t)lib;
 	if (!realpath(name, path)) return 0;
 	for (i = 0; i < MAX_FILES; i++) {
@@ -468,14 +569,13 @@ int GetModuleFileName(intptr_t module, char *name, int size)
 {
 	struct link_map *map = NULL;
 	const char *file = NULL;
+	char own[PATH_MAX];
 	if (size <= 0) return 0;
 	*name = 0;
 	if (!module) {
-		ssize_t r = readlink("/proc/self/exe", name, size - 1);
-		name[r > 0 ? r : 0] = 0;
-		return (int)strlen(name);
-	}
-	if (module <= MAX_FILES) file = loaded_files[module - 1];
+		program_file(own, sizeof own);
+		file = own;
+	} else if (module <= MAX_FILES) file = loaded_files[module - 1];
 	else if (dlinfo((void *)module, RTLD_DI_LINKMAP, &map) == 0 && map) file = map->l_name;
 	if (file) {
 		strncpy(name, file, size - 1);
@@ -487,17 +587,24 @@ int GetModuleFileName(intptr_t module, char *name, int size)
 /* ---- ocInstEv.dll ---- */
 
 /* The IPv4 addresses of the interfaces that are up, separated by "|" and ended by "||"; the
- * default is the first one that is not loopback, else the first (the route to destIp is not looked
- * up). Returns their count. */
+ * default is the local address this machine uses to reach destIp (the route a UDP socket connected
+ * there takes), empty when destIp is no IPv4 address or unreachable. Returns their count. */
 int GetIPsFromInterfaces(const char *destIp, char *ips, int ipsSize, char *defIp, int defSize)
 {
 	struct ifaddrs *list, *a;
-	char first[INET_ADDRSTRLEN] = "";
-	int count = 0;
-	(void)destIp;
+	struct sockaddr_in dest = { 0 }, local;
+	socklen_t len = sizeof local;
+	int count = 0, s;
 	if (ipsSize < 3 || defSize < INET_ADDRSTRLEN || getifaddrs(&list) != 0) return 0;
 	*ips = 0;
 	*defIp = 0;
+	dest.sin_family = AF_INET;
+	dest.sin_port = htons(9);
+	if (destIp && inet_pton(AF_INET, destIp, &dest.sin_addr) == 1 && (s = socket(AF_INET, SOCK_DGRAM, 0)) >= 0) {
+		if (connect(s, (struct sockaddr *)&dest, sizeof dest) == 0 && getsockname(s, (struct sockaddr *)&local, &len) == 0)
+			inet_ntop(AF_INET, &local.sin_addr, defIp, defSize);
+		close(s);
+	}
 	for (a = list; a; a = a->ifa_next) {
 		char addr[INET_ADDRSTRLEN];
 		if (!a->ifa_addr || a->ifa_addr->sa_family != AF_INET) continue;
@@ -505,13 +612,10 @@ int GetIPsFromInterfaces(const char *destIp, char *ips, int ipsSize, char *defIp
 		if ((int)(strlen(ips) + strlen(addr) + 3) > ipsSize) break;
 		if (count) strcat(ips, "|");
 		strcat(ips, addr);
-		if (!*first) strcpy(first, addr);
-		if (!*defIp && strncmp(addr, "127.", 4) != 0) strcpy(defIp, addr);
 		count++;
 	}
 	freeifaddrs(list);
 	strcat(ips, "||");
-	if (!*defIp) strcpy(defIp, first);
 	return count;
 }
 

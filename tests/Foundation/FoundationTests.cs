@@ -75,6 +75,30 @@ namespace Tests.Foundation
 		}
 
 		[Fact]
+		public void IniKeepsAFileCreatedInUtf16InUtf16()
+		{
+			string sFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "backend-tests-utf16.ini");
+			Assert.True(Ini.CreateFile(sFile));
+			Assert.True(Ini.WriteItem("Server", "Host", "Zentrale ä", sFile));
+			Assert.True(Ini.WriteItem("Server", "Port", "4708", sFile));
+
+			Assert.Equal("Zentrale ä", Ini.ReadItem("Server", "Host", "", sFile));
+			// ReadAllText decodes by the byte-order mark.
+			Assert.Equal("[Server]\nHost=Zentrale ä\nPort=4708\n", File.ReadAllText(sFile));
+		}
+
+		[Fact]
+		public void IniListsSectionNamesBeyondAsciiInAFolderBeyondAscii()
+		{
+			string sDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "backend-tests-ä");
+			string sFile = System.IO.Path.Combine(sDir, "names.ini");
+			Directory.CreateDirectory(sDir);
+			File.Delete(sFile);
+			Assert.True(Ini.WriteItem("Größe", "Breite", "2", sFile));
+			Assert.Equal(new[] { "Größe" }, Ini.GetTopics(sFile));
+		}
+
+		[Fact]
 		public void RegistryWritesReadsAndDeletes()
 		{
 			const string sKey = @"Software\Siemens\BackendTests";
@@ -170,6 +194,20 @@ namespace Tests.Foundation
 			FileVersionInfo version = Library.GetFileVersion(sDll);
 			Assert.NotNull(version);
 			Assert.Equal(sDll, version.FileName);
+
+			// A bare name is found in the program's folder (the runner's, beside the test DLL) from
+			// another working folder; handle 0 is the program itself.
+			string sCurrent = Environment.CurrentDirectory;
+			Environment.CurrentDirectory = System.IO.Path.GetTempPath();
+			try
+			{
+				Assert.Equal(sDll, Library.GetFileVersion(System.IO.Path.GetFileName(sDll)).FileName);
+			}
+			finally
+			{
+				Environment.CurrentDirectory = sCurrent;
+			}
+			Assert.Equal(System.Reflection.Assembly.GetEntryAssembly().Location, Library.GetFileVersion(IntPtr.Zero).FileName);
 		}
 	}
 
@@ -190,12 +228,13 @@ namespace Tests.Foundation
 		}
 
 		[Fact]
-		public void NetListsTheLoopbackAddress()
+		public void NetListsTheAddressesWithTheOneTowardsTheDestinationAsDefault()
 		{
 			string sDefault = "";
 			string[] asIps = Siemens.OptiClient.Runtime.Net.GetIpAddresses("127.0.0.1", ref sDefault);
 			Assert.Contains("127.0.0.1", asIps);
-			Assert.Contains(sDefault, asIps);
+			Assert.Equal("127.0.0.1", sDefault);
+			Assert.Equal("", Siemens.OptiClient.Runtime.Net.GetAutoIpAddress("not-an-ip"));
 			Assert.Equal("", Siemens.OptiClient.Runtime.Net.GetSipDnsEntry("not a domain"));
 		}
 
