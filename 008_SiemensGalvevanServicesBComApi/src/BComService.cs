@@ -127,7 +127,7 @@ namespace Siemens.Galvevan.Services.BComApi
 			get { return _sessionId; }
 		}
 
-		public BComApi_Service WebService
+		internal BComApi_Service WebService
 		{
 			get { return _webService; }
 		}
@@ -194,6 +194,21 @@ namespace Siemens.Galvevan.Services.BComApi
 		public StatusInfo GetStatusInfo()
 		{
 			return _delegate.GetStatusInfo();
+		}
+
+		public StatusInfo GetStatusInfoShort()
+		{
+			return _delegate.GetStatusInfoShort();
+		}
+
+		public PerformanceGroup[] GetPerformanceInfo()
+		{
+			return _delegate.GetPerformanceInfo();
+		}
+
+		public TestApiResult TestApi(string p1, string p2, string p3, string p4, string p5)
+		{
+			return _delegate.TestApi(p1, p2, p3, p4, p5);
 		}
 
 		#endregion
@@ -417,7 +432,7 @@ namespace Siemens.Galvevan.Services.BComApi
 			return parseEnum(value, PromptInitiatorType.UNKNOWN);
 		}
 
-		public static ConnectionState parseConnectionState(string value)
+		internal static ConnectionState parseConnectionState(string value)
 		{
 			return parseEnum(value, ConnectionState.UNKNOWN);
 		}

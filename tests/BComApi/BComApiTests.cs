@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests.BComApi
 {
 	/// <summary>
-	/// One server stand-in (users alice and bob) on a free loopback port for the class.
+	/// One server stand-in (users alice, bob, carol and dave) on a free loopback port for the class.
 	/// </summary>
 	public class BComApiServer : IDisposable
 	{
@@ -19,6 +19,7 @@ namespace Tests.BComApi
 			Server.Store.AddUser("alice", "secret");
 			Server.Store.AddUser("bob", "1234");
 			Server.Store.AddUser("carol", "5678");
+			Server.Store.AddUser("dave", "9012");
 		}
 
 		public BComService Open()
@@ -159,6 +160,67 @@ namespace Tests.BComApi
 			call.Service.Close();
 		}
 
+		/// <summary>
+		/// Bob answers; alice consults dave from her call. Returns alice's connection of the
+		/// consultation and dave's alerting one.
+		/// </summary>
+		private VoiceConnection[] Consult(Call call)
+		{
+			call.Incoming.Answer();
+			Wait(() => call.Mine.State == ConnectionState.CONNECTED);
+			BComUser dave = call.Service.GetUser("dave");
+			VoiceConnection alerting = null;
+			ConnectionListener listener = dave.AddConnectionListener();
+			listeners.Add(listener);
+			listener.Alerting += (sender, e) => alerting = alerting ?? (VoiceConnection)e.Connection;
+			VoiceConnection mine = (VoiceConnection)call.Mine.Communication.Consult(call.Mine, dave.ONSDevice.DeviceEndpoitnts[0]);
+			Wait(() => alerting != null);
+			return new[] { mine, alerting };
+		}
+
+		[Fact]
+		public void ConsultationHoldsTheCallAndCallsTheNumber()
+		{
+			Call call = MakeCall();
+			VoiceConnection[] consult = Consult(call);
+			Wait(() => call.Mine.State == ConnectionState.HELD && consult[0].State == ConnectionState.RINGBACK);
+			Assert.NotSame(call.Mine.Communication, consult[0].Communication);
+			Assert.Same(consult[0].Communication, consult[1].Communication);
+			Assert.Equal("alice", consult[1].DisplayName);
+			consult[0].Drop();
+			call.Mine.Drop();
+			call.Service.Close();
+		}
+
+		/// <summary>
+		/// Alice joins her held call with bob and her consultation with dave; bob's and dave's
+		/// listeners hear dave's connection move into the call.
+		/// </summary>
+		[Fact]
+		public void ConferenceJoinsBothCallsInOne()
+		{
+			Call call = MakeCall();
+			VoiceConnection[] consult = Consult(call);
+			consult[1].Answer();
+			Wait(() => consult[0].State == ConnectionState.CONNECTED);
+			List<string> moved = new List<string>();
+			foreach (string user in new[] { "bob", "dave" }) {
+				ConnectionListener listener = call.Service.GetUser(user).AddConnectionListener();
+				listeners.Add(listener);
+				listener.Moved += (sender, e) => { lock (moved) moved.Add(user + " " + e.Connection.Id); };
+			}
+			Communication communication = call.Mine.Communication;
+			Assert.Same(call.Mine, communication.Conference(consult[0].Communication));
+			Wait(() => call.Mine.State == ConnectionState.CONNECTED && consult[0].State == ConnectionState.TERMINATED && moved.Count >= 2);
+			Assert.Equal(new[] { "bob " + consult[1].Id, "dave " + consult[1].Id }, moved.OrderBy(m => m));
+			Assert.Same(communication, consult[1].Communication);
+			Assert.Equal(3, communication.ActiveConnectionNumber);
+			call.Mine.Drop();
+			call.Incoming.Drop();
+			Wait(() => consult[1].State == ConnectionState.TERMINATED);
+			call.Service.Close();
+		}
+
 		[Fact]
 		public void ConferenceAttributeIsCreatedAndChanged()
 		{
@@ -201,7 +263,7 @@ namespace Tests.BComApi
 			BComService service = server.Open();
 			StatusInfo status = service.GetStatusInfo();
 			Assert.InRange(status.ServerTime, DateTime.UtcNow.AddMinutes(-1), DateTime.UtcNow.AddMinutes(1));
-			Assert.Equal(3, status.ProviderStatus.Length);
+			Assert.Equal(4, status.ProviderStatus.Length);
 			service.Close();
 		}
 

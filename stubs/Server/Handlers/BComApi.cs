@@ -2,12 +2,16 @@
 // the store has one voice device with one endpoint and a private number (4701, 4702, … in the order
 // the users are first seen). API sessions hold listeners and their queued events; com sessions hold
 // voice communications whose connections change state only through the calls made here (connect,
-// answer, hold, retrieve, alternate, drop): no telephony. Attached data, device forwarding and
-// callback are kept per object. The API session is this service's own log-on, so its operations
-// need no authentication statement.
+// answer, hold, retrieve, alternate, consult, conference, transfer, deflect, forward, drop) and
+// through no-answer forwarding, which leads a call on once it has alerted NoAnswerTime: no
+// telephony. Attached data, device forwarding and callback, a communication's preferred device (the
+// target of the ONS deflect and transfer) and a connection's callback are kept per object. The API
+// session is this service's own log-on, so its operations need no authentication statement.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Security;
+using System.Text;
 using System.Threading;
 using Siemens.Galvevan.Services.BComApi.BComApiSvc;
 
@@ -53,6 +57,8 @@ namespace StandIn
         public bool ComConference;
         public string ConferenceId = "";
         public bool ConferencePrompting;
+        public string Called;
+        public string PreferredDevice;
     }
 
     public class BComConnection
@@ -65,11 +71,19 @@ namespace StandIn
         public string Initiation = "NORMAL";
         public string Termination;
         public string Causing = "";
+        public string TerminationCausing = "";
+        public string Callback;
+        public Timer NoAnswer;
     }
 
     public class BComApiHandler : Handler<BComApi_Service>
     {
         public const string Version = "1.0.62";
+
+        /// <summary>
+        /// Milliseconds a connection alerts before no-answer forwarding leads the call on.
+        /// </summary>
+        public const int NoAnswerTime = 15000;
 
         private BComApiState State
         {
@@ -175,6 +189,27 @@ namespace StandIn
             return new GetStatusInfoShortReply { result = Numbers().Keys.Select(user => new ProviderStatus { name = "VoiceDevice$" + user }).ToArray() };
         }
 
+        /// <summary>
+        /// One performance group per provider (voice device), with no figures: the stand-in
+        /// measures nothing.
+        /// </summary>
+        [Anonymous]
+        public GetPerformanceInfoReply getPerformanceInfo(GetPerformanceInfoRequest request)
+        {
+            Session(request.apisession);
+            return new GetPerformanceInfoReply { result = Numbers().Keys.Select(user => new PerformanceGroup()).ToArray() };
+        }
+
+        /// <summary>
+        /// Hands the five strings back.
+        /// </summary>
+        [Anonymous]
+        public TestApiReply testApi(TestApiRequest request)
+        {
+            Session(request.apisession);
+            return new TestApiReply { r1 = request.p1, r2 = request.p2, r3 = request.p3, r4 = request.p4, r5 = request.p5 };
+        }
+
         private List<ApiEvent> Session(string session)
         {
             List<ApiEvent> queue;
@@ -248,6 +283,82 @@ namespace StandIn
         {
             string user = UserOf(request.userref);
             return new BcomUserGetDataReply { userid = user, publishedno = "PrivateAddress$" + Numbers()[user] };
+        }
+
+        /// <summary>
+        /// Ends the API session's use of the user: its listeners on the user are removed.
+        /// </summary>
+        [Anonymous]
+        public BcomUserCloseReply bcomUserClose(BcomUserCloseRequest request)
+        {
+            Session(request.apisession);
+            string session;
+            Listeners(UserOf(request.userref)).RemoveWhere(l => State.Listeners.TryGetValue(l, out session) && session == request.apisession);
+            return new BcomUserCloseReply();
+        }
+
+        /// <summary>
+        /// The user's device listeners hear that the devices changed.
+        /// </summary>
+        [Anonymous]
+        public BcomUserResyncDevicesReply bcomUserResyncDevices(BcomUserResyncDevicesRequest request)
+        {
+            DeviceChanged(UserOf(request.userref));
+            return new BcomUserResyncDevicesReply();
+        }
+
+        [Anonymous]
+        public BcomUserGetLogStringReply bcomUserGetLogString(BcomUserGetLogStringRequest request)
+        {
+            return new BcomUserGetLogStringReply { logstring = UserLog(request.userref) };
+        }
+
+        [Anonymous]
+        public BcomDeviceGetLogStringReply bcomDeviceGetLogString(BcomDeviceGetLogStringRequest request)
+        {
+            string user = UserOf(request.deviceref);
+            Dictionary<string, string> forwardings;
+            State.Forwardings.TryGetValue(user, out forwardings);
+            return new BcomDeviceGetLogStringReply { logstring = Log(request.deviceref, "user", user, "forwarding", forwardings == null ? "" : string.Join(" ", forwardings.Select(f => f.Key + ":" + f.Value))) };
+        }
+
+        [Anonymous]
+        public DeviceEndpointGetLogStringReply deviceEndpointGetLogString(DeviceEndpointGetLogStringRequest request)
+        {
+            return new DeviceEndpointGetLogStringReply { logstring = UserLog(request.deviceref) };
+        }
+
+        [Anonymous]
+        public PrivateAddressGetLogStringReply privateAddressGetLogString(PrivateAddressGetLogStringRequest request)
+        {
+            return new PrivateAddressGetLogStringReply { logstring = UserLog(request.endpointref) };
+        }
+
+        [Anonymous]
+        public InvalidNumberGetLogStringReply invalidNumberGetLogString(InvalidNumberGetLogStringRequest request)
+        {
+            return new InvalidNumberGetLogStringReply { logstring = Log(request.endpointref) };
+        }
+
+        private string UserLog(string reference)
+        {
+            string user = UserOf(reference);
+            return Log(reference, "user", user, "number", Numbers()[user]);
+        }
+
+        /// <summary>
+        /// An object's log string: an element named after the kind of the reference, with its id
+        /// and the given name/value pairs as attributes.
+        /// </summary>
+        private static string Log(string reference, params string[] pairs)
+        {
+            int dollar = reference.IndexOf('$');
+            StringBuilder text = new StringBuilder("<" + reference.Substring(0, Math.Max(dollar, 0)) + " id=\"" + SecurityElement.Escape(reference.Substring(dollar + 1)) + "\"");
+            for (int i = 0; i + 1 < pairs.Length; i += 2)
+            {
+                text.Append(" " + pairs[i] + "=\"" + SecurityElement.Escape(pairs[i + 1] ?? "") + "\"");
+            }
+            return text.Append("/>").ToString();
         }
 
         [Anonymous]
@@ -410,6 +521,12 @@ namespace StandIn
             return State.ComSessions.Values.Where(s => s.User.Equals(user, StringComparison.OrdinalIgnoreCase)).Select(s => s.Ref).ToArray();
         }
 
+        [Anonymous]
+        public string[] deviceEndpointGetComSessions(DeviceEndpointGetComSessionsRequest request)
+        {
+            return bcomUserGetComSessions(new BcomUserGetComSessionsRequest { apisession = request.apisession, userref = request.endpointref });
+        }
+
         private string NewComSession(string user)
         {
             BComSession session = new BComSession { Ref = Id("ComSession"), User = user };
@@ -432,6 +549,13 @@ namespace StandIn
         {
             State.ComSessions.Remove(ComSession(request.sessionref).Ref);
             return new ComSessionReleaseReply();
+        }
+
+        [Anonymous]
+        public ComSessionGetLogStringReply comSessionGetLogString(ComSessionGetLogStringRequest request)
+        {
+            BComSession session = ComSession(request.sessionref);
+            return new ComSessionGetLogStringReply { logstring = Log(session.Ref, "user", session.User, "communications", string.Join(" ", session.Communications.Select(c => c.Ref))) };
         }
 
         [Anonymous]
@@ -510,11 +634,15 @@ namespace StandIn
         [Anonymous]
         public ComSessionCreateVoiceCommunicationReply comSessionCreateVoiceCommunication(ComSessionCreateVoiceCommunicationRequest request)
         {
-            BComSession session = ComSession(request.sessionref);
+            return new ComSessionCreateVoiceCommunicationReply { communicationref = NewCommunication(ComSession(request.sessionref)).Ref };
+        }
+
+        private BComCommunication NewCommunication(BComSession session)
+        {
             BComCommunication communication = new BComCommunication { Ref = Id("VoiceCommunication"), Session = session };
             session.Communications.Add(communication);
             State.Communications[communication.Ref] = communication;
-            return new ComSessionCreateVoiceCommunicationReply { communicationref = communication.Ref };
+            return communication;
         }
 
         [Anonymous]
@@ -572,6 +700,7 @@ namespace StandIn
             {
                 throw Error("CONNECTION_EXISTS", caller + " cannot call the own extension");
             }
+            communication.Called = called;
             BComConnection mine = NewConnection(communication, caller, "INITIATED");
             mine.Originator = true;
             Post(mine, "Initiated");
@@ -585,7 +714,97 @@ namespace StandIn
             other.Causing = mine.Ref;
             Change(mine, "RINGBACK", "Ringback");
             Post(other, "Alerting");
+            NoAnswer(other);
             return mine.Ref;
+        }
+
+        [Anonymous]
+        public CommunicationConsultReply communicationConsult(CommunicationConsultRequest request)
+        {
+            return new CommunicationConsultReply { connectionref = Consult(Communication(request.communicationref), Connection(request.connectionref), UserOf(request.endpointref)) };
+        }
+
+        [Anonymous]
+        public CommunicationConsultURIReply communicationConsultURI(CommunicationConsultURIRequest request)
+        {
+            return new CommunicationConsultURIReply { connectionref = Consult(Communication(request.communicationref), Connection(request.connectionref), UserOf(request.endpointuri)) };
+        }
+
+        /// <summary>
+        /// Holds the user's connection of the communication (unless it is held already) and calls
+        /// the user from a new voice communication of the user's com session. Returns the user's
+        /// connection of the new call.
+        /// </summary>
+        private string Consult(BComCommunication communication, BComConnection connection, string called)
+        {
+            if (connection.State != "CONNECTED" && connection.State != "HELD")
+            {
+                throw Error("INVALID_STATE", "cannot consult from " + connection.Ref + " in state " + connection.State);
+            }
+            if (connection.State == "CONNECTED")
+            {
+                Change(connection, "HELD", "Held");
+            }
+            BComSession session = connection.User.Equals(communication.Session.User, StringComparison.OrdinalIgnoreCase)
+                ? communication.Session
+                : ComSession(NewComSession(connection.User));
+            return Connect(NewCommunication(session), called);
+        }
+
+        /// <summary>
+        /// Joins the parties of both calls in the communication; the user in both keeps talking
+        /// (a held connection of his is retrieved). Returns his connection.
+        /// </summary>
+        [Anonymous]
+        public CommunicationConferenceReply communicationConference(CommunicationConferenceRequest request)
+        {
+            BComConnection mine = Join(Communication(request.communicationref), Communication(request.absorbedcommunicationref), "NORMAL");
+            if (mine.State == "HELD")
+            {
+                Change(mine, "CONNECTED", "Connected");
+            }
+            return new CommunicationConferenceReply { connectionref = mine.Ref };
+        }
+
+        /// <summary>
+        /// Joins the parties of both calls in the communication without the user in both, whose
+        /// connections end as transferred. Returns his connection of the communication.
+        /// </summary>
+        [Anonymous]
+        public VoiceCommunicationTransferReply voiceCommunicationTransfer(VoiceCommunicationTransferRequest request)
+        {
+            BComConnection mine = Join(Communication(request.communicationref), Communication(request.absorbedcommunicationref), "TRANSFER");
+            mine.Termination = "TRANSFER";
+            Change(mine, "TERMINATED", "Terminated");
+            return new VoiceCommunicationTransferReply { connectionref = mine.Ref };
+        }
+
+        /// <summary>
+        /// Moves the connections of the absorbed communication into the communication, except
+        /// those of the user who is in both: they end for the reason. Returns that user's
+        /// connection of the communication.
+        /// </summary>
+        private BComConnection Join(BComCommunication communication, BComCommunication absorbed, string reason)
+        {
+            List<BComConnection> parties = absorbed.Connections.Where(c => c.State != "TERMINATED").ToList();
+            BComConnection mine = communication == absorbed ? null : communication.Connections.FirstOrDefault(c => c.State != "TERMINATED" && parties.Any(p => p.User.Equals(c.User, StringComparison.OrdinalIgnoreCase)));
+            if (mine == null)
+            {
+                throw Error("INVALID_STATE", communication.Ref + " and " + absorbed.Ref + " have no party in common");
+            }
+            foreach (BComConnection other in parties.Where(p => !p.User.Equals(mine.User, StringComparison.OrdinalIgnoreCase)))
+            {
+                absorbed.Connections.Remove(other);
+                other.Communication = communication;
+                communication.Connections.Add(other);
+                Post(other, "Moved");
+            }
+            foreach (BComConnection left in parties.Where(p => p.User.Equals(mine.User, StringComparison.OrdinalIgnoreCase)))
+            {
+                left.Termination = reason;
+                Change(left, "TERMINATED", "Terminated");
+            }
+            return mine;
         }
 
         private bool Busy(string user)
@@ -605,6 +824,46 @@ namespace StandIn
         public string[] communicationGetComConnections(CommunicationGetComConnectionsRequest request)
         {
             return Communication(request.communicationref).Connections.Select(c => c.Ref).ToArray();
+        }
+
+        [Anonymous]
+        public CommunicationGetConnectionNumberReply communicationGetConnectionNumber(CommunicationGetConnectionNumberRequest request)
+        {
+            return new CommunicationGetConnectionNumberReply { number = Communication(request.communicationref).Connections.Count };
+        }
+
+        [Anonymous]
+        public CommunicationGetActiveConnectionNumberReply communicationGetActiveConnectionNumber(CommunicationGetActiveConnectionNumberRequest request)
+        {
+            return new CommunicationGetActiveConnectionNumberReply { number = Communication(request.communicationref).Connections.Count(c => c.State != "TERMINATED") };
+        }
+
+        [Anonymous]
+        public CommunicationGetLogStringReply communicationGetLogString(CommunicationGetLogStringRequest request)
+        {
+            BComCommunication communication = Communication(request.communicationref);
+            return new CommunicationGetLogStringReply { logstring = Log(communication.Ref, "session", communication.Session.Ref, "connections", string.Join(" ", communication.Connections.Select(c => c.User + ":" + c.State))) };
+        }
+
+        [Anonymous]
+        public CommunicationSetPreferredDeviceReply communicationSetPreferredDevice(CommunicationSetPreferredDeviceRequest request)
+        {
+            Communication(request.communicationref).PreferredDevice = UserOf(request.deviceref);
+            return new CommunicationSetPreferredDeviceReply();
+        }
+
+        [Anonymous]
+        public CommunicationSetPreferredDeviceURIReply communicationSetPreferredDeviceURI(CommunicationSetPreferredDeviceURIRequest request)
+        {
+            Communication(request.communicationref).PreferredDevice = UserOf(request.deviceuri);
+            return new CommunicationSetPreferredDeviceURIReply();
+        }
+
+        [Anonymous]
+        public CommunicationClearPreferredDeviceReply communicationClearPreferredDevice(CommunicationClearPreferredDeviceRequest request)
+        {
+            Communication(request.communicationref).PreferredDevice = null;
+            return new CommunicationClearPreferredDeviceReply();
         }
 
         [Anonymous]
@@ -724,7 +983,36 @@ namespace StandIn
         public VoiceConnectionGetTerminationCauseReply voiceConnectionGetTerminationCause(VoiceConnectionGetTerminationCauseRequest request)
         {
             BComConnection connection = Connection(request.connectionref);
-            return new VoiceConnectionGetTerminationCauseReply { valid = connection.Termination != null, reason = connection.Termination ?? "UNKNOWN", isoriginator = connection.Originator, causingconnectionref = connection.Causing };
+            return new VoiceConnectionGetTerminationCauseReply { valid = connection.Termination != null, reason = connection.Termination ?? "UNKNOWN", isoriginator = connection.Originator, causingconnectionref = connection.TerminationCausing };
+        }
+
+        /// <summary>
+        /// No connection of the stand-in fails: a call that cannot be made is refused with a fault.
+        /// </summary>
+        [Anonymous]
+        public VoiceConnectionGetFailedReasonReply voiceConnectionGetFailedReason(VoiceConnectionGetFailedReasonRequest request)
+        {
+            Connection(request.connectionref);
+            return new VoiceConnectionGetFailedReasonReply { reason = "UNKNOWN" };
+        }
+
+        /// <summary>
+        /// Keeps a callback to the connection's destination: the user called for the calling side,
+        /// the caller for the others.
+        /// </summary>
+        [Anonymous]
+        public VoiceConnectionAddCallbackReply voiceConnectionAddCallback(VoiceConnectionAddCallbackRequest request)
+        {
+            BComConnection connection = Connection(request.connectionref);
+            connection.Callback = connection.Originator ? connection.Communication.Called : connection.Communication.Session.User;
+            return new VoiceConnectionAddCallbackReply();
+        }
+
+        [Anonymous]
+        public ComConnectionGetLogStringReply comConnectionGetLogString(ComConnectionGetLogStringRequest request)
+        {
+            BComConnection connection = Connection(request.connectionref);
+            return new ComConnectionGetLogStringReply { logstring = Log(connection.Ref, "user", connection.User, "state", connection.State, "communication", connection.Communication.Ref, "callback", connection.Callback) };
         }
 
         [Anonymous]
@@ -805,7 +1093,7 @@ namespace StandIn
                 foreach (BComConnection other in rest)
                 {
                     other.Termination = "NORMAL";
-                    other.Causing = connection.Ref;
+                    other.TerminationCausing = connection.Ref;
                     Change(other, "TERMINATED", "Terminated");
                 }
             }
@@ -837,6 +1125,87 @@ namespace StandIn
         }
 
         /// <summary>
+        /// The ONS deflect and transfer hand the connection to its communication's preferred device.
+        /// </summary>
+        [Anonymous]
+        public VoiceConnectionDeflectONSReply voiceConnectionDeflectONS(VoiceConnectionDeflectONSRequest request)
+        {
+            BComConnection connection = Connection(request.connectionref, "ALERTING", "deflect");
+            Move(connection, Preferred(connection), "DEFLECT");
+            return new VoiceConnectionDeflectONSReply();
+        }
+
+        [Anonymous]
+        public VoiceConnectionTransferONSReply voiceConnectionTransferONS(VoiceConnectionTransferONSRequest request)
+        {
+            BComConnection connection = Connection(request.connectionref);
+            Move(connection, Preferred(connection), "TRANSFER");
+            return new VoiceConnectionTransferONSReply();
+        }
+
+        private string Preferred(BComConnection connection)
+        {
+            if (connection.Communication.PreferredDevice == null)
+            {
+                throw Error("INVALID_STATE", connection.Communication.Ref + " has no preferred device");
+            }
+            return connection.Communication.PreferredDevice;
+        }
+
+        [Anonymous]
+        public QueueConnectionForwardReply queueConnectionForward(QueueConnectionForwardRequest request)
+        {
+            return new QueueConnectionForwardReply { connectionref = Forward(Connection(request.connectionref, "ALERTING", "forward"), UserOf(request.endpointref)) };
+        }
+
+        [Anonymous]
+        public QueueConnectionForwardURIReply queueConnectionForwardURI(QueueConnectionForwardURIRequest request)
+        {
+            return new QueueConnectionForwardURIReply { connectionref = Forward(Connection(request.connectionref, "ALERTING", "forward"), UserOf(request.endpointuri)) };
+        }
+
+        /// <summary>
+        /// Leads the alerting connection on to the user: it ends as deflected, and the new
+        /// connection alerts as forwarded. Returns the new connection.
+        /// </summary>
+        private string Forward(BComConnection alerting, string user)
+        {
+            BComConnection moved = Connection(Move(alerting, user, "DEFLECT"));
+            moved.Initiation = "FORWARD";
+            return moved.Ref;
+        }
+
+        /// <summary>
+        /// With no-answer forwarding set for the user of the alerting connection, the call is led
+        /// on to its target when the connection still alerts after NoAnswerTime.
+        /// </summary>
+        private void NoAnswer(BComConnection alerting)
+        {
+            if (Forwarding(alerting.User, "NOANSWER") == null)
+            {
+                return;
+            }
+            alerting.NoAnswer = new Timer(delegate
+            {
+                lock (Store)
+                {
+                    string target = Forwarding(alerting.User, "NOANSWER");
+                    try
+                    {
+                        if (alerting.State == "ALERTING" && target != null)
+                        {
+                            Forward(alerting, target);
+                        }
+                    }
+                    catch (Fault)
+                    {
+                        // the target is in the call already: it goes on alerting
+                    }
+                }
+            }, null, NoAnswerTime, Timeout.Infinite);
+        }
+
+        /// <summary>
         /// Hands the connection's part of the call to the user: a transferred (connected or held)
         /// or deflected (alerting) connection ends, and a new one alerts at the user. Returns the
         /// new connection.
@@ -855,6 +1224,7 @@ namespace StandIn
             moved.Initiation = reason;
             moved.Causing = connection.Ref;
             Post(moved, "Alerting");
+            NoAnswer(moved);
             connection.Termination = reason;
             Change(connection, "TERMINATED", "Terminated");
             return moved.Ref;
@@ -871,13 +1241,14 @@ namespace StandIn
         }
 
         /// <summary>
-        /// Queues the event about the connection for the connection listeners of every user in its
-        /// communication, each seen from that user's endpoint.
+        /// Queues the event about the connection for the connection listeners of every user still
+        /// in its communication, of its own user and of the user whose connection ended it, each
+        /// seen from that user's endpoint.
         /// </summary>
         private void Post(BComConnection connection, string eventType)
         {
             BComCommunication communication = connection.Communication;
-            foreach (string user in communication.Connections.Select(c => c.User).Distinct(StringComparer.OrdinalIgnoreCase).ToList())
+            foreach (string user in communication.Connections.Where(c => c.State != "TERMINATED" || c == connection || c.Ref == connection.TerminationCausing).Select(c => c.User).Distinct(StringComparer.OrdinalIgnoreCase).ToList())
             {
                 foreach (string listener in Listeners(user).Where(l => l.StartsWith("ConnectionListener$")))
                 {
@@ -904,7 +1275,7 @@ namespace StandIn
                     };
                     if (eventType == "Terminated")
                     {
-                        theEvent.terminationcause = new VoiceConnectionTerminationCause { reason = connection.Termination, isoriginator = connection.Originator, causingconnectionref = connection.Causing };
+                        theEvent.terminationcause = new VoiceConnectionTerminationCause { reason = connection.Termination, isoriginator = connection.Originator, causingconnectionref = connection.TerminationCausing };
                     }
                     Queue(listener, theEvent);
                 }
@@ -922,11 +1293,11 @@ namespace StandIn
         }
 
         /// <summary>
-        /// What the connection shows: the other party of its communication.
+        /// What the connection shows: the other party of its communication, one still in it first.
         /// </summary>
         private VoiceConnectionData Display(BComConnection connection)
         {
-            BComConnection other = connection.Communication.Connections.FirstOrDefault(c => c != connection);
+            BComConnection other = connection.Communication.Connections.Where(c => c != connection).OrderBy(c => c.State == "TERMINATED").FirstOrDefault();
             return other == null
                 ? new VoiceConnectionData { displayname = "", displaynumber = "" }
                 : new VoiceConnectionData { displayname = other.User, displaynumber = Numbers()[other.User] };
