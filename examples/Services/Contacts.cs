@@ -35,7 +35,10 @@ namespace Examples.Services
         public static void Contacts()
         {
             ContactManagement contacts = new ContactManagement();
-            Console.WriteLine("Start: " + contacts.Start(Server, Port, User, Passphrase, false, false, false).Successful);
+            if (!Started(contacts.Start(Server, Port, User, Passphrase, false, false, false)))
+            {
+                return;
+            }
             ContactId ada = contacts.AddContact(Contact("Ada", "Lovelace", "+49 89 1815"));
             ContactId alan = contacts.AddContact(Contact("Alan", "Turing", "+44 20 1912"));
             Console.WriteLine("AddContact: " + ada.contactId + ", " + alan.contactId);
@@ -58,7 +61,10 @@ namespace Examples.Services
         public static void Groups()
         {
             ContactManagement contacts = new ContactManagement();
-            Console.WriteLine("Start: " + contacts.Start(Server, Port, User, Passphrase, false, false, false).Successful);
+            if (!Started(contacts.Start(Server, Port, User, Passphrase, false, false, false)))
+            {
+                return;
+            }
             Console.WriteLine("IsGroupingAvailable: " + contacts.IsGroupingAvailable() + ", IsSharingAvailable: " + contacts.IsSharingAvailable());
             ContactGroupDTO group = new ContactGroupDTO();
             group.name = "Team";
@@ -78,7 +84,10 @@ namespace Examples.Services
         public static void Configuration()
         {
             ContactConfigurationManagement configuration = new ContactConfigurationManagement();
-            Console.WriteLine("Start: " + configuration.Start(Server, Port, User, Passphrase, false, false, false).Successful);
+            if (!Started(configuration.Start(Server, Port, User, Passphrase, false, false, false)))
+            {
+                return;
+            }
             Console.WriteLine("GetPrivateContactConnectors: " + string.Join(", ", Array.ConvertAll(configuration.GetPrivateContactConnectors(), c => c.id)));
             Console.WriteLine("GetRegisteredGlobalDirectoryConnectors: " + string.Join(", ", Array.ConvertAll(configuration.GetRegisteredGlobalDirectoryConnectors(), c => c.id)));
             Console.WriteLine("GetGlobalContactSystemDefault: " + string.Join(", ", Array.ConvertAll(configuration.GetGlobalContactSystemDefault(), c => c.name)));

@@ -14,14 +14,20 @@ namespace Examples.Services
         public static void EventBroker()
         {
             EventBrokerManagement broker = new EventBrokerManagement();
-            Console.WriteLine("Start: " + broker.Start(Server, Port, User, Passphrase, false, false, false).Successful);
+            if (!Started(broker.Start(Server, Port, User, Passphrase, false, false, false)))
+            {
+                return;
+            }
             SessionInitiationReply session = broker.initiateSession("Services example");
             Console.WriteLine("initiateSession: " + session.sessionId + ", lease " + session.leaseDuration + " s");
             SubscribeResultArgs subscription = broker.SubscribeEx(session.sessionId, "V2PresenceUserStatusUpdateEvent", User);
             Console.WriteLine("SubscribeEx: " + subscription.SubscriptionId);
 
             PresenceManagement31 presence = new PresenceManagement31();
-            presence.Start(Server, Port, User, Passphrase, false, false, false);
+            if (!Started(presence.Start(Server, Port, User, Passphrase, false, false, false)))
+            {
+                return;
+            }
             presence.SetUserPresenceStatus(User, PresenceManagement31.UserStatus.OSC_InMeeting);
             foreach (EventDTO e in broker.PullEvents(session.sessionId) ?? new EventDTO[0])
             {

@@ -14,13 +14,19 @@ namespace Examples.Services
         public static void Licences()
         {
             LicenseGrantingManagement licences = new LicenseGrantingManagement();
-            Console.WriteLine("Start: " + licences.Start(Server, Port, User, Passphrase, false, false, false, false).Successful);
+            if (!Started(licences.Start(Server, Port, User, Passphrase, false, false, false, false)))
+            {
+                return;
+            }
             StartLicenseSessionReplyResultArgs session = licences.StartSession(60);
             Console.WriteLine("StartSession: " + session.Successful + " - " + session.Exception.Message);
             RequestLicenseFeatureReplyResultArgs floating = licences.RequestFloatingLicense("none", "1", "client", "voice", 1);
             Console.WriteLine("RequestFloatingLicense: " + floating.Successful + " - " + floating.Exception.Message);
             DomainLicenceManagement domain = new DomainLicenceManagement();
-            Console.WriteLine("Start: " + domain.Start(Server, Port, User, Passphrase, false, false, false).Successful);
+            if (!Started(domain.Start(Server, Port, User, Passphrase, false, false, false)))
+            {
+                return;
+            }
             Siemens.Galvevan.Services.ProfileDtosResultArgs profiles = domain.FindProfilesByUser("client", new UserIdentitySoap(), "default");
             Console.WriteLine("FindProfilesByUser: " + profiles.Successful + " - " + profiles.Exception.Message);
         }

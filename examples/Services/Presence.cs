@@ -15,7 +15,10 @@ namespace Examples.Services
         public static void Presence()
         {
             PresenceManagement31 presence = new PresenceManagement31();
-            Console.WriteLine("Start: " + presence.Start(Server, Port, User, Passphrase, false, false, false).Successful);
+            if (!Started(presence.Start(Server, Port, User, Passphrase, false, false, false)))
+            {
+                return;
+            }
             string sWatcher = "watcher@" + Server;
             Console.WriteLine("Subscribe: " + presence.Subscribe(User, sWatcher));
             Console.WriteLine("AcceptSubscriber: " + presence.AcceptSubscriber(User, sWatcher));
@@ -41,7 +44,10 @@ namespace Examples.Services
         public static void PresenceTarget()
         {
             PresenceTargetManagement targets = new PresenceTargetManagement();
-            Console.WriteLine("Start: " + targets.Start(Server, Port, User, Passphrase, false, false, false).Successful);
+            if (!Started(targets.Start(Server, Port, User, Passphrase, false, false, false)))
+            {
+                return;
+            }
             PresenceTargetTableEntry busy = new PresenceTargetTableEntry();
             busy.presenceStatus = (int)PresenceManagement31.UserStatus.OSC_Busy;
             busy.target = "sip:voicemail@" + Server;

@@ -39,5 +39,14 @@ namespace Examples.Services
             }
             return 0;
         }
+
+        /// <summary>
+        /// Prints the result of a management class's Start: on failure the reason, and false.
+        /// </summary>
+        private static bool Started(Siemens.Galvevan.Services.ServiceResultArgs result)
+        {
+            Console.WriteLine(result.Successful ? "Start: True" : "Start failed: " + result.ProblemText + (string.IsNullOrEmpty(result.SolutionText) ? "" : " - " + result.SolutionText));
+            return result.Successful;
+        }
     }
 }

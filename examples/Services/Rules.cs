@@ -13,7 +13,10 @@ namespace Examples.Services
         public static void Rules()
         {
             RulesManagement rules = new RulesManagement();
-            Console.WriteLine("Start: " + rules.Start(Server, Port, User, Passphrase, false, false, false).Successful);
+            if (!Started(rules.Start(Server, Port, User, Passphrase, false, false, false)))
+            {
+                return;
+            }
             RulesUserRC user = new RulesUserRC { userId = User };
             RuleSetRefRC[] sets = rules.GetAllRuleSetsRC(user);
             Console.WriteLine("GetAllRuleSets: " + string.Join(", ", sets.Select(s => s.name)));

@@ -12,7 +12,10 @@ namespace Examples.Services
         public static void TellMeWhen()
         {
             TellMeWhenManagement tellMeWhen = new TellMeWhenManagement();
-            Console.WriteLine("Start: " + tellMeWhen.Start(Server, Port, User, Passphrase, false, false, false).Successful);
+            if (!Started(tellMeWhen.Start(Server, Port, User, Passphrase, false, false, false)))
+            {
+                return;
+            }
             ObservingUser me = new ObservingUser { observingUser = User };
             ObservationData observation = new ObservationData { observingUser = me, observedUser = "bob", observedState = "available" };
             observation.observationId = tellMeWhen.SetObservation(observation);

@@ -12,7 +12,10 @@ namespace Examples.Services
         public static void Preferences()
         {
             UserPreferencesManagement preferences = new UserPreferencesManagement();
-            Console.WriteLine("Start: " + preferences.Start(Server, Port, User, Passphrase, false, false, false).Successful);
+            if (!Started(preferences.Start(Server, Port, User, Passphrase, false, false, false)))
+            {
+                return;
+            }
             UserIdentityDTO id = new UserIdentityDTO { fullyQualifiedUserId = User };
             Console.WriteLine("ModifyOrCreate: " + preferences.ModifyOrCreate(new UserPreferencesDTO { scope = "client", userId = id, data = "ringtone=bell" }).Successful);
             Console.WriteLine("Retrieve: " + preferences.Retrieve("client", id).UserPreferencesDto.data);

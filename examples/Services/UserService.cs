@@ -8,20 +8,27 @@ namespace Examples.Services
     public static partial class Calls
     {
         /// <summary>
-        /// Creates a user, finds it by display name and device address, updates it, adds and
-        /// deletes a device and an external identifier, sets attributes and time zone, deletes it.
+        /// Lists the users, creates one, finds it by display name, vanity code and device address,
+        /// updates it, adds and deletes a device and an external identifier, sets attributes and
+        /// time zone, deletes it.
         /// </summary>
         public static void Users()
         {
             UserServiceManagement users = new UserServiceManagement();
-            Console.WriteLine("Start: " + users.Start(Server, Port, User, Passphrase, false, false, false).Successful);
-            UserIdentityDTO id = users.Create(new UserDTO { accountName = "bob", displayName = "Bob Builder" });
+            if (!Started(users.Start(Server, Port, User, Passphrase, false, false, false)))
+            {
+                return;
+            }
+            Console.WriteLine("FindUsers: " + string.Join(", ", (users.FindUsers(new FinderContextDTO()) ?? new UserDTO[0]).Select(u => u.accountName)));
+            UserIdentityDTO id = users.Create(new UserDTO { accountName = "builder", displayName = "Bob Builder" });
             Console.WriteLine("Create: " + id.fullyQualifiedUserId);
             DeviceDtoResultArgs device = users.CreateAssociatedDevice(new DeviceDTO { address = "+498912345" }, id);
             Console.WriteLine("CreateAssociatedDevice: " + device.Successful + " " + device.DeviceDto.address);
             Console.WriteLine("FindUsersByDisplayName Bob*: " + string.Join(", ", users.FindUsersByDisplayName("Bob*", new FinderContextDTO()).Select(u => u.displayName)));
+            Console.WriteLine("FindUsersByVanityCodeString BOBB*: " + string.Join(", ", users.FindUsersByVanityCodeString("BOBB*", new FinderContextDTO()).Select(u => u.displayName)));
+            Console.WriteLine("FindUsersByVanityCodeNumber 2622*: " + string.Join(", ", users.FindUsersByVanityCodeNumber("2622*", new FinderContextDTO()).Select(u => u.displayName)));
             Console.WriteLine("FindUsersByAssignedDeviceAddress *12345: " + string.Join(", ", users.FindUsersByAssignedDeviceAddress("*12345", new FinderContextDTO()).Select(u => u.accountName)));
-            users.Update(new UserDTO { userId = id, accountName = "bob", displayName = "Robert Builder" });
+            users.Update(new UserDTO { userId = id, accountName = "builder", displayName = "Robert Builder" });
             Console.WriteLine("Update, GetByIdentity: " + users.GetByIdentity(id).displayName);
             users.SetExternalIdentifier(new ExternalIdentifierDTO { externalIdentifier = "bob.b", externalSystemIdentity = "mail" }, id);
             Console.WriteLine("SetExternalIdentifier, RetrieveByExternalIdentifier: " + users.RetrieveByExternalIdentifier("bob.b", "mail").accountName);

@@ -2,6 +2,7 @@
 // (partial class Store); all calls run under lock (store), see Server.Operation.Call.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace StandIn
 {
@@ -20,7 +21,9 @@ namespace StandIn
         public Dictionary<string, string> Statements { get; } = new Dictionary<string, string>();
 
         /// <summary>
-        /// Reads settings lines: "user name passphrase", "context id country area".
+        /// Reads settings lines: "user name passphrase", "context id country area", "sso name"
+        /// (the user single sign-on logs on), "hide service" (a service discovery leaves out, e.g.
+        /// PassphraseLogin), "rules name name ..." (the rule sets every user starts with).
         /// </summary>
         public void Load(string[] lines)
         {
@@ -35,6 +38,18 @@ namespace StandIn
                 {
                     Contexts[parts[1]] = new[] { parts[2], parts[3] };
                 }
+                else if (parts.Length == 2 && parts[0] == "sso")
+                {
+                    SingleSignOnUser = parts[1];
+                }
+                else if (parts.Length == 2 && parts[0] == "hide")
+                {
+                    HiddenServices.Add(parts[1]);
+                }
+                else if (parts.Length > 1 && parts[0] == "rules")
+                {
+                    RuleSetNames = new List<string>(parts.Skip(1));
+                }
             }
         }
 
@@ -43,6 +58,7 @@ namespace StandIn
             lock (this)
             {
                 Users[sUser] = sPassphrase;
+                AddDirectoryUser(sUser);
             }
         }
 

@@ -7,8 +7,10 @@ using Siemens.Galvevan.Services.PresenceTargetService;
 using Siemens.Galvevan.Services.PresenceTargetWebService;
 using Xunit;
 using JFJournalFilter = Siemens.Galvevan.Services.JournalFacadeWebService.JFJournalFilter;
+using JFJournalRecord = Siemens.Galvevan.Services.JournalFacadeWebService.JFJournalRecord;
 using UserStatus = Siemens.Galvevan.Services.PresenceService.PresenceManagement31.UserStatus;
 using Permissions = Siemens.Galvevan.Services.PresenceService.PresenceManagement31.Permissions;
+using MediaStatus = Siemens.Galvevan.Services.PresenceService.PresenceManagement31.MediaStatus;
 
 namespace Tests.Services
 {
@@ -38,6 +40,10 @@ namespace Tests.Services
 			EventDTO[] events = broker.PullEvents(sSession);
 			Assert.Equal(sSubscription, Assert.Single(events).subscriptionId);
 			Assert.Equal(4, ((V2PresenceUserStatusUpdateEvent)events[0].eventObject).status);
+			bob.SetAcl("bob", "alice", Permissions.Blocked);
+			bob.SetUserPresenceStatus("bob", UserStatus.OSC_Available);
+			Assert.Null(broker.PullEvents(sSession));
+			bob.DeleteAcl("bob", "alice");
 
 			broker.unsubscribe(sSession, sSubscription);
 			bob.SetUserPresenceStatus("bob", UserStatus.OSC_Available);
@@ -48,21 +54,25 @@ namespace Tests.Services
 		}
 
 		[Fact]
-		public void JournalRecordsAreListedAndDeletedByIdAndByFilter()
+		public void CallsOfAJournaledDeviceAreRecordedFilteredAndDeleted()
 		{
 			JournalFacadeManagement journal = new JournalFacadeManagement();
 			Logon(journal.Start, "alice", "secret");
 			JFJournalFilter all = new JFJournalFilter { enumValue = "ALL" };
 			Assert.True(journal.CreateJournalEntries("alice", "sip:alice-list@127.0.0.1", true).Successful);
-			journal.CreateJournalEntries("alice", "sip:alice-list@127.0.0.1", true);
-			journal.CreateJournalEntries("alice", "sip:alice-list@127.0.0.1", true);
+			Stand.Call("bob", "alice", false, null);
+			Stand.Call("alice", "bob", true, null);
 
-			var records = journal.GetJournalRecordList("sip:alice-list@127.0.0.1", 0, 0, all, 10, "alice").journalRecordList;
-			Assert.Equal(3, records.Length);
-			Assert.True(journal.DeleteJournalRecordsEx("sip:alice-list@127.0.0.1", new[] { records[0].recordId }, "alice").Successful);
-			Assert.False(journal.DeleteJournalRecordsEx("sip:alice-list@127.0.0.1", new[] { records[0].recordId }, "alice").Successful);
-			Assert.Equal(2, journal.GetJournalRecordList("sip:alice-list@127.0.0.1", 0, 0, all, 10, "alice").journalRecordList.Length);
-			Assert.Equal("2", journal.DeleteJournalRecordsByFilter("sip:alice-list@127.0.0.1", all, "alice").tag);
+			JFJournalRecord missed = Assert.Single(journal.GetJournalRecordList("sip:alice-list@127.0.0.1", 0, 0, new JFJournalFilter { enumValue = "MISSED" }, 10, "alice").journalRecordList);
+			Assert.Equal("INCOMING", missed.direction.enumValue);
+			Assert.Equal("bob", missed.callerInfoB[0].displayName);
+			Assert.Equal("OUTGOING", Assert.Single(journal.GetJournalRecordList("sip:alice-list@127.0.0.1", 0, 0, new JFJournalFilter { enumValue = "ANSWERED" }, 10, "alice").journalRecordList).direction.enumValue);
+			Assert.True(journal.DeleteJournalRecordsEx("sip:alice-list@127.0.0.1", new[] { missed.recordId }, "alice").Successful);
+			Assert.False(journal.DeleteJournalRecordsEx("sip:alice-list@127.0.0.1", new[] { missed.recordId }, "alice").Successful);
+			Assert.Equal("1", journal.DeleteJournalRecordsByFilter("sip:alice-list@127.0.0.1", all, "alice").tag);
+
+			journal.CreateJournalEntries("alice", "sip:alice-list@127.0.0.1", false);
+			Stand.Call("bob", "alice", false, null);
 			Assert.Null(journal.GetJournalRecordList("sip:alice-list@127.0.0.1", 0, 0, all, 10, "alice").journalRecordList);
 		}
 
@@ -75,13 +85,25 @@ namespace Tests.Services
 			Logon(broker.Start, "alice", "secret");
 			string sSession = broker.initiateSession("tests").sessionId;
 			broker.subscribe(sSession, "JournalAddedEvent", "alice");
+			journal.CreateJournalEntries("alice", "sip:alice@127.0.0.1", true);
 
 			Assert.True(journal.EnableEventingEx("alice").Successful);
-			journal.CreateJournalEntries("alice", "sip:alice@127.0.0.1", true);
+			Stand.Call("bob", "alice", false, null);
 			Assert.Equal("sip:alice@127.0.0.1", ((JournalAddedEvent)Assert.Single(broker.PullEvents(sSession)).eventObject).journalRecord.deviceA);
 			Assert.True(journal.DisableEventingRequest("alice"));
-			journal.CreateJournalEntries("alice", "sip:alice@127.0.0.1", true);
+			Stand.Call("bob", "alice", false, null);
 			Assert.Null(broker.PullEvents(sSession));
+			journal.CreateJournalEntries("alice", "sip:alice@127.0.0.1", false);
+		}
+
+		[Fact]
+		public void MediaPresenceIsConnectedDuringACall()
+		{
+			PresenceManagement31 bob = new PresenceManagement31();
+			Logon(bob.Start, "bob", "1234");
+			bob.SetUserPresenceStatus("bob", UserStatus.OSC_Available);
+			Stand.Call("alice", "bob", true, () => Assert.Equal(MediaStatus.Connected, PresenceManagement31.GetMediaStatus(bob.GetMediaPresenceStatus(new[] { "bob" }, "bob").PresenceAggMediaStates[0].mediaStatus)));
+			Assert.Equal(MediaStatus.NoCall, PresenceManagement31.GetMediaStatus(bob.GetMediaPresenceStatus(new[] { "bob" }, "bob").PresenceAggMediaStates[0].mediaStatus));
 		}
 
 		[Fact]

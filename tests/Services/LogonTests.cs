@@ -60,6 +60,46 @@ namespace Tests.Services
         }
 
         [Fact]
+        public void SingleSignOnLogsOnTheUserTheServerNames()
+        {
+            Assert.False(new ContactConfigurationManagement().Start(Stand.Host, Stand.Port, "bob", "sso", false, false, true).Successful);
+            Stand.Server.Store.Load(new[] { "sso bob" });
+            try
+            {
+                ContactConfigurationManagement management = new ContactConfigurationManagement();
+                Assert.True(management.Start(Stand.Host, Stand.Port, "bob", "sso", false, false, true).Successful);
+                Assert.Equal("bob", Stand.Server.Store.UserOf(management.AuthenticationStatement));
+            }
+            finally
+            {
+                Stand.Server.Store.SingleSignOnUser = null;
+            }
+        }
+
+        [Fact]
+        public void OlderLogonServiceLogsOnAndChangesThePassphrase()
+        {
+            Stand.Server.Store.AddUser("erin", "first");
+            Stand.Server.Store.Load(new[] { "hide PassphraseLogin" });
+            try
+            {
+                ContactConfigurationManagement erin = new ContactConfigurationManagement();
+                Assert.True(erin.Start(Stand.Host, Stand.Port, "erin", "first", false, false, false).Successful);
+                Assert.Equal("erin", Stand.Server.Store.UserOf(erin.AuthenticationStatement));
+
+                Assert.False(erin.LogonAndChangePassphrase("erin", "abc", "first").Successful);
+                Assert.True(erin.LogonAndChangePassphrase("erin", "second", "first").Successful);
+                ContactConfigurationManagement changed = new ContactConfigurationManagement();
+                Assert.True(changed.Start(Stand.Host, Stand.Port, "erin", "second", false, false, false).Successful);
+                Assert.Equal("erin", Stand.Server.Store.UserOf(changed.AuthenticationStatement));
+            }
+            finally
+            {
+                Stand.Server.Store.HiddenServices.Clear();
+            }
+        }
+
+        [Fact]
         public void StatementIsRenewedByTheTimer()
         {
             Registry.Write(Registry.RegistryRoots.LocalMachine, "Software\\Siemens\\PridaLor", "RenewAuthenticationStatementTime", 200);

@@ -22,6 +22,7 @@ namespace Tests.Services
 
             Assert.False(rules.SetActiveRuleSet(user, new RuleSetRefRC { name = "no such set" }).Successful);
             Assert.Equal(last.name, rules.GetActiveRuleSetEx(user).RuleSetRefRC.name);
+            Assert.False(rules.GetAllRuleSetsRCEx(new RulesUserRC { userId = "nobody" }).Successful);
         }
     }
 }

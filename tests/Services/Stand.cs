@@ -1,3 +1,7 @@
+using System;
+using System.Threading;
+using Siemens.Galvevan.Services.BComApi;
+
 namespace Tests.Services
 {
     /// <summary>
@@ -20,6 +24,42 @@ namespace Tests.Services
             StandIn.Server server = StandIn.Server.Start(0);
             server.Store.Load(new[] { "user alice secret", "user bob 1234", "user dave 5678", "context munich 49 89" });
             return server;
+        }
+
+        /// <summary>
+        /// A call through the call-control service from the caller's device to the called user's
+        /// number, answered when asked; while it is up, during runs; then the caller drops it.
+        /// </summary>
+        public static void Call(string sCaller, string sCalled, bool bAnswer, Action during)
+        {
+            BComService service = new BComService("http://" + Host + ":" + Port + "/com/siemens/galvevan/bcom/bcomapisvc/generated/interf/BComApi");
+            service.Open("tests");
+            BComUser caller = service.GetUser(sCaller), called = service.GetUser(sCalled);
+            VoiceConnection incoming = null;
+            ConnectionListener listener = called.AddConnectionListener();
+            listener.Alerting += (sender, e) => incoming = (VoiceConnection)e.Connection;
+            ComConnection mine = caller.ONSDevice.DeviceEndpoitnts[0].CreateComSession().CreateVoiceCommunication().Connect(service.GetEndpointForNumber(sCaller, called.ONSNumber.NormalizedNumber));
+            if (bAnswer)
+            {
+                for (int i = 0; i < 200 && incoming == null; i++)
+                {
+                    Thread.Sleep(25);
+                }
+                incoming.Answer();
+            }
+            try
+            {
+                if (during != null)
+                {
+                    during();
+                }
+            }
+            finally
+            {
+                mine.Drop();
+                service.Close();
+                GC.KeepAlive(listener);
+            }
         }
     }
 }

@@ -30,6 +30,15 @@ namespace Tests.Services
         }
 
         [Fact]
+        public void TheServersUsersAreFoundByAccountNameAndVanityCode()
+        {
+            UserServiceManagement users = Started();
+            Assert.Equal("bob", users.RetrieveByAccountName("bob").displayName);
+            Assert.Equal("bob", Assert.Single(users.FindUsersByVanityCodeString("BO?", new FinderContextDTO())).accountName);
+            Assert.Equal("bob", Assert.Single(users.FindUsersByVanityCodeNumber("262", new FinderContextDTO())).accountName);
+        }
+
+        [Fact]
         public void ATakenAccountNameCreatesNothing()
         {
             UserServiceManagement users = Started();

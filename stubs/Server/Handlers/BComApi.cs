@@ -598,6 +598,7 @@ namespace StandIn
             BComConnection connection = new BComConnection { Ref = Id("VoiceConnection"), Communication = communication, User = user, State = state };
             communication.Connections.Add(connection);
             State.Connections[connection.Ref] = connection;
+            Store.JournalConnection(connection); // journal (JournalHandler.cs): the connection starts
             return connection;
         }
 
@@ -867,6 +868,7 @@ namespace StandIn
         private void Change(BComConnection connection, string state, string eventType)
         {
             connection.State = state;
+            Store.JournalConnection(connection); // journal (JournalHandler.cs): answered or ended
             Post(connection, eventType);
         }
 

@@ -1,7 +1,8 @@
 // Stand-in for the communications server's event broker (eventbroker/generated/interf/EventBroker):
 // sessions with a lease, subscriptions by event class with a filter on the user, and a queue of
 // events per session that the other stand-in services fill (presence changes, journal entries)
-// and pullEvents empties. All state is in memory.
+// and pullEvents empties. A watcher whom a presentity blocked gets none of its presence events.
+// All state is in memory.
 using System;
 using System.Collections.Generic;
 using Siemens.Galvevan.Services.EventBrokerWebService;
@@ -16,7 +17,7 @@ namespace StandIn
 		public SessionInitiationReply initiateSession(SessionInitiationRequest request)
 		{
 			string sId = "EBS" + Store.NewId() + "-" + request.clientIdentifier;
-			Store.EventBrokerSessions[sId] = new EventBrokerSession { Expires = DateTime.UtcNow.AddSeconds(LeaseSeconds) };
+			Store.EventBrokerSessions[sId] = new EventBrokerSession { Expires = DateTime.UtcNow.AddSeconds(LeaseSeconds), User = User };
 			return new SessionInitiationReply { sessionId = sId, leaseDuration = LeaseSeconds };
 		}
 
@@ -75,6 +76,8 @@ namespace StandIn
 	public class EventBrokerSession
 	{
 		public DateTime Expires;
+		/// <summary>The user who opened the session.</summary>
+		public string User;
 		public readonly Dictionary<string, SubscribeRequest> Subscriptions = new Dictionary<string, SubscribeRequest>();
 		public readonly List<EventDTO> Queue = new List<EventDTO>();
 	}
@@ -85,7 +88,7 @@ namespace StandIn
 
 		/// <summary>
 		/// Queues an event for every subscription of its class whose filter is empty or names the
-		/// user the event is about.
+		/// user the event is about; a presence event not for a session whose user the presentity blocked.
 		/// </summary>
 		public void Publish(string sUser, object oEvent)
 		{
@@ -93,7 +96,7 @@ namespace StandIn
 			foreach (string sId in new List<string>(EventBrokerSessions.Keys))
 			{
 				EventBrokerSession session = FindEventBrokerSession(sId, false);
-				if (session == null)
+				if (session == null || (oEvent is V2PresenceUserStatusUpdateEvent && PresenceBlocked(sUser, session.User)))
 					continue;
 				foreach (KeyValuePair<string, SubscribeRequest> subscription in session.Subscriptions)
 				{

@@ -1,12 +1,27 @@
-// Log-on part of the server stand-in: passphrase log-in against the users in the Store, and the
-// authentication authority that renews a statement.
+// Log-on part of the server stand-in: passphrase log-in and the older logon service against the
+// users in the Store, single sign-on (standing in for Windows sign-in: it logs on the user the
+// settings name), and the authentication authority that renews a statement.
 using Siemens.Galvevan.Services.AuthenticationAuthorityWebService;
 using Siemens.Galvevan.Services.PassphraseLoginWebService;
+using Siemens.Galvevan.Services.LogonWebService;
+using Siemens.Galvevan.Services.SpnegoWebService;
+using LogonReply = Siemens.Galvevan.Services.LogonWebService.LogonReply;
+using LogonRequest = Siemens.Galvevan.Services.LogonWebService.LogonRequest;
 
 namespace StandIn
 {
     public partial class Store
     {
+        /// <summary>
+        /// The user single sign-on logs on (settings line "sso"); none: single sign-on is refused.
+        /// </summary>
+        public string SingleSignOnUser;
+
+        /// <summary>
+        /// The passphrase policy of the older logon service.
+        /// </summary>
+        public int MinimumPassphraseLength = 4;
+
         /// <summary>
         /// The user's name as stored when the passphrase matches; else the fault the log-on
         /// services answer (error code 2000).
@@ -50,6 +65,59 @@ namespace StandIn
             reply.statementContent.subjectIdentifier = user;
             reply.loginType = "SymPassphrase";
             return reply;
+        }
+    }
+
+    /// <summary>
+    /// The older logon service, used when discovery finds no passphrase login service.
+    /// </summary>
+    public class Logon : Handler<Logon_Service>
+    {
+        public LogonReply logon(LogonRequest request)
+        {
+            return new LogonReply { authenticationStatement = Store.NewStatement(Store.CheckPassphrase(request.userURI, request.passphrase)) };
+        }
+
+        public LogonReply logonAndChangePassphrase(LogonAndChangePassphraseRequest request)
+        {
+            string user = Store.CheckPassphrase(request.userURI, request.oldPassphrase);
+            ChangeTo(user, request.newPassphrase);
+            return new LogonReply { authenticationStatement = Store.NewStatement(user) };
+        }
+
+        /// <summary>
+        /// Changes the passphrase of the user whose statement came with the request.
+        /// </summary>
+        public ChangePassphraseReply changePassphrase(ChangePassphraseRequest request)
+        {
+            ChangeTo(Store.CheckPassphrase(User, request.oldPassphrase), request.newPassphrase);
+            return new ChangePassphraseReply();
+        }
+
+        public GetPassphrasePolicyReply getPassphrasePolicy(GetPassphrasePolicyRequest request)
+        {
+            return new GetPassphrasePolicyReply { minimumLength = Store.MinimumPassphraseLength };
+        }
+
+        private void ChangeTo(string user, string passphrase)
+        {
+            if ((passphrase ?? "").Length < Store.MinimumPassphraseLength)
+            {
+                throw new Fault("PassphrasePolicyException", "The passphrase must have at least " + Store.MinimumPassphraseLength + " characters.", 2100);
+            }
+            Store.Users[user] = passphrase;
+        }
+    }
+
+    public class SingleSignOn : Handler<SpnegoIae_Service>
+    {
+        public Siemens.Galvevan.Services.SpnegoWebService.LogonReply logon(Siemens.Galvevan.Services.SpnegoWebService.LogonRequest request)
+        {
+            if (Store.SingleSignOnUser == null)
+            {
+                throw new Fault("LogonFailedException", "No user is signed on for single sign-on.", 1001);
+            }
+            return new Siemens.Galvevan.Services.SpnegoWebService.LogonReply { result = Store.NewStatement(Store.SingleSignOnUser) };
         }
     }
 

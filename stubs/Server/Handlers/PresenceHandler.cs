@@ -1,8 +1,11 @@
 // Stand-in for the communications server's presence 3.1 service (presence/generated/interf/Presence):
 // subscriptions that the presentity accepts, blocks or rejects, ACLs, the status each user sets and
 // others read when allowed, overridden location, time zone and free-form note, and the user
-// preferences. All in memory; a status change is handed to the event broker stand-in.
+// preferences. All in memory; a status change is handed to the event broker stand-in. The media
+// status comes from the calls of the call-control stand-in.
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using Siemens.Galvevan.Services.PresenceWebService31;
 using Siemens.Galvevan.Services.EventBrokerWebService;
 using SubscribeRequest = Siemens.Galvevan.Services.PresenceWebService31.SubscribeRequest;
@@ -15,9 +18,13 @@ namespace StandIn
 	public class PresenceHandler : Handler<Presence_Service>
 	{
 		// Permission values as PresenceManagement31.Permissions numbers them.
-		private const int None = -1, Active = 0, Blocked = 1, Pending = 2;
+		internal const int None = -1, Active = 0, Blocked = 1, Pending = 2;
 		/// <summary>Status reported for a user who set none or whom the subscriber may not see.</summary>
 		private const int UnknownStatus = -1;
+		// Media status values as PresenceManagement31.MediaStatus numbers them.
+		private const int MediaUnknown = 0, MediaNoCall = 1, MediaConnected = 2, MediaOffline = 3;
+		/// <summary>The user status OSC_Unavailable, shown as media status Offline.</summary>
+		private const int Unavailable = 3;
 
 		/// <summary>A new subscription is pending unless the presentity's ACL already decides it.</summary>
 		public SubscribeReply subscribe(SubscribeRequest request)
@@ -109,6 +116,19 @@ namespace StandIn
 			List<PresenceStatus> list = new List<PresenceStatus>();
 			foreach (string sPresentity in request.presentities)
 				list.Add(new PresenceStatus { presentity = sPresentity, userStatus = Status(sPresentity, request.subscriber) });
+			return list.ToArray();
+		}
+
+		/// <summary>
+		/// Connected while the presentity has a connected or held call in the call-control stand-in;
+		/// else Offline when its status is Unavailable, NoCall when it set another one, Unknown when
+		/// it set none or the subscriber may not see it.
+		/// </summary>
+		public PresenceAggMediaStatus[] getAggMediaPresenceStatus(GetAggMediaPresenceStatusRequest request)
+		{
+			List<PresenceAggMediaStatus> list = new List<PresenceAggMediaStatus>();
+			foreach (string sPresentity in request.presentities)
+				list.Add(new PresenceAggMediaStatus { presentity = sPresentity, mediaStatus = MediaStatus(sPresentity, request.subscriber) });
 			return list.ToArray();
 		}
 
@@ -217,12 +237,27 @@ namespace StandIn
 			return true;
 		}
 
-		/// <summary>The status a subscriber sees: the user's own, or one whose subscription is active.</summary>
+		/// <summary>A subscriber sees the user's own status, or one whose subscription is active.</summary>
+		private bool Allowed(string sPresentity, string sSubscriber)
+		{
+			int iPermission;
+			return sPresentity == sSubscriber || (Store.PresenceSubscriptions.TryGetValue(Key(sPresentity, sSubscriber), out iPermission) && iPermission == Active);
+		}
+
 		private int Status(string sPresentity, string sSubscriber)
 		{
-			int iPermission, iStatus;
-			bool bAllowed = sPresentity == sSubscriber || (Store.PresenceSubscriptions.TryGetValue(Key(sPresentity, sSubscriber), out iPermission) && iPermission == Active);
-			return bAllowed && Store.PresenceStatus.TryGetValue(sPresentity, out iStatus) ? iStatus : UnknownStatus;
+			int iStatus;
+			return Allowed(sPresentity, sSubscriber) && Store.PresenceStatus.TryGetValue(sPresentity, out iStatus) ? iStatus : UnknownStatus;
+		}
+
+		private int MediaStatus(string sPresentity, string sSubscriber)
+		{
+			if (!Allowed(sPresentity, sSubscriber))
+				return MediaUnknown;
+			if (Store.BComApi.Connections.Values.Any(c => string.Equals(c.User, sPresentity, StringComparison.OrdinalIgnoreCase) && (c.State == "CONNECTED" || c.State == "HELD")))
+				return MediaConnected;
+			int iStatus = Status(sPresentity, sSubscriber);
+			return iStatus == UnknownStatus ? MediaUnknown : iStatus == Unavailable ? MediaOffline : MediaNoCall;
 		}
 
 		/// <summary>Subscriptions of a presentity or of a subscriber, with the given permission or any (-1).</summary>
@@ -270,5 +305,13 @@ namespace StandIn
 		public readonly Dictionary<string, int> PresenceStatus = new Dictionary<string, int>();
 		/// <summary>"presentity|item" → location, timeZone, freeFormNote and the preferences.</summary>
 		public readonly Dictionary<string, string> PresenceData = new Dictionary<string, string>();
+
+		/// <summary>Whether the presentity blocked the watcher, by its ACL or the watcher's subscription.</summary>
+		public bool PresenceBlocked(string sPresentity, string sWatcher)
+		{
+			int iPermission;
+			return (PresenceAcls.TryGetValue(sPresentity + "|" + sWatcher, out iPermission) && iPermission == PresenceHandler.Blocked)
+				|| (PresenceSubscriptions.TryGetValue(sPresentity + "|" + sWatcher, out iPermission) && iPermission == PresenceHandler.Blocked);
+		}
 	}
 }

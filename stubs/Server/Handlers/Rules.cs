@@ -1,5 +1,5 @@
-// Rules part of the server stand-in: every user has the rule sets named in RuleSetNames, one of
-// them active (the first until another is set), kept in memory.
+// Rules part of the server stand-in: every user of the store has the rule sets named in
+// RuleSetNames, one of them active (the first until another is set), kept in memory.
 using System.Collections.Generic;
 using System.Linq;
 using Siemens.Galvevan.Services.RulesWebService;
@@ -12,18 +12,25 @@ namespace StandIn
         /// User id → the user's rule sets, the active one first.
         /// </summary>
         public Dictionary<string, List<string>> RuleSets { get; } = new Dictionary<string, List<string>>();
+
+        /// <summary>
+        /// The rule sets a user starts with (settings line "rules").
+        /// </summary>
+        public List<string> RuleSetNames = new List<string> { "Standard", "Meeting", "Absent" };
     }
 
     public class Rules : Handler<RichClientRules_Service>
     {
-        public static string[] RuleSetNames = { "Standard", "Meeting", "Absent" };
-
         private List<string> Of(RulesUserRC user)
         {
             List<string> sets;
-            if (!Store.RuleSets.TryGetValue(user.userId ?? "", out sets))
+            if (user.userId == null || !Store.Users.ContainsKey(user.userId))
             {
-                Store.RuleSets[user.userId ?? ""] = sets = new List<string>(RuleSetNames);
+                throw new Fault("ServiceFailedException", "Unknown user '" + user.userId + "'.", 4000);
+            }
+            if (!Store.RuleSets.TryGetValue(user.userId, out sets))
+            {
+                Store.RuleSets[user.userId] = sets = new List<string>(Store.RuleSetNames);
             }
             return sets;
         }

@@ -1,6 +1,7 @@
 // User service part of the server stand-in: users with identities, account names, devices,
 // named device lists, preferred device and target, external identifiers, custom attributes,
-// locale and time zones, kept in memory and found by the searches UserServiceManagement calls.
+// locale and time zones, kept in memory and found by the searches UserServiceManagement calls. The
+// users the server starts with are users here too.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,6 +16,17 @@ namespace StandIn
         /// The user service's users by fully qualified user id (their account name).
         /// </summary>
         public Dictionary<string, DirectoryUser> Directory { get; } = new Dictionary<string, DirectoryUser>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>
+        /// Makes a user of the store a user of the user service, named after the account.
+        /// </summary>
+        public void AddDirectoryUser(string sUser)
+        {
+            if (!Directory.ContainsKey(sUser))
+            {
+                Directory[sUser] = new DirectoryUser { User = new UserDTO { userId = new UserIdentityDTO { fullyQualifiedUserId = sUser }, accountName = sUser, displayName = sUser } };
+            }
+        }
     }
 
     public class DirectoryUser
@@ -50,6 +62,22 @@ namespace StandIn
         private static bool Like(string sValue, string sPattern)
         {
             return sValue != null && Regex.IsMatch(sValue, "^" + Regex.Escape(sPattern ?? "*").Replace("\\*", ".*").Replace("\\?", ".") + "$", RegexOptions.IgnoreCase);
+        }
+
+        /// <summary>
+        /// A user's vanity code: the letters A-Z of the display name (else the account name), upper case.
+        /// </summary>
+        private static string Vanity(UserDTO user)
+        {
+            return new string((user.displayName ?? user.accountName ?? "").ToUpperInvariant().Where(c => c >= 'A' && c <= 'Z').ToArray());
+        }
+
+        /// <summary>
+        /// The vanity code as dialled on a telephone keypad (ABC 2, DEF 3, … WXYZ 9).
+        /// </summary>
+        private static string Keypad(string sVanity)
+        {
+            return new string(sVanity.Select(c => "22233344455566677778889999"[c - 'A']).ToArray());
         }
 
         private UserDTO[] Where(Func<DirectoryUser, bool> match)
@@ -130,6 +158,16 @@ namespace StandIn
         public UserDTO[] findUsersByOneNumberServiceDeviceAddress(FindUsersByOneNumberServiceDeviceAddressRequest request)
         {
             return Where(u => u.Devices.oneNumberServiceDevice != null && Like(u.Devices.oneNumberServiceDevice.address, request.addressPattern));
+        }
+
+        public UserDTO[] findUsersByVanityCodeString(FindUsersByVanityCodeStringRequest request)
+        {
+            return Where(u => Like(Vanity(u.User), request.vanityCodeStringPattern));
+        }
+
+        public UserDTO[] findUsersByVanityCodeNumber(FindUsersByVanityCodeNumberRequest request)
+        {
+            return Where(u => Like(Keypad(Vanity(u.User)), request.vanityCodeNumberPattern));
         }
 
         public RetrieveByAccountNameReply retrieveByAccountName(RetrieveByAccountNameRequest request)
