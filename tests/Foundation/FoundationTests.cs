@@ -120,6 +120,8 @@ namespace Tests.Foundation
 			System.Diagnostics.Process sleeper = System.Diagnostics.Process.Start("sleep", "30");
 			try
 			{
+				// the child runs as mono until its exec of sleep is done
+				for (int i = 0; i < 100 && System.IO.File.ReadAllText("/proc/" + sleeper.Id + "/comm").Trim() != "sleep"; i++) System.Threading.Thread.Sleep(20);
 				int[] aiIds = new int[0];
 				Assert.True(Siemens.Runtime.Process.GetProcessId("sleep", ref aiIds) >= 1);
 				Assert.Contains(sleeper.Id, aiIds);
