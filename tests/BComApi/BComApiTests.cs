@@ -210,6 +210,7 @@ namespace Tests.BComApi
 				listener.Moved += (sender, e) => { lock (moved) moved.Add(user + " " + e.Connection.Id); };
 			}
 			Communication communication = call.Mine.Communication;
+			Assert.True(((VoiceCommunication)communication).CanConference);
 			Assert.Same(call.Mine, communication.Conference(consult[0].Communication));
 			Wait(() => call.Mine.State == ConnectionState.CONNECTED && consult[0].State == ConnectionState.TERMINATED && moved.Count >= 2);
 			Assert.Equal(new[] { "bob " + consult[1].Id, "dave " + consult[1].Id }, moved.OrderBy(m => m));

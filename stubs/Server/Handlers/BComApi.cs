@@ -884,7 +884,25 @@ namespace StandIn
         [Anonymous]
         public VoiceCommunicationGetServicesPermittedReply voiceCommunicationGetServicesPermitted(VoiceCommunicationGetServicesPermittedRequest request)
         {
-            return new VoiceCommunicationGetServicesPermittedReply { result = Communication(request.communicationref).Connections.Count == 0 ? "<canConnect/>" : "" };
+            BComCommunication communication = Communication(request.communicationref);
+            string result = communication.Connections.Count == 0 ? "<canConnect/>" : "";
+            if (communication.Connections.Any(c => Talking(c, communication.Session.User)))
+            {
+                result += "<canConsult/>";
+                if (State.Connections.Values.Any(c => c.Communication != communication && Talking(c, communication.Session.User)))
+                {
+                    result += "<canConference/><canTransfer/>";
+                }
+            }
+            return new VoiceCommunicationGetServicesPermittedReply { result = result };
+        }
+
+        /// <summary>
+        /// A connected or held connection of the user: one to consult from, conference or transfer.
+        /// </summary>
+        private static bool Talking(BComConnection connection, string user)
+        {
+            return (connection.State == "CONNECTED" || connection.State == "HELD") && connection.User.Equals(user, StringComparison.OrdinalIgnoreCase);
         }
 
         [Anonymous]
@@ -1019,17 +1037,24 @@ namespace StandIn
         [Anonymous]
         public VoiceConnectionGetServicesPermittedReply voiceConnectionGetServicesPermitted(VoiceConnectionGetServicesPermittedRequest request)
         {
-            return new VoiceConnectionGetServicesPermittedReply { result = Permitted(Connection(request.connectionref).State) };
+            return new VoiceConnectionGetServicesPermittedReply { result = Permitted(Connection(request.connectionref)) };
         }
 
-        private static string Permitted(string state)
+        /// <summary>
+        /// What the handlers below allow in the connection's state; the ONS services need a
+        /// preferred device of the communication, a callback the calling side of a call not answered.
+        /// </summary>
+        private static string Permitted(BComConnection connection)
         {
-            switch (state)
+            bool ons = connection.Communication.PreferredDevice != null;
+            switch (connection.State)
             {
-                case "ALERTING": return "<canAnswer/><canDrop/>";
-                case "CONNECTED": return "<canHold/><canDrop/>";
-                case "HELD": return "<canRetrieve/><canAlternate/><canDrop/>";
+                case "ALERTING": return "<canAnswer/><canDeflect/>" + (ons ? "<canDeflectONS/>" : "") + "<canDrop/>";
+                case "CONNECTED": return "<canHold/><canTransfer/>" + (ons ? "<canTransferONS/>" : "") + "<canDrop/>";
+                case "HELD": return "<canRetrieve/><canAlternate/><canTransfer/>" + (ons ? "<canTransferONS/>" : "") + "<canDrop/>";
                 case "TERMINATED": return "";
+                case "RINGBACK":
+                case "BUSY": return (connection.Originator ? "<canAddCallback/>" : "") + "<canDrop/>";
                 default: return "<canDrop/>";
             }
         }
