@@ -389,17 +389,17 @@ namespace Siemens.OptiClient.Forms
 			// focus is inside the form.
 			OnKeyDown(e);
 		}
+		internal void PerformShowHelp()
+		{
+			// The help button and F1 of the DialogForm raise HelpRequested on this control.
+			OnHelpRequested(new HelpEventArgs(System.Windows.Forms.Cursor.Position));
+		}
 		/// <summary>
 		/// Invokes the <see cref="OnKeyPress"/> method. This method is called from <see cref="DialogForm"/>.
 		/// </summary>
 		/// <param name="e">A <see cref="KeyPressEventArgs"/> that 
 		/// contains the event data.
 		/// </param>
-		internal void PerformShowHelp()
-		{
-			// The help button and F1 of the DialogForm raise HelpRequested on this control.
-			OnHelpRequested(new HelpEventArgs(System.Windows.Forms.Cursor.Position));
-		}
 		internal void PerformKeyPress(KeyPressEventArgs e)
 		{
 			OnKeyPress(e);

@@ -810,9 +810,9 @@ namespace Siemens.OptiClient.Forms
 			{
 				// Turns a full path into the scheme name, so <folder>\<prefix>Dark.dll becomes
 				// Dark. The prefix is removed only when GetFiles returns the folder exactly as
-				// built here, joined by one backslash. The second Replace removes every .dll in
-				// the string, not only the trailing one.
-				files[i] = files[i].Replace(sAppPath + "\\" + OptiClientSchema.COLORSCHEME_DLL_PATTERN_PREFIX, "");
+				// built here, joined by the platform's separator. The second Replace removes every
+				// .dll in the string, not only the trailing one.
+				files[i] = files[i].Replace(sAppPath + Path.DirectorySeparatorChar + OptiClientSchema.COLORSCHEME_DLL_PATTERN_PREFIX, "");
 				files[i] = files[i].Replace(OptiClientSchema.COLORSCHEME_DLL_PATTERN_SUFFIX, "");
 			}
 
@@ -837,7 +837,7 @@ namespace Siemens.OptiClient.Forms
 
 			for (int i = 0; i < files.Length; i++)
 			{
-				files[i] = files[i].Replace(Application.StartupPath + "\\" + COLORSCHEME_XML_PATTERN_PREFIX, "");
+				files[i] = files[i].Replace(Application.StartupPath + Path.DirectorySeparatorChar + COLORSCHEME_XML_PATTERN_PREFIX, "");
 				files[i] = files[i].Replace(COLORSCHEME_XML_PATTERN_SUFFIX, "");
 			}
 

@@ -44,7 +44,8 @@ static class Program
 		foreach (System.Windows.Forms.MenuItem item in menuButton.MenuItems)
 			item.Click += (s, e) => Console.WriteLine("menu item fired: " + ((System.Windows.Forms.MenuItem)s).Text);
 		Button schemeButton = (Button)Add(new Button("Scheme"), 100, 10);
-		schemeButton.Click += delegate { Step(OptiClientSchema.ColorSchemeName == "Dark" ? "reset scheme" : "load scheme Dark", () => { if (OptiClientSchema.ColorSchemeName == "Dark") OptiClientSchema.Reset(); else OptiClientSchema.LoadXml("Dark"); }); };
+		bool dark = false;
+		schemeButton.Click += delegate { dark = !dark; Step(dark ? "load scheme Dark" : "reset scheme to BlueOcean", () => { if (dark) OptiClientSchema.LoadXml("Dark"); else OptiClientSchema.Reset(); }); };
 		Button dialogButton = (Button)Add(new Button("Dialog"), 190, 10);
 		dialogButton.Click += delegate { using (HelloDialog d = new HelloDialog()) Console.WriteLine("dialog result: " + d.ShowDialog(window)); };
 		Button inputButton = (Button)Add(new Button("Inputbox"), 280, 10);

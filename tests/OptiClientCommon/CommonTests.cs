@@ -75,8 +75,37 @@ namespace Tests.OptiClientCommon
 			finally
 			{
 				ComponentInfoManager.UnregisterComponent(item);
+				Ui.Pump(50);
 			}
 			Assert.Equal(errors, ComponentInfoManager.Errors.Length);
+		}
+
+		[Fact]
+		public void ComponentInfoDialogShowsAComponentRegisteredAfterItOpened()
+		{
+			if (Siemens.OptiClient.Runtime.Application.SyncContext == null)
+				Siemens.OptiClient.Runtime.Application.SyncContext = new WindowsFormsSynchronizationContext();
+			int changes = 0;
+			EventHandler counter = (s, e) => changes++;
+			ComponentInfoManager.ComponentItemCountChanged += counter;
+			try
+			{
+				using (ComponentInfoDialog dialog = new ComponentInfoDialog(ComponentStates.Ok | ComponentStates.Warning | ComponentStates.Error, false))
+				{
+					Ui.Pump(50);
+					ComponentItem item = ComponentInfoManager.RegisterComponent("Tests.Later", "Later line");
+					Ui.Pump(50);
+					var list = (Siemens.OptiClient.Forms.Controllist)Ui.Field(dialog, "controllistComponentInfos");
+					Assert.Single(list.ControlItems.OfType<ComponentItemControl>(), c => c.ComponentItem == item);
+					ComponentInfoManager.UnregisterComponent(item);
+					Ui.Pump(50);
+					Assert.Equal(2, changes);
+				}
+			}
+			finally
+			{
+				ComponentInfoManager.ComponentItemCountChanged -= counter;
+			}
 		}
 
 		[Fact]

@@ -54,6 +54,25 @@ namespace Tests.OptiClientForms
 		}
 
 		[Fact]
+		public void ColorSchemeListsNameTheSchemesBesideTheProgram()
+		{
+			string xml = Path.Combine(Application.StartupPath, "ColorScheme.Listed.xml");
+			string dll = Path.Combine(Application.StartupPath, "Siemens.OptiClient.Forms.ColorScheme.Listed.dll");
+			File.WriteAllText(xml, "");
+			File.WriteAllText(dll, "");
+			try
+			{
+				Assert.Contains("Listed", OptiClientSchema.GetXmlColorSchemes());
+				Assert.Contains("Listed", OptiClientSchema.GetColorSchemes());
+			}
+			finally
+			{
+				File.Delete(xml);
+				File.Delete(dll);
+			}
+		}
+
+		[Fact]
 		public void ButtonDropDownMenuItemsFireAndAPressWithoutMenuIsAPlainMouseDown()
 		{
 			using (Form form = new Form())

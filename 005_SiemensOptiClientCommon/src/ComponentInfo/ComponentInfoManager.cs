@@ -305,6 +305,7 @@ namespace Siemens.OptiClient.Common.ComponentInfo
 						componentitem.StateChanged += new EventHandler( ComponentItem_StateChanged );
 
 						m_hashtableComponentItems.Add(sTypeName, componentitem);
+						OnComponentItemCountChanged();
 					}
 				}
 			}
@@ -343,6 +344,7 @@ namespace Siemens.OptiClient.Common.ComponentInfo
 
 					// The item is only removed, not disposed. It stays with whoever holds it.
 					m_hashtableComponentItems.Remove(sTypeName);
+					OnComponentItemCountChanged();
 				}
 			}
 		}
