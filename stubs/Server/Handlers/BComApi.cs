@@ -809,7 +809,7 @@ namespace StandIn
 
         private bool Busy(string user)
         {
-            return State.Connections.Values.Any(c => c.User.Equals(user, StringComparison.OrdinalIgnoreCase) && (c.State == "CONNECTED" || c.State == "HELD"));
+            return State.Connections.Values.Any(c => Talking(c, user));
         }
 
         private BComConnection NewConnection(BComCommunication communication, string user, string state)
@@ -900,7 +900,7 @@ namespace StandIn
         /// <summary>
         /// A connected or held connection of the user: one to consult from, conference or transfer.
         /// </summary>
-        private static bool Talking(BComConnection connection, string user)
+        internal static bool Talking(BComConnection connection, string user)
         {
             return (connection.State == "CONNECTED" || connection.State == "HELD") && connection.User.Equals(user, StringComparison.OrdinalIgnoreCase);
         }

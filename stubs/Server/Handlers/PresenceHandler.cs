@@ -254,7 +254,7 @@ namespace StandIn
 		{
 			if (!Allowed(sPresentity, sSubscriber))
 				return MediaUnknown;
-			if (Store.BComApi.Connections.Values.Any(c => string.Equals(c.User, sPresentity, StringComparison.OrdinalIgnoreCase) && (c.State == "CONNECTED" || c.State == "HELD")))
+			if (Store.BComApi.Connections.Values.Any(c => BComApiHandler.Talking(c, sPresentity)))
 				return MediaConnected;
 			int iStatus = Status(sPresentity, sSubscriber);
 			return iStatus == UnknownStatus ? MediaUnknown : iStatus == Unavailable ? MediaOffline : MediaNoCall;
