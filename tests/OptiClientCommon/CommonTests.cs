@@ -81,30 +81,40 @@ namespace Tests.OptiClientCommon
 		}
 
 		[Fact]
-		public void ComponentInfoDialogShowsAComponentRegisteredAfterItOpened()
+		public void ComponentInfoDialogShowsAComponentRegisteredAfterItOpenedAndDropsItsCardWhenItLeaves()
 		{
-			if (Siemens.OptiClient.Runtime.Application.SyncContext == null)
-				Siemens.OptiClient.Runtime.Application.SyncContext = new WindowsFormsSynchronizationContext();
+			// Application holds xunit's context, which posts to the thread pool; the refreshes must run here.
+			System.Threading.SynchronizationContext context = Siemens.OptiClient.Runtime.Application.SyncContext;
+			Siemens.OptiClient.Runtime.Application.SyncContext = new WindowsFormsSynchronizationContext();
 			int changes = 0;
 			EventHandler counter = (s, e) => changes++;
 			ComponentInfoManager.ComponentItemCountChanged += counter;
 			try
 			{
-				using (ComponentInfoDialog dialog = new ComponentInfoDialog(ComponentStates.Ok | ComponentStates.Warning | ComponentStates.Error, false))
+				using (ComponentInfoDialog dialog = new ComponentInfoDialog(ComponentStates.Warning | ComponentStates.Error, false))
 				{
 					Ui.Pump(50);
 					ComponentItem item = ComponentInfoManager.RegisterComponent("Tests.Later", "Later line");
+					InfoItem error = item.InfoItems.Add("E1", ComponentStates.Error, "Line is down");
 					Ui.Pump(50);
 					var list = (Siemens.OptiClient.Forms.Controllist)Ui.Field(dialog, "controllistComponentInfos");
 					Assert.Single(list.ControlItems.OfType<ComponentItemControl>(), c => c.ComponentItem == item);
+					error.ChangeTo(ComponentStates.Ok, "Line is up", "");
+					Ui.Pump(50);
+					Assert.DoesNotContain(list.ControlItems.OfType<ComponentItemControl>(), c => c.ComponentItem == item);
+					error.ChangeTo(ComponentStates.Error, "Line is down", "");
+					Ui.Pump(50);
+					Assert.Single(list.ControlItems.OfType<ComponentItemControl>(), c => c.ComponentItem == item);
 					ComponentInfoManager.UnregisterComponent(item);
 					Ui.Pump(50);
+					Assert.DoesNotContain(list.ControlItems.OfType<ComponentItemControl>(), c => c.ComponentItem == item);
 					Assert.Equal(2, changes);
 				}
 			}
 			finally
 			{
 				ComponentInfoManager.ComponentItemCountChanged -= counter;
+				Siemens.OptiClient.Runtime.Application.SyncContext = context;
 			}
 		}
 

@@ -138,7 +138,8 @@ namespace Siemens.OptiClient.Common.ComponentInfo
                 return;
             }
 
-            foreach ( ComponentItem item in ComponentInfoManager.ComponentItems )
+            ComponentItem[] items = ComponentInfoManager.ComponentItems;
+            foreach ( ComponentItem item in items )
             {
                 // An item passes only when all its state flags lie within the filter. For example,
                 // Warning|Error accepts Error but not Ok.
@@ -152,6 +153,13 @@ namespace Siemens.OptiClient.Common.ComponentInfo
                 else
                     RemoveIfIsIn( item,
                         true );
+            }
+            // Cards of items no longer registered are removed as well. The copy lets the loop remove.
+            foreach ( Control control in new System.Collections.ArrayList( controllistComponentInfos.ControlItems ) )
+            {
+                if ( control is ComponentItemControl
+                  && Array.IndexOf( items, ( (ComponentItemControl)control ).ComponentItem ) < 0 )
+                    controllistComponentInfos.RemoveItem( control );
             }
         }
         /// <summary>
@@ -168,6 +176,8 @@ namespace Siemens.OptiClient.Common.ComponentInfo
                 if ( control is ComponentItemControl
                   && componentitem == ( (ComponentItemControl)control ).ComponentItem )
                 {
+                    if ( bDoRemove )
+                        controllistComponentInfos.RemoveItem( control );
                     return true;
                 }
             }
