@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Web.Services.Protocols;
@@ -63,6 +64,12 @@ namespace Siemens.Galvevan.Services.BComApi
 		/// </summary>
 		public void Open(string clientName)
 		{
+			// Each open service's event poll holds one connection to the server for up to its wait:
+			// the process-wide connection limit rises by 10 for each service opened while it is
+			// below 40 (as 009's Service does), so calls and events are not held back.
+			if (ServicePointManager.DefaultConnectionLimit < 40) {
+				ServicePointManager.DefaultConnectionLimit = ServicePointManager.DefaultConnectionLimit + 10;
+			}
 			try {
 				ApiSessionOpenRequest openRequest = new ApiSessionOpenRequest();
 				openRequest.clientname = clientName;

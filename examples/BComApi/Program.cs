@@ -1,6 +1,7 @@
 // Opens a B-COM API session on the server given on the command line (host:port), calls the second
 // user's number from the first user's device, answers on the called side, drops the call and
-// prints the listener events both users receive.
+// prints the listener events both users receive. A user the server does not know ends it with the
+// library's error text.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -14,8 +15,18 @@ public static class Program
         BComService service = new BComService("http://" + server + "/com/siemens/galvevan/bcom/bcomapisvc/generated/interf/BComApi");
         service.Open("BComApi example");
         Console.WriteLine("API session " + service.SessionId + ", server version " + service.Version);
-        BComUser caller = service.GetUser(args.Length > 1 ? args[1] : "alice");
-        BComUser called = service.GetUser(args.Length > 2 ? args[2] : "bob");
+        BComUser caller, called;
+        try
+        {
+            caller = service.GetUser(args.Length > 1 ? args[1] : "alice");
+            called = service.GetUser(args.Length > 2 ? args[2] : "bob");
+        }
+        catch (ComException e)
+        {
+            Console.WriteLine("GetUser failed: " + e.Message);
+            service.Close();
+            return 1;
+        }
         VoiceConnection incoming = null;
         // The service holds its objects weakly: the program keeps its listeners.
         List<ConnectionListener> listeners = new List<ConnectionListener>();

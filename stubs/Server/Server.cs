@@ -50,6 +50,11 @@ namespace StandIn
                 foreach (string user in args.Skip(1))
                 {
                     string[] parts = user.Split(new[] { ':' }, 2);
+                    if (parts[0] == "queue" && parts.Length > 1)
+                    {
+                        server.Store.AddQueue(parts[1]);
+                        continue;
+                    }
                     server.Store.AddUser(parts[0], parts.Length > 1 ? parts[1] : "");
                 }
             }

@@ -23,7 +23,8 @@ namespace StandIn
         /// <summary>
         /// Reads settings lines: "user name passphrase", "context id country area", "sso name"
         /// (the user single sign-on logs on), "hide service" (a service discovery leaves out, e.g.
-        /// PassphraseLogin), "rules name name ..." (the rule sets every user starts with).
+        /// PassphraseLogin), "rules name name ..." (the rule sets every user starts with), "queue
+        /// name" (a call-control queue: a number whose calls wait until they are forwarded).
         /// </summary>
         public void Load(string[] lines)
         {
@@ -49,6 +50,10 @@ namespace StandIn
                 else if (parts.Length > 1 && parts[0] == "rules")
                 {
                     RuleSetNames = new List<string>(parts.Skip(1));
+                }
+                else if (parts.Length == 2 && parts[0] == "queue")
+                {
+                    AddQueue(parts[1]);
                 }
             }
         }

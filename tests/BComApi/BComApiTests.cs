@@ -8,7 +8,8 @@ using Xunit;
 namespace Tests.BComApi
 {
 	/// <summary>
-	/// One server stand-in (users alice, bob, carol and dave) on a free loopback port for the class.
+	/// One server stand-in (users alice, bob, carol and dave, queue sales) on a free loopback port
+	/// for the class.
 	/// </summary>
 	public class BComApiServer : IDisposable
 	{
@@ -20,6 +21,7 @@ namespace Tests.BComApi
 			Server.Store.AddUser("bob", "1234");
 			Server.Store.AddUser("carol", "5678");
 			Server.Store.AddUser("dave", "9012");
+			Server.Store.AddQueue("sales");
 		}
 
 		public BComService Open()
@@ -223,6 +225,59 @@ namespace Tests.BComApi
 		}
 
 		[Fact]
+		public void CallToTheOwnNumberFailsAsCallToOwnExtension()
+		{
+			BComService service = server.Open();
+			BComUser alice = service.GetUser("alice");
+			ConnectionListener listener = alice.AddConnectionListener();
+			listeners.Add(listener);
+			ComConnection failed = null;
+			listener.Failed += (sender, e) => failed = e.Connection;
+			ComEndpoint target = service.GetEndpointForNumber("alice", alice.ONSNumber.NormalizedNumber);
+			VoiceConnection mine = (VoiceConnection)alice.ONSDevice.DeviceEndpoitnts[0].CreateComSession().CreateVoiceCommunication().Connect(target);
+			Wait(() => failed != null);
+			Assert.Same(mine, failed);
+			Assert.Equal(ConnectionState.FAILED, mine.State);
+			Assert.Equal(FailedReason.CALL_TO_OWN_EXTENSION, mine.FailedReason);
+			mine.Drop();
+			service.Close();
+		}
+
+		[Fact]
+		public void QueuedCallIsForwardedToAnotherUserWhoIsAlerted()
+		{
+			BComService service = server.Open();
+			BComUser alice = service.GetUser("alice"), sales = service.GetUser("sales"), carol = service.GetUser("carol");
+			ConnectionListener queue = sales.AddConnectionListener(), carols = carol.AddConnectionListener();
+			listeners.Add(queue);
+			listeners.Add(carols);
+			QueueConnection queued = null;
+			ComConnection alerting = null;
+			queue.Alerting += (sender, e) => queued = queued ?? e.Connection as QueueConnection;
+			carols.Alerting += (sender, e) => alerting = alerting ?? e.Connection;
+			ComEndpoint target = service.GetEndpointForNumber("alice", sales.ONSNumber.NormalizedNumber);
+			ComConnection mine = alice.ONSDevice.DeviceEndpoitnts[0].CreateComSession().CreateVoiceCommunication().Connect(target);
+			Wait(() => queued != null);
+			ComConnection forwarded = queued.Forward(carol.ONSDevice.DeviceEndpoitnts[0]);
+			Wait(() => alerting != null && queued.State == ConnectionState.TERMINATED);
+			Assert.Same(forwarded, alerting);
+			Assert.Equal(ConnectionState.ALERTING, alerting.State);
+			mine.Drop();
+			service.Close();
+		}
+
+		[Fact]
+		public void PreferredDeviceLetsTheAlertingCallBeDeflectedToIt()
+		{
+			Call call = MakeCall();
+			Assert.False(call.Incoming.CanDeflectONS);
+			call.Incoming.Communication.SetPreferredDevice(call.Service.GetUser("carol").ONSDevice.DeviceEndpoitnts[0]);
+			Wait(() => call.Incoming.CanDeflectONS);
+			call.Mine.Drop();
+			call.Service.Close();
+		}
+
+		[Fact]
 		public void ConferenceAttributeIsCreatedAndChanged()
 		{
 			Call call = MakeCall();
@@ -264,7 +319,7 @@ namespace Tests.BComApi
 			BComService service = server.Open();
 			StatusInfo status = service.GetStatusInfo();
 			Assert.InRange(status.ServerTime, DateTime.UtcNow.AddMinutes(-1), DateTime.UtcNow.AddMinutes(1));
-			Assert.Equal(4, status.ProviderStatus.Length);
+			Assert.Equal(5, status.ProviderStatus.Length);
 			service.Close();
 		}
 

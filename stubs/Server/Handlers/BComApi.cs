@@ -7,6 +7,8 @@
 // telephony. Attached data, device forwarding and callback, a communication's preferred device (the
 // target of the ONS deflect and transfer) and a connection's callback are kept per object. The API
 // session is this service's own log-on, so its operations need no authentication statement.
+// A queue (Store.AddQueue) has a number and device like a user; its incoming calls wait as queue
+// connections until they are forwarded. A call to one's own number fails.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,6 +22,14 @@ namespace StandIn
     public partial class Store
     {
         public BComApiState BComApi { get; } = new BComApiState();
+
+        public void AddQueue(string name)
+        {
+            lock (this)
+            {
+                BComApi.Queues.Add(name);
+            }
+        }
     }
 
     /// <summary>
@@ -36,6 +46,7 @@ namespace StandIn
         public Dictionary<string, BComConnection> Connections = new Dictionary<string, BComConnection>();
         public Dictionary<string, Dictionary<string, string>> Forwardings = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
         public HashSet<string> Callbacks = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        public HashSet<string> Queues = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
     }
 
     public class BComSession
@@ -73,6 +84,7 @@ namespace StandIn
         public string Causing = "";
         public string TerminationCausing = "";
         public string Callback;
+        public string Failed;
         public Timer NoAnswer;
     }
 
@@ -225,11 +237,11 @@ namespace StandIn
         #region Users, devices and numbers
 
         /// <summary>
-        /// User → number; users not yet numbered get the next numbers in name order.
+        /// User (or queue) → number; users not yet numbered get the next numbers in name order.
         /// </summary>
         private Dictionary<string, string> Numbers()
         {
-            foreach (string user in Store.Users.Keys.OrderBy(u => u, StringComparer.OrdinalIgnoreCase).Where(u => !State.Numbers.ContainsKey(u)).ToList())
+            foreach (string user in Store.Users.Keys.Union(State.Queues, StringComparer.OrdinalIgnoreCase).OrderBy(u => u, StringComparer.OrdinalIgnoreCase).Where(u => !State.Numbers.ContainsKey(u)).ToList())
             {
                 State.Numbers[user] = (4701 + State.Numbers.Count).ToString();
             }
@@ -676,7 +688,8 @@ namespace StandIn
         /// <summary>
         /// Calls the user from the communication's owner: the caller's connection rings back, the
         /// called one alerts. Immediate forwarding, and busy forwarding while the called user is in
-        /// a call, lead the call on to the forwarding target. Returns the caller's connection.
+        /// a call, lead the call on to the forwarding target; a call that ends at the caller's own
+        /// number fails. Returns the caller's connection.
         /// </summary>
         private string Connect(BComCommunication communication, string called)
         {
@@ -696,14 +709,16 @@ namespace StandIn
                 called = target;
                 reason = "FORWARD";
             }
-            if (called.Equals(caller, StringComparison.OrdinalIgnoreCase))
-            {
-                throw Error("CONNECTION_EXISTS", caller + " cannot call the own extension");
-            }
             communication.Called = called;
             BComConnection mine = NewConnection(communication, caller, "INITIATED");
             mine.Originator = true;
             Post(mine, "Initiated");
+            if (called.Equals(caller, StringComparison.OrdinalIgnoreCase))
+            {
+                mine.Failed = Error("CONNECTION_EXISTS", caller + " cannot call the own extension").Message;
+                Change(mine, "FAILED", "Failed");
+                return mine.Ref;
+            }
             if (Busy(called))
             {
                 Change(mine, "BUSY", "Busy");
@@ -812,9 +827,12 @@ namespace StandIn
             return State.Connections.Values.Any(c => Talking(c, user));
         }
 
+        /// <summary>
+        /// A new connection of the user, a queue connection at a queue.
+        /// </summary>
         private BComConnection NewConnection(BComCommunication communication, string user, string state)
         {
-            BComConnection connection = new BComConnection { Ref = Id("VoiceConnection"), Communication = communication, User = user, State = state };
+            BComConnection connection = new BComConnection { Ref = Id(State.Queues.Contains(user) ? "QueueConnection" : "VoiceConnection"), Communication = communication, User = user, State = state };
             communication.Connections.Add(connection);
             State.Connections[connection.Ref] = connection;
             Store.JournalConnection(connection); // journal (JournalHandler.cs): the connection starts
@@ -849,22 +867,35 @@ namespace StandIn
         [Anonymous]
         public CommunicationSetPreferredDeviceReply communicationSetPreferredDevice(CommunicationSetPreferredDeviceRequest request)
         {
-            Communication(request.communicationref).PreferredDevice = UserOf(request.deviceref);
+            PreferredDevice(Communication(request.communicationref), UserOf(request.deviceref));
             return new CommunicationSetPreferredDeviceReply();
         }
 
         [Anonymous]
         public CommunicationSetPreferredDeviceURIReply communicationSetPreferredDeviceURI(CommunicationSetPreferredDeviceURIRequest request)
         {
-            Communication(request.communicationref).PreferredDevice = UserOf(request.deviceuri);
+            PreferredDevice(Communication(request.communicationref), UserOf(request.deviceuri));
             return new CommunicationSetPreferredDeviceURIReply();
         }
 
         [Anonymous]
         public CommunicationClearPreferredDeviceReply communicationClearPreferredDevice(CommunicationClearPreferredDeviceRequest request)
         {
-            Communication(request.communicationref).PreferredDevice = null;
+            PreferredDevice(Communication(request.communicationref), null);
             return new CommunicationClearPreferredDeviceReply();
+        }
+
+        /// <summary>
+        /// Sets or clears the preferred device; the listeners hear that the services permitted on
+        /// the communication's connections (ONS deflect and transfer) changed.
+        /// </summary>
+        private void PreferredDevice(BComCommunication communication, string user)
+        {
+            communication.PreferredDevice = user;
+            foreach (BComConnection connection in communication.Connections.Where(c => c.State != "TERMINATED").ToList())
+            {
+                Post(connection, "MethodsPermittedChanged");
+            }
         }
 
         [Anonymous]
@@ -1006,13 +1037,12 @@ namespace StandIn
         }
 
         /// <summary>
-        /// No connection of the stand-in fails: a call that cannot be made is refused with a fault.
+        /// A failed connection's reason is the error text of what failed it.
         /// </summary>
         [Anonymous]
         public VoiceConnectionGetFailedReasonReply voiceConnectionGetFailedReason(VoiceConnectionGetFailedReasonRequest request)
         {
-            Connection(request.connectionref);
-            return new VoiceConnectionGetFailedReasonReply { reason = "UNKNOWN" };
+            return new VoiceConnectionGetFailedReasonReply { reason = Connection(request.connectionref).Failed ?? "UNKNOWN" };
         }
 
         /// <summary>
@@ -1270,11 +1300,13 @@ namespace StandIn
         /// <summary>
         /// Queues the event about the connection for the connection listeners of every user still
         /// in its communication, of its own user and of the user whose connection ended it, each
-        /// seen from that user's endpoint.
+        /// seen from that user's endpoint. A queue connection's event carries no voice connection
+        /// data or termination cause.
         /// </summary>
         private void Post(BComConnection connection, string eventType)
         {
             BComCommunication communication = connection.Communication;
+            bool voice = connection.Ref.StartsWith("VoiceConnection$");
             foreach (string user in communication.Connections.Where(c => c.State != "TERMINATED" || c == connection || c.Ref == connection.TerminationCausing).Select(c => c.User).Distinct(StringComparer.OrdinalIgnoreCase).ToList())
             {
                 foreach (string listener in Listeners(user).Where(l => l.StartsWith("ConnectionListener$")))
@@ -1289,7 +1321,7 @@ namespace StandIn
                         connectionstate = connection.State,
                         connectionendpoint = "DeviceEndpoint$" + connection.User,
                         communicationref = communication.Ref,
-                        voiceconnectiondata = Display(connection),
+                        voiceconnectiondata = voice ? Display(connection) : null,
                         connectiondata = new ConnectionData { ismyconnection = connection.User.Equals(user, StringComparison.OrdinalIgnoreCase) },
                         connections = communication.Connections.Select(c => new ConnectionInfo
                         {
@@ -1300,7 +1332,7 @@ namespace StandIn
                             voiceconnectiondata = Display(c)
                         }).ToArray()
                     };
-                    if (eventType == "Terminated")
+                    if (eventType == "Terminated" && voice)
                     {
                         theEvent.terminationcause = new VoiceConnectionTerminationCause { reason = connection.Termination, isoriginator = connection.Originator, causingconnectionref = connection.TerminationCausing };
                     }
