@@ -1,7 +1,7 @@
 // Opens a B-COM API session on the server given on the command line (host:port), calls the second
 // user's number from the first user's device, answers on the called side, drops the call and
 // prints the listener events both users receive. A user the server does not know ends it with the
-// library's error text.
+// library's error text, a call that alerts no one with its state and failed reason.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -44,6 +44,7 @@ public static class Program
             listener.Alerting += print;
             listener.Connected += print;
             listener.Terminated += print;
+            listener.Failed += print;
             if (user == called)
             {
                 listener.Alerting += (sender, e) => incoming = (VoiceConnection)e.Connection;
@@ -57,6 +58,12 @@ public static class Program
         ComConnection mine = call.Connect(target);
         Console.WriteLine("calling: " + mine.Id);
         Wait(() => incoming != null);
+        if (incoming == null)
+        {
+            Console.WriteLine("not alerted: " + mine.Id + " " + mine.State + ", failed reason " + ((VoiceConnection)mine).FailedReason);
+            service.Close();
+            return 1;
+        }
         incoming.Answer();
         Wait(() => incoming.State == ConnectionState.CONNECTED && mine.State == ConnectionState.CONNECTED);
         Console.WriteLine("answered: " + mine.Id + " " + mine.State + ", " + incoming.Id + " " + incoming.State + " (shows " + incoming.DisplayName + ")");
