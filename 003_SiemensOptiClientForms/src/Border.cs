@@ -59,8 +59,8 @@ namespace Siemens.OptiClient.Forms
 
         public static void DrawRoundFrame(Graphics g, Rectangle r, Color c)
         {
-            // A zero-height rectangle would make the gradient brush throw.
-            if (r.Height > 0)
+            // A zero-height or zero-width rectangle would make the gradient brush throw.
+            if (r.Height > 0 && r.Width > 0)
             {
                 using (GraphicsPath path = RoundRect(r, 3f, 3f, 3f, 3f))
                 {
