@@ -442,7 +442,12 @@ namespace Siemens.OptiClient.Forms
 		{
 			// After a right press, every click is swallowed until the next left press, including
 			// keyboard clicks and PerformClick.
-			if (m_bFireClick) base.OnClick(e);
+			if (m_bFireClick)
+			{
+				Form form = this.FindForm();
+				if (form != null && m_DialogResult != DialogResult.None) form.DialogResult = m_DialogResult;
+				base.OnClick(e);
+			}
 		}
 
 		public void PerformClick()
