@@ -228,9 +228,15 @@ namespace Siemens.OptiClient.Forms
 			pnlContent.Controls.SetChildIndex((System.Windows.Forms.Control)objControlAdd, 0);
 			// The highest child index is the oldest and leftmost item, so adding an item makes the
 			// strip start from the first item again.
+			foreach (System.Windows.Forms.Control control in pnlContent.Controls)
+			{
+				control.Dock = System.Windows.Forms.DockStyle.Left;
+			}
 			m_iFirstVisibleControl = pnlContent.Controls.Count - 1;
 			m_iControlsWidth += ((System.Windows.Forms.Control)objControlAdd).Width;
-			m_iVisibleControlsWidth += ((System.Windows.Forms.Control)objControlAdd).Width;
+			m_iVisibleControlsWidth = m_iControlsWidth;
+			picArrowLeft.Visible = false;
+			pnlLeft.Enabled = false;
 
 			if (m_iControlsWidth > pnlContent.Width)
 			{
@@ -260,7 +266,21 @@ namespace Siemens.OptiClient.Forms
 		{
 			if (controlToRemove != null)
 			{
+				int iIndex = pnlContent.Controls.GetChildIndex(controlToRemove, false);
+				if (iIndex >= 0)
+				{
+					m_iControlsWidth -= controlToRemove.Width;
+					if (iIndex <= m_iFirstVisibleControl)
+					{
+						m_iVisibleControlsWidth -= controlToRemove.Width;
+						m_iFirstVisibleControl--;
+					}
+				}
 				pnlContent.Controls.Remove(controlToRemove);
+				picArrowLeft.Visible	= m_iFirstVisibleControl < (pnlContent.Controls.Count - 1);
+				pnlLeft.Enabled			= picArrowLeft.Visible;
+				picArrowRight.Visible	= m_iVisibleControlsWidth > pnlContent.Width;
+				pnlRight.Enabled		= m_iVisibleControlsWidth > pnlContent.Width;
 				return true;
 			}
 			return false;
