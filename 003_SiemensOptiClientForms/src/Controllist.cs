@@ -78,6 +78,10 @@ namespace Siemens.OptiClient.Forms
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				OptiClientSchema.Changed -= new OptiClientSchemaEventHandler(OptiClientSchema_Changed);
+			}
 			if (disposing && components != null)
 			{
 				components.Dispose();
@@ -432,6 +436,10 @@ namespace Siemens.OptiClient.Forms
 
 		public void Clear()
 		{
+			while (pnlContent.Controls.Count > 0)
+			{
+				RemoveItem(pnlContent.Controls[0]);
+			}
 			pnlContent.Controls.Clear();
 			RelocateControls();
 		}
