@@ -500,6 +500,9 @@ namespace Siemens.OptiClient.Forms
 					this.dialog.ShowInTaskbarChanged -= new EventHandler(this.dialog_ShowInTaskbarChanged);
 					this.dialog.ShowHelpButtonChanged -= new EventHandler(this.dialog_ShowHelpButtonChanged);
 					dialog.SizeChanged -= new EventHandler(dialog_SizeChanged);
+					dialog.TextChanged -= new EventHandler(dialog_TextChanged);
+					dialog.KeyPreviewChanged -= new EventHandler(dialog_KeyPreviewChanged);
+					dialog.ShowCloseButtonChanged -= new EventHandler(dialog_ShowCloseButtonChanged);
 					// Removed before base.Dispose, which disposes the form's child controls. This
 					// keeps the dialog from being disposed with the form.
 					this.Controls.Remove(dialog);
@@ -626,6 +629,7 @@ namespace Siemens.OptiClient.Forms
 		private void dialog_SizeChanged(object sender, System.EventArgs e)
 		{
 			UpdateFormSize();
+			UpdateRegion();
 		}
 
 		private void dialog_AcceptButtonChanged(object sender, System.EventArgs e)
