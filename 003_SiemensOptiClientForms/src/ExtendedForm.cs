@@ -17,6 +17,7 @@ namespace Siemens.OptiClient.Forms
 		{
 			// Applies the scheme now, and again on every schema change afterwards.
 			OptiClientSchema.Changed+=new OptiClientSchemaEventHandler(OptiClientSchema_Changed);
+			Disposed+=new EventHandler(ExtendedForm_Disposed);
 			UpdateColorScheme();
 		}
 		#endregion
@@ -25,6 +26,11 @@ namespace Siemens.OptiClient.Forms
 		private void OptiClientSchema_Changed(EventArgs e)
 		{
 			UpdateColorScheme();
+		}
+
+		private void ExtendedForm_Disposed(object sender, EventArgs e)
+		{
+			OptiClientSchema.Changed-=new OptiClientSchemaEventHandler(OptiClientSchema_Changed);
 		}
 		#endregion
 		#region Methods
