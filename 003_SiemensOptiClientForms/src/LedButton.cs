@@ -296,7 +296,7 @@ namespace Siemens.OptiClient.Forms
 		#region Events anderer Controls
         private void panelLed_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
-            ControlPaint.DrawBorder3D(panelLed.CreateGraphics(), 0, 0, panelLed.Width, panelLed.Height, Border3DStyle.Sunken);
+            ControlPaint.DrawBorder3D(e.Graphics, 0, 0, panelLed.Width, panelLed.Height, Border3DStyle.Sunken);
         }
 		#endregion
 
