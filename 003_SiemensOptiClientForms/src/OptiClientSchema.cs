@@ -540,10 +540,10 @@ namespace Siemens.OptiClient.Forms
 			if (Trace.Active)
 				System.Diagnostics.Trace.WriteLine("Reset (E)", OptiClientSchema.Category);
 
-			// Only the colour fields are reloaded here. The cached bar bitmaps, the six images and
-			// ColorSchemeName are left as they are. Changed is raised whether or not this block
-			// completes, so after an exception subscribers may see a mix of earlier and BlueOcean
-			// colours.
+			// The colour fields, the six images and the cached bar bitmaps are reloaded here, the
+			// bars as the static constructor draws them. Changed is raised whether or not this
+			// block completes, so after an exception subscribers may see a mix of earlier and
+			// BlueOcean colours.
 			try
 			{
 				ResourceManager rmColorScheme = null;
@@ -557,6 +557,8 @@ namespace Siemens.OptiClient.Forms
 				LoadButtonColors(ref rmColorScheme, ref xmlColorScheme);
 				LoadBackImageColors(ref rmColorScheme, ref xmlColorScheme);
 				EasyComColor.LoadColors(ref rmColorScheme, ref xmlColorScheme, ref rmBlueOcean);
+				InitializeImages();
+				DrawBackgroundImages(String.Empty);
 			}
 			catch (Exception e)
 			{
@@ -567,6 +569,9 @@ namespace Siemens.OptiClient.Forms
 			// notify subscribers of this event that the subschema has changed
 			if (m_changed != null)
 				m_changed(new EventArgs());
+
+			// Set after Changed is raised, as Load and LoadXml do.
+			sColorSchemeName = "";
 
 			if (Trace.Active)
 				System.Diagnostics.Trace.WriteLine("Reset (L)", OptiClientSchema.Category);
