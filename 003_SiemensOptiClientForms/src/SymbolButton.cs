@@ -237,11 +237,13 @@ namespace Siemens.OptiClient.Forms
     #region Events
     protected virtual void ColorScheme_Changed(EventArgs e)
     {
-      // Only the colour fields change here. The bitmap is drawn only in the SymbolImage setter, so
-      // it takes the new colour the next time SymbolImage or SymbolSize is set.
+      // The colour fields change here. The bitmap is drawn only in the SymbolImage setter, so it
+      // is rebuilt through that setter to take the new colour.
       m_colorToPaint = OptiClientSchema.SymbolForecolor;
       base.ForeColor = m_colorToPaint;
       BorderColor = OptiClientSchema.FrameColorInactive;
+      SymbolImage = m_eSymbolImage;
+      Invalidate();
     }
     #endregion Events
 
