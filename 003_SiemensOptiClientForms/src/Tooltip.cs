@@ -41,6 +41,15 @@ namespace Siemens.OptiClient.Forms
             this.BackColor = OptiClientSchema.BackColorActive;
             this.ForeColor = OptiClientSchema.ForeColorActive;
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                OptiClientSchema.Changed -= new OptiClientSchemaEventHandler(this.OptiClientSchema_Changed);
+            }
+            base.Dispose(disposing);
+        }
     }
     #endregion
 }
