@@ -481,12 +481,12 @@ namespace Siemens.OptiClient.Forms
 				int iOldValue = Value;
 				if (Orientation == System.Windows.Forms.Orientation.Horizontal
                     && Math.Abs(e.X) > 2*picCursor.Width)
-					this.Value = (int)((Maximum - Minimum) * 
+					this.Value = Minimum + (int)((Maximum - Minimum) * 
 						((float)(picCursor.Left + e.X - picTrack.Left)/picTrack.Width));
 				else if (Orientation == System.Windows.Forms.Orientation.Vertical 
                           && Math.Abs(e.Y) > 2*picCursor.Height)
-					this.Value = (int)((Maximum - Minimum) * 
-						((float)(picCursor.Bottom - e.Y - picTrack.Bottom)/picTrack.Height));
+					this.Value = Minimum + (int)((Maximum - Minimum) * 
+						((float)(picTrack.Bottom - picCursor.Top - e.Y)/picTrack.Height));
 				if (Value != iOldValue && Scroll != null)
 				    Scroll(this, null);
  
@@ -613,7 +613,7 @@ namespace Siemens.OptiClient.Forms
 
 						for(int i = Minimum + 1; i < Maximum; i++)
 						{
-							z = (int)(picTrack.Top - picTrack.Width*((float)(i - Minimum)/(Maximum-Minimum)));
+							z = (int)(picTrack.Bottom - picTrack.Height*((float)(i - Minimum)/(Maximum-Minimum)));
 							g.DrawLine(pen, y1,z,  y3, z);
 						}
 					}
@@ -629,7 +629,7 @@ namespace Siemens.OptiClient.Forms
 
 						for(int i = Minimum + 1; i < Maximum; i++)
 						{
-							z = (int)(picTrack.Top - picTrack.Width*((float)(i - Minimum)/(Maximum-Minimum)));
+							z = (int)(picTrack.Bottom - picTrack.Height*((float)(i - Minimum)/(Maximum-Minimum)));
 							g.DrawLine(pen, y4, z, y2, z);
 						}
 					}
