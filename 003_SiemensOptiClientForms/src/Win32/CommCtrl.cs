@@ -21,7 +21,7 @@ namespace Siemens.OptiClient.Forms.Win32
 			TTM_NEWTOOLRECTW        = User32.WM_USER + 52,
 			TTM_RELAYEVENT          = User32.WM_USER + 7,
 			TTM_GETTOOLINFOA        = User32.WM_USER + 8,
-			TTM_GETTOOLINFOW        = User32.WM_USER + 8,
+			TTM_GETTOOLINFOW        = User32.WM_USER + 53,
 			TTM_SETTOOLINFOA        = User32.WM_USER + 9,
 			TTM_SETTOOLINFOW        = User32.WM_USER + 54,
 			TTM_HITTESTA            = User32.WM_USER + 10,
