@@ -43,9 +43,9 @@ namespace Siemens.OptiClient.Runtime
 					string sMacAddress = objMO["macaddress"] as string;
 					string sName = objMO["ServiceName"] as string;
 					string sDescription = objMO["Description"] as string;
-					// A value that is not a string (for instance a boolean) gives null here, and
-					// null differs from "0", so such adapters count as enabled.
-					bool bEnabled = (objMO["IpEnabled"] as string) != "0";
+					// A boolean value is taken as is; any other value that is not the string "0"
+					// counts as enabled.
+					bool bEnabled = objMO["IpEnabled"] is bool ? (bool)objMO["IpEnabled"] : (objMO["IpEnabled"] as string) != "0";
 					string[] asIpAddrs = objMO["ipaddress"] as string[];
 
 					// The constructor turns null fields into empty strings and an empty array.
