@@ -43,6 +43,7 @@ namespace Siemens.OptiClient.Common.ComponentInfo
 		{
 			if(disposing)
 			{
+				ComponentInfoManager.ComponentItemStateChanged -= new EventHandler(ComponentInfoManager_ComponentItemStateChanged);
 				controllistComponentItems.Clear();
 				if(components != null)
 				{
