@@ -199,17 +199,28 @@ namespace Siemens.OptiClient.Common.ComponentInfo
 		}
 
 		/// <summary>
+		/// Creates an id of the form "InfoItem" plus a number that is not used in the table.
+		/// </summary>
+		private string GenerateId()
+		{
+			int nIndex = m_hashtableItems.Count;
+			while (m_hashtableItems.ContainsKey("InfoItem" + nIndex.ToString()))
+				nIndex++;
+			return "InfoItem" + nIndex.ToString();
+		}
+
+		/// <summary>
 		/// Adds a non-existing info to the error table.
 		/// </summary>
 		/// <param name="infoItem">Info to add</param>
 		public void Add(InfoItem infoItem)
 		{
 			// An item without an id gets "InfoItem" plus the current count, e.g. "InfoItem3" when
-			// three items are stored. After a removal this can match an existing id, and then that
-			// item is updated instead of this one being added.
+			// three items are stored. If that id is already used, the number is raised until it
+			// is free.
 			if (infoItem.Id == null || infoItem.Id == "")
 			{
-				string sId = "InfoItem" + m_hashtableItems.Count.ToString();
+				string sId = GenerateId();
 				infoItem.SetId(sId);
 			}
 
@@ -267,7 +278,7 @@ namespace Siemens.OptiClient.Common.ComponentInfo
 			// the same way.
 			if (sId == null || sId == "")
 			{
-				sId = "InfoItem" + m_hashtableItems.Count.ToString();
+				sId = GenerateId();
 			}
 
 			if (this[sId] == null)
