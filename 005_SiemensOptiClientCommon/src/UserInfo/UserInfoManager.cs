@@ -67,13 +67,16 @@ namespace Siemens.OptiClient.Common.UserInfo
         private static readonly List<UserInfoItem> m_listUserInfo = new List<UserInfoItem>();
 
         /// <summary>
-        /// The list is shared with the UserInfo thread without a lock. The first call starts that
+        /// The list is shared with the UserInfo thread under a lock on the list. The first call starts that
         /// thread.
         /// </summary>
         public static bool Add(UserInfoItem userinfoitemAdd)
         {
 
-            m_listUserInfo.Add(userinfoitemAdd);
+            lock (m_listUserInfo)
+            {
+                m_listUserInfo.Add(userinfoitemAdd);
+            }
 
             if (m_bStarted == false)
             {
@@ -120,6 +123,14 @@ namespace Siemens.OptiClient.Common.UserInfo
                 new System.EventHandler(Application_ShutingDownStateChanged);
         }
 
+        private static UserInfoItem GetFirstItem()
+        {
+            lock (m_listUserInfo)
+            {
+                return m_listUserInfo.Count > 0 ? m_listUserInfo[0] : null;
+            }
+        }
+
         private static void Application_ShutingDownStateChanged(object sender, System.EventArgs e)
         {
             if (Siemens.OptiClient.Runtime.Application.ShutingDown)
@@ -159,9 +170,9 @@ namespace Siemens.OptiClient.Common.UserInfo
                 // is shown and is removed only after it is dismissed.
                 do
                 {
-                    while (m_listUserInfo.Count > 0)
+                    UserInfoItem userInfoItem;
+                    while ((userInfoItem = GetFirstItem()) != null)
                     {
-                        UserInfoItem userInfoItem = m_listUserInfo[0];
                         MessageBoxIcon messageBoxIcon = MessageBoxIcon.None;
                         switch (userInfoItem.State)
                         {
@@ -188,14 +199,18 @@ namespace Siemens.OptiClient.Common.UserInfo
                             MessageBoxDefaultButton.Button1,
                             MessageBoxOptions.DefaultDesktopOnly,
                             userInfoItem.Caption);
+
+                        lock (m_listUserInfo)
+                        {
+                            m_listUserInfo.Remove(userInfoItem);
+                        }
                      
                         // Invoked subscribers run on this background thread, not the UI thread.
+                        // The item is already removed, so one that throws is not shown again.
                         if (dialogResult == DialogResult.OK)
                         {
                             userInfoItem.Invoke();
                         }
-
-                        m_listUserInfo.Remove(userInfoItem);
                     }
                     m_NewItemAutoResetEvent.WaitOne();
                     m_NewItemAutoResetEvent.Reset();
@@ -208,8 +223,10 @@ namespace Siemens.OptiClient.Common.UserInfo
             // Unified Error Handling
             catch (System.Exception exception)
             {
-                // Any exception ends the thread, and items added later are queued but not shown,
-                // because m_bAbortThread stays false and Start does nothing.
+                // Any exception ends the thread; the flags are reset so the next Add starts
+                // it again.
+                m_bAbortThread = true;
+                m_bStarted = false;
                 Failure.DoException(exception);
             }
         }
