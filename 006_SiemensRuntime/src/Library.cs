@@ -62,6 +62,9 @@ namespace Siemens.Runtime
         // read.
         IntPtr hModule = LoadLibrary(sDllName);
 
+        if (hModule == IntPtr.Zero)
+        { return null; }
+
         GetModuleFileName(hModule, sbSysPath, sbSysPath.Capacity);
 
         // The path is already copied, so the module can be released before reading version data
