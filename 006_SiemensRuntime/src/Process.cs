@@ -44,12 +44,12 @@ namespace Siemens.Runtime
         // falls through to return false.
         if ( pIntPtrProc.ToInt32() > 0 )
         {
-          // The call's return value is read as a pointer, so success is judged only by its sign.
+          // The call's return value (a BOOL) is read as a pointer; it is nonzero on success.
           IntPtr pIntPtrKill = TerminateProcess( pIntPtrProc, 0 );    
           // The handle is closed before the result is returned, so it is released whichever way
           // the termination went.
           CloseHandle(pIntPtrProc);
-          return ( pIntPtrKill.ToInt32() >= 0 ) ? true : false;
+          return ( pIntPtrKill != IntPtr.Zero ) ? true : false;
         }
       }              
       catch
@@ -120,9 +120,9 @@ namespace Siemens.Runtime
             // the pointer advances.
             mWtsProcessInfo = ( WTSProcessInfo )Marshal.PtrToStructure(mIntPtrDumPtr, typeof(WTSProcessInfo));
             // The next entry begins one struct size further on. For example, with a 24-byte
-            // struct, 0x1000 becomes 0x1018. The address is handled as an int.
-            iDataSize = (int)mIntPtrDumPtr + Marshal.SizeOf(mWtsProcessInfo);
-            mIntPtrDumPtr = (IntPtr)iDataSize;
+            // struct, 0x1000 becomes 0x1018. The address is handled as a 64-bit value.
+            iDataSize = Marshal.SizeOf(mWtsProcessInfo);
+            mIntPtrDumPtr = new IntPtr(mIntPtrDumPtr.ToInt64() + iDataSize);
 
             if (mWtsProcessInfo.ProcessId != 0 && mWtsProcessInfo.pProcessName.ToLower() == sProcessName.ToLower() && DumpAccountFromSid(mWtsProcessInfo.pUserSid).ToLower() == sUserName.ToLower())
               iProcessCount++;

@@ -393,7 +393,7 @@ intptr_t OpenProcess(unsigned access_, int inherit, unsigned pid)
 intptr_t TerminateProcess(intptr_t process, unsigned code)
 {
 	(void)code;
-	return kill((pid_t)process, SIGKILL) == 0 ? 1 : -1;
+	return kill((pid_t)process, SIGKILL) == 0;
 }
 
 BOOL CloseHandle(intptr_t handle) { (void)handle; return 1; }
@@ -449,7 +449,6 @@ intptr_t WTSOpenServer(const char *server) { (void)server; return 1; }
 
 void WTSCloseServer(intptr_t server) { (void)server; }
 
-/* The table lies below 2 GB (MAP_32BIT): the caller walks it with 32-bit address arithmetic. */
 BOOL WTSEnumerateProcesses(intptr_t server, int reserved, uint32_t version, void **info, uint32_t *count)
 {
 	int ids[4096], needed, n, i;
@@ -460,7 +459,7 @@ BOOL WTSEnumerateProcesses(intptr_t server, int reserved, uint32_t version, void
 	if (version != 1 || !EnumProcesses(ids, sizeof ids, &needed)) return 0;
 	n = needed / (int)sizeof(int);
 	size = 16 + n * (sizeof(wts_process_info) + sizeof(uid_t) + 256);
-	block = mmap(NULL, size, PROT_READ | PROT_WRITE, MAP_PRIVATE | MAP_ANONYMOUS | MAP_32BIT, -1, 0);
+	block = mmap(NULL, size, PROT_READ | PROT_WRITE, MAP_PRIVATE | MAP_ANONYMOUS, -1, 0);
 	if (block == MAP_FAILED) return 0;
 	*(size_t *)block = size;
 	table = (wts_process_info *)(block + 16);
