@@ -333,16 +333,19 @@ namespace Siemens.Runtime
 
             iAt = sUser.IndexOf("<");
             iGT = sUser.IndexOf(">");
-            // Both brackets must come after position 0, so a display name is only split off when
-            // text precedes "<".
-            if (iAt > 0 && iGT > 0)
+            // The brackets are removed even when "<" is at position 0, but a display name is only
+            // split off when text precedes "<".
+            if (iAt >= 0 && iGT > 0)
             {
                 /*
                  * Format
                  * <"name"><Format"User":"Password"@"Domain">
                  */
                 // Remove displayname and store only uri
-                Name = sUser.Substring(0, iAt).Trim();
+                if (iAt > 0)
+                {
+                    Name = sUser.Substring(0, iAt).Trim();
+                }
                 sUser = sUser.Substring(iAt + 1);
                 // Only a closing ">" at the very end is stripped; anything after it is reported as
                 // a failure and stays in the address.
