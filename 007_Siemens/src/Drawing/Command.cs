@@ -322,7 +322,9 @@ namespace Siemens.Drawing
 
         static void DocumentCreatedEvent(object sender, DocumentCollectionEventArgs e)
         {
-            Document doc = AcadApp.DocumentManager.MdiActiveDocument;
+            // The handler detaches itself first, so it runs only for the document just created.
+            AcadApp.DocumentManager.DocumentCreated -= DocumentCreatedEvent;
+            Document doc = e.Document;
             using (doc.LockDocument())
             {
                 // Runs when the copied template opens; stops early if the A3-布局-03 layout or the
@@ -359,9 +361,6 @@ namespace Siemens.Drawing
                 doc.Database.SaveAs(_saveDwgFile, DwgVersion.Current);
 
             }
-            // The handler detaches itself only at the end, so an early return above leaves it
-            // attached for the next document created.
-            AcadApp.DocumentManager.DocumentCreated -= DocumentCreatedEvent;
         }
 
         /// <summary>
