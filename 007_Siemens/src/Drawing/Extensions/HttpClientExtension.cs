@@ -24,7 +24,7 @@ namespace Siemens.Drawing.Extensions
                 if (string.IsNullOrEmpty(url)) return false;
                 var client = new RestSharp.RestClient(url)
                 {
-                    Timeout = 3600
+                    Timeout = 3600 * 1000
                 };
                 // These settings are process-wide and affect every later HTTP call in the host.
                 System.Net.ServicePointManager.Expect100Continue = true;
@@ -61,7 +61,7 @@ namespace Siemens.Drawing.Extensions
                 if (string.IsNullOrEmpty(url)) return false;
                 var client = new RestSharp.RestClient(url)
                 {
-                    Timeout = 3600
+                    Timeout = 3600 * 1000
                 };
                 System.Net.ServicePointManager.Expect100Continue = true;
                 System.Net.ServicePointManager.DefaultConnectionLimit = 9999;
