@@ -121,7 +121,8 @@ namespace Siemens.Drawing.Implementation
 
                                             // The table is new to the database, so the layout
                                             // record must be writable before it is appended.
-                                            layoutBlockTable.UpgradeOpen();
+                                            if (!layoutBlockTable.IsWriteEnabled)
+                                                layoutBlockTable.UpgradeOpen();
                                             layoutBlockTable.AppendEntity(table);
                                             host.UpdateDBObject(table);
                                         }
@@ -148,7 +149,8 @@ namespace Siemens.Drawing.Implementation
                                         blockReference.Erase();
                                         UpdateTable(host, table,
                                             TabelType.设备表, tableConfig);
-                                        layoutBlockTable.UpgradeOpen();
+                                        if (!layoutBlockTable.IsWriteEnabled)
+                                            layoutBlockTable.UpgradeOpen();
                                         layoutBlockTable.AppendEntity(table);
                                         host.UpdateDBObject(table);
                                     }
@@ -169,7 +171,8 @@ namespace Siemens.Drawing.Implementation
                                         blockReference.Erase();
                                         UpdateTable(host, table,
                                             TabelType.风险表, tableConfig);
-                                        layoutBlockTable.UpgradeOpen();
+                                        if (!layoutBlockTable.IsWriteEnabled)
+                                            layoutBlockTable.UpgradeOpen();
                                         layoutBlockTable.AppendEntity(table);
                                         host.UpdateDBObject(table);
                                     }
@@ -200,7 +203,8 @@ namespace Siemens.Drawing.Implementation
                                     blockReference.Erase();
                                     UpdateTable(host, table,
                                         TabelType.电缆显隐, tableConfig);
-                                    layoutBlockTable.UpgradeOpen();
+                                    if (!layoutBlockTable.IsWriteEnabled)
+                                        layoutBlockTable.UpgradeOpen();
                                     layoutBlockTable.AppendEntity(table);
                                     host.UpdateDBObject(table);
                                 }
@@ -465,6 +469,7 @@ namespace Siemens.Drawing.Implementation
                                 return nameRemoves.Exists(x => trimContent == x);
                             }).OrderBy(m => m.Row).ToList();
 
+                        int deleted = 0;
                         for (int i = 0; i < items.Count; i++)
                         {
                             // A row whose text is exactly this word is never deleted.
@@ -474,10 +479,11 @@ namespace Siemens.Drawing.Implementation
                             try
                             {
                                 // Each earlier delete moves later rows up by one, so the snapshot
-                                // row is reduced by the loop index. For example, rows 3 and 5 are
+                                // row is reduced by the rows already deleted. For example, rows 3 and 5 are
                                 // deleted as 3 and then 4. A failed delete is ignored and the loop
                                 // goes on.
-                                entity.DeleteRows(items[i].Row - i, 1);
+                                entity.DeleteRows(items[i].Row - deleted, 1);
+                                deleted++;
                             }
                             catch (Exception ex)
                             {
