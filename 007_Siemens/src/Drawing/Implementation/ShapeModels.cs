@@ -30,14 +30,14 @@ namespace Siemens.Drawing.Implementation
     {
         public bool Equals(Point3d x, Point3d y)
         {
-            // Points within 0.0001 count as equal. GetHashCode uses exact coordinates, so
-            // hash-based collections may not merge near-equal points.
+            // Points within 0.0001 count as equal. GetHashCode returns a constant, so
+            // hash-based collections compare near-equal points through Equals.
             return x.IsEqualTo(y, new Tolerance(0.0001, 0.0001));
         }
 
         public int GetHashCode(Point3d obj)
         {
-            return obj.GetHashCode();
+            return 0;
         }
     }
 }
