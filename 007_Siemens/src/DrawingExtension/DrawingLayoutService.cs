@@ -57,7 +57,7 @@ namespace Siemens.DrawingExtension
 
             // Returns to model space by layout name; this name must match the model layout's name
             // in the drawing.
-            LayoutMangr.SetCurrentLayoutId(LayoutMangr.GetLayoutId("模型"));
+            LayoutMangr.SetCurrentLayoutId(LayoutMangr.GetLayoutId("Model"));
         }
 
         // 将新创建的视口缩放到张贴图像
