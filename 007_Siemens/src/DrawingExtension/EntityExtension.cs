@@ -21,12 +21,15 @@ namespace Siemens.DrawingExtension
             // With no entities, or none with bounds, the default Extents3d is returned unchanged,
             // so the result is not a real extent.
             var extents3d = new Extents3d();
+            var hasExtents = false;
             entities.ForEach(m =>
             {
                 // Entities without bounds, for example some empty or infinite ones, would throw on
                 // GeometricExtents.
                 if (!m.Bounds.HasValue) return;
-                extents3d.AddExtents(m.GeometricExtents);
+                if (hasExtents) extents3d.AddExtents(m.GeometricExtents);
+                else extents3d = m.GeometricExtents;
+                hasExtents = true;
             });
             return extents3d;
         }
