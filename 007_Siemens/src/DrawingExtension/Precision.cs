@@ -41,7 +41,7 @@ namespace Siemens.DrawingExtension
         /// <param name="b"> 右值. </param>
         /// <param name="decimalPlaces"> </param>
         /// <returns></returns>
-        public static bool AlmostEqual(this double a, double b, int decimalPlaces) => AlmostEqualNorm(a, b, a - b, decimalPlaces);
+        public static bool AlmostEqual(this double a, double b, int decimalPlaces) => AlmostEqualNorm(a, b, a - b, Math.Pow(10, -decimalPlaces));
 
         /// <summary>
         /// Determines whether the first value is larger than the second. 
