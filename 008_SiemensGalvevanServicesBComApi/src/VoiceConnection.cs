@@ -717,7 +717,7 @@ namespace Siemens.Galvevan.Services.BComApi
                         // empty, so the next read requests again.
                         _servicesPermitted = res.result;
                     }
-                    return _servicesPermitted;
+                    return _servicesPermitted ?? "";
                 }
                 catch (SoapException ex)
                 {
