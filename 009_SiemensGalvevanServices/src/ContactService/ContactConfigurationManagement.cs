@@ -211,6 +211,10 @@ namespace Siemens.Galvevan.Services.ContactService
 
                         bLoop = true;
                     }
+                    else
+                    {
+                        bLoop = true;
+                    }
                 }
                 catch (Exception e)
                 {
@@ -300,6 +304,10 @@ namespace Siemens.Galvevan.Services.ContactService
 
                         bLoop = true;
                     }
+                    else
+                    {
+                        bLoop = true;
+                    }
                 }
                 catch (Exception e)
                 {
@@ -349,6 +357,10 @@ namespace Siemens.Galvevan.Services.ContactService
 
                         oReply = m_serviceContactConfiguration.getGlobalContactSystemDefault(oRequest);
 
+                        bLoop = true;
+                    }
+                    else
+                    {
                         bLoop = true;
                     }
                 }
