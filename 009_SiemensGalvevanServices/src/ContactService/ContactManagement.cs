@@ -396,8 +396,8 @@ namespace Siemens.Galvevan.Services.ContactService
                 }
             }
             // The loop repeats while bRetry is false. A successful call leaves through break. A
-            // failed PrepareServiceParameter reaches continue, which jumps to the loop condition
-            // and starts another attempt. An exception that is not a SOAP fault, with another
+            // failed PrepareServiceParameter sets bRetry and reaches continue, which ends the loop
+            // with id null. An exception that is not a SOAP fault, with another
             // instance found, also loops and resends the same request.
             bool bRetry = false;
             ContactWebService.ContactId id = null;
@@ -409,7 +409,7 @@ namespace Siemens.Galvevan.Services.ContactService
 
                     #region Prepare Parameters
 
-                    if (!PrepareServiceParameter()) { continue; }
+                    if (!PrepareServiceParameter()) { bRetry = true; continue; }
 
                     #endregion Prepare Parameters
 
@@ -452,8 +452,8 @@ namespace Siemens.Galvevan.Services.ContactService
                     }
                 }
             } while (!bRetry);
-            // Reached only after the service call returned. The trace shows False when the server
-            // sent no reply.
+            // Reached after the service call returned or when no instance was available. The
+            // trace shows False when no id arrived.
             if (id == null)
             {
                 TWL("AddContact", false);
@@ -545,7 +545,7 @@ namespace Siemens.Galvevan.Services.ContactService
 
                     #region Prepare Parameters
 
-                    if (!PrepareServiceParameter()) { continue; }
+                    if (!PrepareServiceParameter()) { bRetry = true; continue; }
 
                     #endregion Prepare Parameters
 
@@ -656,7 +656,7 @@ namespace Siemens.Galvevan.Services.ContactService
                     bRetry = false;
 
                     #region Prepare Parameters
-                    if (!PrepareServiceParameter()) { continue; }
+                    if (!PrepareServiceParameter()) { bRetry = true; continue; }
                     #endregion Prepare Parameters
 
                     // create request
@@ -761,7 +761,7 @@ namespace Siemens.Galvevan.Services.ContactService
 
                     #region Prepare Parameters
 
-                    if (!PrepareServiceParameter()) { continue; }
+                    if (!PrepareServiceParameter()) { bRetry = true; continue; }
 
                     #endregion Prepare Parameters
 
@@ -864,7 +864,7 @@ namespace Siemens.Galvevan.Services.ContactService
 
                     #region Prepare Parameters
 
-                    if (!PrepareServiceParameter()) { continue; }
+                    if (!PrepareServiceParameter()) { bRetry = true; continue; }
 
                     #endregion Prepare Parameters
 
@@ -1094,7 +1094,7 @@ namespace Siemens.Galvevan.Services.ContactService
 
                     #region Prepare Parameters
 
-                    if (!PrepareServiceParameter()) { continue; }
+                    if (!PrepareServiceParameter()) { bRetry = true; continue; }
 
                     #endregion Prepare Parameters
 
@@ -1245,7 +1245,7 @@ namespace Siemens.Galvevan.Services.ContactService
 
                     #region Prepare Parameters
 
-                    if (!PrepareServiceParameter()) { continue; }
+                    if (!PrepareServiceParameter()) { bRetry = true; continue; }
                     
                     #endregion Prepare Parameters
 
@@ -1608,7 +1608,7 @@ namespace Siemens.Galvevan.Services.ContactService
                     bRetry = false;
 
                     #region Prepare Parameters
-                    if (!PrepareServiceParameter()) { continue; }
+                    if (!PrepareServiceParameter()) { bRetry = true; continue; }
                     #endregion Prepare Parameters
 
                     // create connection parameter
@@ -1773,7 +1773,7 @@ namespace Siemens.Galvevan.Services.ContactService
                     {
                         bRetry = false;
                         #region Prepare Parameters
-                        if (!PrepareServiceParameter()) { continue; }
+                        if (!PrepareServiceParameter()) { bRetry = true; continue; }
                         #endregion Prepare Parameters
                         // create connection parameter
                         ContactWebService.ConnectionDTO connectionParameter = new ContactWebService.ConnectionDTO();
@@ -1940,7 +1940,7 @@ namespace Siemens.Galvevan.Services.ContactService
                     bRetry = false;
 
                     #region Prepare Parameters
-                    if (!PrepareServiceParameter()) { continue; }
+                    if (!PrepareServiceParameter()) { bRetry = true; continue; }
                     #endregion Prepare Parameters
 
 
@@ -2046,7 +2046,7 @@ namespace Siemens.Galvevan.Services.ContactService
 
                     #region Prepare Parameters
 
-                    if (!PrepareServiceParameter()) { continue; }
+                    if (!PrepareServiceParameter()) { bRetry = true; continue; }
 
                     #endregion Prepare Parameters
 
@@ -2211,8 +2211,8 @@ namespace Siemens.Galvevan.Services.ContactService
             // At the get service reply the service result gives an idea about the service functionality
             ServiceResultArgs serviceResultArgs = new ServiceResultArgs(false);
             // The loop ends only once serviceResultArgs reports Done. ChangeTo(true) after a reply
-            // records success. When PrepareServiceParameter returns false, nothing is recorded and
-            // the loop makes another attempt.
+            // records success. When PrepareServiceParameter returns false, the method returns
+            // null.
             do
             {
                 try
@@ -2234,6 +2234,11 @@ namespace Siemens.Galvevan.Services.ContactService
 
                         // set the service result
                         serviceResultArgs.ChangeTo(true);
+                    }
+                    else
+                    {
+                        TWL(sTraceFuncName, null);
+                        return null;
                     }
                 }
                 catch (System.Threading.ThreadAbortException)
@@ -2283,7 +2288,7 @@ namespace Siemens.Galvevan.Services.ContactService
                 {
                     bRetry = false;
 
-                    if (!PrepareServiceParameter()) { continue; }
+                    if (!PrepareServiceParameter()) { bRetry = true; continue; }
 
 
                     // create request
@@ -2394,6 +2399,11 @@ namespace Siemens.Galvevan.Services.ContactService
                         // set the service result
                         serviceResultArgs.ChangeTo(true);
                     }
+                    else
+                    {
+                        TWL(sTraceFuncName, null);
+                        return null;
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -2436,7 +2446,7 @@ namespace Siemens.Galvevan.Services.ContactService
                 {
                     bRetry = false;
 
-                    if (!PrepareServiceParameter()) { continue; }
+                    if (!PrepareServiceParameter()) { TWL("IsGroupingAvailable", false); return false; }
 
                     // create request
                     ContactWebService.IsGroupingAvailableRequest request = new ContactWebService.IsGroupingAvailableRequest();
@@ -2526,7 +2536,7 @@ namespace Siemens.Galvevan.Services.ContactService
                 {
                     bRetry = false;
 
-                    if (!PrepareServiceParameter()) { continue; }
+                    if (!PrepareServiceParameter()) { TWL("IsSharingAvailable", false); return false; }
 
                     // create request
                     ContactWebService.IsSharingAvailableRequest request = new ContactWebService.IsSharingAvailableRequest();
@@ -2623,7 +2633,7 @@ namespace Siemens.Galvevan.Services.ContactService
 
                     #region Prepare Parameters
 
-                    if (!PrepareServiceParameter()) { continue; }
+                    if (!PrepareServiceParameter()) { TWL("ModifyContact", false); return false; }
 
                     #endregion Prepare Parameters
 
@@ -2738,7 +2748,7 @@ namespace Siemens.Galvevan.Services.ContactService
 
                     #region Prepare Parameters
 
-                    if (!PrepareServiceParameter()) { continue; }
+                    if (!PrepareServiceParameter()) { TWL("ModifyContactGroup", false); return false; }
 
                     #endregion Prepare Parameters
 
@@ -2758,8 +2768,8 @@ namespace Siemens.Galvevan.Services.ContactService
                     if ((m_ServiceInfo == null) || (ex is System.Web.Services.Protocols.SoapException))
                     {
                         Siemens.Diagnostics.Failure.DoStackTrace(ex);
-                        // Ends the loop, as in DeleteContact.
-                        bRetry = true;
+                        TWL("ModifyContactGroup", false);
+                        return false;
                     }
                 }
             } while (!bRetry);
@@ -3025,7 +3035,7 @@ namespace Siemens.Galvevan.Services.ContactService
 
                     #region Prepare Parameters
 
-                    if (!PrepareServiceParameter()) { continue; }
+                    if (!PrepareServiceParameter()) { bRetry = true; continue; }
                     
                     #endregion Prepare Parameters
 
@@ -3060,7 +3070,7 @@ namespace Siemens.Galvevan.Services.ContactService
             // A null reply gives null.
             if (reply != null)
             {
-                TWL("RefreshPrivateContact", "dtoContact.DisplayName = '" + reply.refreshedContact.displayName + "'");
+                TWL("RefreshPrivateContact", reply.refreshedContact == null ? null : "dtoContact.DisplayName = '" + reply.refreshedContact.displayName + "'");
                 return reply.refreshedContact;
             }
             else
