@@ -211,7 +211,7 @@ namespace Siemens.Galvevan.Services {
                     AddServerToByPassList(StripServer(scDiscoveryService.Url));
                 }
                 // use proxy for webservice
-                scDiscoveryService.Proxy = m_WebProxy;
+                scDiscoveryService.Proxy = bUseStandardProxy ? null : m_WebProxy;
 
                 //2. set service name
                 RemoteDiscoveryWebService2.ServiceDiscoveryRequest2 reqServiceDiscoveryRequest = new RemoteDiscoveryWebService2.ServiceDiscoveryRequest2();
@@ -247,6 +247,8 @@ namespace Siemens.Galvevan.Services {
                     // wait for DiscoveryService_DiscoverService2Completed to execute (timeout 20 seconds)
                     if (!m_autoResetEventDiscoveryService.WaitOne(20000, false)) {
                         TW("DiscoveryService2 - Timeout of discoverService2Async call (20000ms)");
+                        scDiscoveryService.discoverService2Completed -= new Siemens.Galvevan.Services.RemoteDiscoveryWebService2.discoverService2CompletedEventHandler(DiscoveryService_DiscoverService2Completed);
+                        m_autoResetEventDiscoveryService = null;
                         TServicesResultArgs.ChangeTo("Timeout of discoverService2Async call (20000ms)", l_sSolutionText);
                         return TServicesResultArgs;
                     }
@@ -302,7 +304,7 @@ namespace Siemens.Galvevan.Services {
                         AddServerToByPassList(StripServer(ScServiceParameter.URI));
                     }
                     // use proxy for service
-                    ScServiceParameter.Proxy = m_WebProxy;
+                    ScServiceParameter.Proxy = bUseStandardProxy ? null : m_WebProxy;
                     // Add parameter to stack
                     loServiceParameters.Add(ScServiceParameter);
                 }
