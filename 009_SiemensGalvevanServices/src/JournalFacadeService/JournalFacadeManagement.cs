@@ -382,6 +382,10 @@ namespace Siemens.Galvevan.Services.JournalFacadeService
 
                         bDone = true;
                     }
+                    else
+                    {
+                        bDone = true;
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -445,6 +449,10 @@ namespace Siemens.Galvevan.Services.JournalFacadeService
 
                         m_JournalFacadeService.getJournalRecordListAsync(request);
                         
+                        bDone = true;
+                    }
+                    else
+                    {
                         bDone = true;
                     }
                 }
@@ -529,6 +537,10 @@ namespace Siemens.Galvevan.Services.JournalFacadeService
                         // a failure without retrying.
                         result.ChangeTo(response.jfDeleteJournalRecordsResponse.statusCode == 0);
                         
+                        bDone = true;
+                    }
+                    else
+                    {
                         bDone = true;
                     }
                 }
@@ -620,6 +632,10 @@ namespace Siemens.Galvevan.Services.JournalFacadeService
 
                         bDone = true;
                     }
+                    else
+                    {
+                        bDone = true;
+                    }
                 }
                 catch (Exception ex1)
                 {
@@ -667,6 +683,10 @@ namespace Siemens.Galvevan.Services.JournalFacadeService
 
                         response = m_JournalFacadeService.deleteJournalRecordsByFilter(request);
 
+                        bDone = true;
+                    }
+                    else
+                    {
                         bDone = true;
                     }
                 }
@@ -726,6 +746,10 @@ namespace Siemens.Galvevan.Services.JournalFacadeService
 
                         m_JournalFacadeService.deleteJournalRecordsByFilterAsync(request);
                         
+                        bDone = true;
+                    }
+                    else
+                    {
                         bDone = true;
                     }
                 }
@@ -812,6 +836,10 @@ namespace Siemens.Galvevan.Services.JournalFacadeService
 
                         m_JournalFacadeService.disableEventingAsync(request);
 
+                        bDone = true;
+                    }
+                    else
+                    {
                         bDone = true;
                     }
                 }
@@ -901,6 +929,10 @@ namespace Siemens.Galvevan.Services.JournalFacadeService
 
                         bDone = true;
                     }
+                    else
+                    {
+                        bDone = true;
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -942,6 +974,10 @@ namespace Siemens.Galvevan.Services.JournalFacadeService
 
                         m_JournalFacadeService.enableEventingAsync(request);
 
+                        bDone = true;
+                    }
+                    else
+                    {
                         bDone = true;
                     }
                 }
@@ -1092,6 +1128,10 @@ namespace Siemens.Galvevan.Services.JournalFacadeService
 
                         bDone = true;
                     }
+                    else
+                    {
+                        bDone = true;
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -1139,6 +1179,10 @@ namespace Siemens.Galvevan.Services.JournalFacadeService
 
                         result.ChangeTo(true);
 
+                        bDone = true;
+                    }
+                    else
+                    {
                         bDone = true;
                     }
                 }
@@ -1195,6 +1239,10 @@ namespace Siemens.Galvevan.Services.JournalFacadeService
 
                         bDone = true;
                     }
+                    else
+                    {
+                        bDone = true;
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -1245,6 +1293,10 @@ namespace Siemens.Galvevan.Services.JournalFacadeService
 
                         result.ChangeTo(true);
 
+                        bDone = true;
+                    }
+                    else
+                    {
                         bDone = true;
                     }
                 }
