@@ -113,7 +113,18 @@ namespace Siemens.Galvevan.Services
         /// <returns></returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + (UserId == null ? 0 : UserId.GetHashCode());
+                hash = hash * 31 + (Password == null ? 0 : Password.GetHashCode());
+                hash = hash * 31 + (Server == null ? 0 : Server.GetHashCode());
+                hash = hash * 31 + Port;
+                hash = hash * 31 + (SingleSignOn ? 1 : 0);
+                hash = hash * 31 + (UseHttps ? 1 : 0);
+                hash = hash * 31 + (UseStandardProxy ? 1 : 0);
+                return hash;
+            }
         }
 
         #endregion
