@@ -732,6 +732,10 @@ namespace Siemens.Galvevan.Services.PresenceService
                                 break;
                         }
                     }
+                    else
+                    {
+                        Result.Done = true;
+                    }
                     }
                 catch (Exception ex)
                 {
@@ -906,6 +910,10 @@ namespace Siemens.Galvevan.Services.PresenceService
                         // The reply is read immediately after the call. A null reply would throw
                         // here, and the catch block would pass that exception to CheckServiceInfo.
                         Result.SetReciprocatePreference(oReply.reciprocatePreference);
+                    }
+                    else
+                    {
+                        Result.Done = true;
                     }
                 }
                 catch (Exception ex)
@@ -1086,9 +1094,9 @@ namespace Siemens.Galvevan.Services.PresenceService
             {
                 try
                 {
-                    // bSuccess is reset at the start of each pass, so a pass where
-                    // PrepareServiceParameter fails loops again. The loop ends only after a sent
-                    // request or a SOAP fault.
+                    // bSuccess is reset at the start of each pass. A pass where
+                    // PrepareServiceParameter fails ends the loop with a failed result, as does a
+                    // SOAP fault or a failover that finds no further service.
                     bSuccess = false;
                     if (PrepareServiceParameter())
                     {
@@ -1100,15 +1108,20 @@ namespace Siemens.Galvevan.Services.PresenceService
                         Result.ChangeTo(true);
                         bSuccess = true;
                     }
+                    else
+                    {
+                        Result.ChangeTo(false);
+                        bSuccess = true;
+                    }
                 }
                 catch (Exception e)
                 {
                     Result.ChangeTo(e);
                     Failure.DoStackTrace(e);
                     // On a SOAP fault the loop ends with the exception stored in the result. Other
-                    // exceptions switch the service and retry.
+                    // exceptions switch the service and retry while a service remains.
                     m_ServiceInfo = GetServiceInfo(e);
-                    if (e is SoapException)
+                    if (e is SoapException || m_ServiceInfo == null)
                     {
                         bSuccess = true;
                     }
@@ -1239,6 +1252,10 @@ namespace Siemens.Galvevan.Services.PresenceService
                         // A new result object replaces the old one on success, so a result from an
                         // earlier failed pass is not kept.
                         Result = new UserPresenceStatusResultArgs31(oReply);
+                    }
+                    else
+                    {
+                        Result.Done = true;
                     }
                 }
                 catch (Exception ex)
@@ -1428,6 +1445,10 @@ namespace Siemens.Galvevan.Services.PresenceService
                         oReply = m_galvevanservicePresence.unsubscribe(oRequest);
                         bReady = true;
                     }
+                    else
+                    {
+                        bReady = true;
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -1488,6 +1509,10 @@ namespace Siemens.Galvevan.Services.PresenceService
                         PresenceWebService31.GetUserLocationRequest oRequest = new PresenceWebService31.GetUserLocationRequest();
                         oRequest.presentity = sPresentity;
                         oReply = m_galvevanservicePresence.getUserLocation(oRequest);
+                        bReady = true;
+                    }
+                    else
+                    {
                         bReady = true;
                     }
                 }
@@ -1585,7 +1610,11 @@ namespace Siemens.Galvevan.Services.PresenceService
                 }
             }
             // This relies on m_ServiceInfo being set, either by Start or by the failover just
-            // above. On a first call with m_ServiceInfo still null, this line throws.
+            // above. With m_ServiceInfo still null, no client is returned.
+            if (m_ServiceInfo == null)
+            {
+                return null;
+            }
             m_galvevanservicePresence.Url = m_ServiceInfo.URI;
             m_galvevanservicePresence.Proxy = m_ServiceInfo.Proxy;
             // The authentication header is attached only when a statement exists. With an empty
@@ -1614,6 +1643,10 @@ namespace Siemens.Galvevan.Services.PresenceService
                         PresenceWebService31.GetUserTimeZoneRequest oRequest = new PresenceWebService31.GetUserTimeZoneRequest();
                         oRequest.presentity = sPresentity;
                         oReply = m_galvevanservicePresence.getUserTimeZone(oRequest);
+                        bReady = true;
+                    }
+                    else
+                    {
                         bReady = true;
                     }
                 }
@@ -1918,7 +1951,7 @@ namespace Siemens.Galvevan.Services.PresenceService
         }
 
         /// <summary>
-        /// Returns null when the loop ended on a SOAP fault.
+        /// Returns null when the loop ended without a reply.
         /// </summary>
         public PresenceStatus[] GetPresenceStatus(string[] asPresentities, string sSubscriber)
         {
@@ -1950,11 +1983,15 @@ namespace Siemens.Galvevan.Services.PresenceService
                         oReply = m_galvevanservicePresence.getPresenceStatus(oRequest);
                         bReady = true;
                     }
+                    else
+                    {
+                        bReady = true;
+                    }
                 }
                 catch (Exception ex)
                 {
                     m_ServiceInfo = GetServiceInfo(ex);
-                    if (ex is SoapException)
+                    if (ex is SoapException || m_ServiceInfo == null)
                     {
                         bReady = true;
                     }
@@ -2034,11 +2071,15 @@ namespace Siemens.Galvevan.Services.PresenceService
                         oReturn = m_galvevanservicePresence.getSubscriptionsBySubscriber(oRequest);
                         bReady = true;
                     }
+                    else
+                    {
+                        bReady = true;
+                    }
                 }
                 catch (Exception ex)
                 {
                     m_ServiceInfo = GetServiceInfo(ex);
-                    if (ex is SoapException)
+                    if (ex is SoapException || m_ServiceInfo == null)
                     {
                         bReady = true;
                     }
