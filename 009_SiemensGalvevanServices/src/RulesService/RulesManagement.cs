@@ -222,8 +222,8 @@ namespace Siemens.Galvevan.Services.RulesService
             } while (resultargs.Done == false);
 
             TWL("GetActiveRuleSet", resultargs);
-            // If the loop ended without a reply, reply is still null and this line throws.
-            return reply.activeRuleSetRef;
+            // Returns null when no attempt succeeded.
+            return reply == null ? null : reply.activeRuleSetRef;
         }
 
         /// <summary>
