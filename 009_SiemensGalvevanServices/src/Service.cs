@@ -797,6 +797,12 @@
                         }
                             // convert SoapException to GalvevanException
                             GalvevanException se = ConvertSoapException2GalvevanException(se2);
+                        if (se == null)
+                        {
+                            result.ChangeTo(se2, string.Format(l_sLogonErrorText, se2.Message), l_sLogonSolutionText);
+                            TWL("TestLogon", result);
+                            return result;
+                        }
                         TW("TestLogon - Error: " + se.ToString());
                         GalvevanLogonConfigurationException seLogon = se as GalvevanLogonConfigurationException;
                         if (seLogon != null)
@@ -1418,9 +1424,8 @@
             {
                 get
                 {
-                    // A null return here also happens for single sign-on if either field is empty,
-                    // even though that key does not use them.
-                    if (string.IsNullOrEmpty(m_sUser) || string.IsNullOrEmpty(m_sPassword))
+                    // Without single sign-on, a null return here happens if either field is empty.
+                    if (!m_bSingleSignOn && (string.IsNullOrEmpty(m_sUser) || string.IsNullOrEmpty(m_sPassword)))
                     {
                         TW("get_AuthenticatioStatement - User or Password empty");
                         return null;
