@@ -210,8 +210,8 @@ namespace Siemens.Galvevan.Services.TellMeWhenService
                     DeleteObservationReq oFunction = new DeleteObservationReq();
                     oFunction.observationId = observationId;
                     oReply = m_TellMeWhenService.deleteObservation(oFunction);
-                    // A true value ends the do/while loop. The WebException handler sets it as
-                    // well, so both paths leave the loop after one pass.
+                    // A true value ends the do/while loop. The WebException handler leaves it
+                    // false, so the request is sent again to the newly chosen instance.
                     bLoop = true;
                 }
                 catch (WebException ex)
@@ -231,7 +231,7 @@ namespace Siemens.Galvevan.Services.TellMeWhenService
                         }
                         throw ex;
                     }
-                    bLoop = true;
+                    bLoop = false;
                     continue;
                 }
                 catch (Exception ex)
@@ -295,7 +295,7 @@ namespace Siemens.Galvevan.Services.TellMeWhenService
                         }
                         throw ex;
                     }
-                    bLoop = true;
+                    bLoop = false;
                     continue;
                 }
                 catch (Exception ex)
@@ -355,7 +355,7 @@ namespace Siemens.Galvevan.Services.TellMeWhenService
                         }
                         throw ex;
                     }
-                    bLoop = true;
+                    bLoop = false;
                     continue;
                 }
                 catch (Exception ex)
@@ -417,7 +417,7 @@ namespace Siemens.Galvevan.Services.TellMeWhenService
                         }
                         throw ex;
                     }
-                    bLoop = true;
+                    bLoop = false;
                     continue;
                 }
                 catch (Exception ex)
@@ -480,7 +480,7 @@ namespace Siemens.Galvevan.Services.TellMeWhenService
                         }
                         throw ex;
                     }
-                    bLoop = true;
+                    bLoop = false;
                     continue;
                 }
                 catch (Exception ex)
@@ -543,7 +543,7 @@ namespace Siemens.Galvevan.Services.TellMeWhenService
                         }
                         throw ex;
                     }
-                    bLoop = true;
+                    bLoop = false;
                     continue;
                 }
                 catch (Exception ex)
@@ -607,7 +607,7 @@ namespace Siemens.Galvevan.Services.TellMeWhenService
                         }
                         throw ex;
                     }
-                    bLoop = true;
+                    bLoop = false;
                     continue;
                 }
                 catch (Exception ex)
@@ -670,7 +670,7 @@ namespace Siemens.Galvevan.Services.TellMeWhenService
                         }
                         throw ex;
                     }
-                    bLoop = true;
+                    bLoop = false;
                     continue;
                 }
                 catch (Exception ex)
