@@ -84,9 +84,9 @@ namespace Siemens.Galvevan.Services {
         }
 
         public override string ToString() {
-            // Shows the logon data only on success; otherwise uses the base text.
+            // Shows the logon data (authentication statement masked) only on success; otherwise uses the base text.
             if (base.Successful) {
-                return "SymUserId = " + m_sSymUserId + ", LoginType = " + m_sLoginType + ", AuthStatement = " + m_sAuthenticationStatement;
+                return "SymUserId = " + m_sSymUserId + ", LoginType = " + m_sLoginType + ", AuthStatement = " + (string.IsNullOrEmpty(m_sAuthenticationStatement) ? "" : "***");
             }
             return base.ToString();
         }
