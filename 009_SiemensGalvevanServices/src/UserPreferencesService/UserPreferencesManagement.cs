@@ -241,10 +241,10 @@ namespace Siemens.Galvevan.Services.UserPreferencesService
                         }
                         throw we;
                     }
-                    // This flag is reset at the start of the next pass, so setting it here does
-                    // not end the loop by itself. The loop only ends after a later call succeeds,
+                    // Leaving the flag cleared keeps the loop going, so the call is sent again to
+                    // the newly chosen instance. The loop only ends after a later call succeeds,
                     // or after the rethrow once the pool is empty.
-                    bCalled = true;
+                    bCalled = false;
                 }
                 catch (Exception ex)
                 {
@@ -307,7 +307,7 @@ namespace Siemens.Galvevan.Services.UserPreferencesService
                         }
                         throw we;
                     }
-                    bCalled = true;
+                    bCalled = false;
                 }
                 catch (Exception ex)
                 {
@@ -369,7 +369,7 @@ namespace Siemens.Galvevan.Services.UserPreferencesService
                         }
                         throw we;
                     }
-                    bCalled = true;
+                    bCalled = false;
                 }
                 catch (Exception ex)
                 {
@@ -469,7 +469,7 @@ namespace Siemens.Galvevan.Services.UserPreferencesService
                         }
                         throw we;
                     }
-                    bCalled = true;
+                    bCalled = false;
                 }
                 catch (Exception ex)
                 {
@@ -574,7 +574,7 @@ namespace Siemens.Galvevan.Services.UserPreferencesService
                         }
                         throw we;
                     }
-                    bCalled = true;
+                    bCalled = false;
                 }
                 catch (Exception ex)
                 {
