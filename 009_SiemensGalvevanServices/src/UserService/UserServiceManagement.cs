@@ -459,7 +459,7 @@ namespace Siemens.Galvevan.Services.UserService {
         #region Service Parameter
         /// <summary>
         /// Makes sure an instance is resolved and applied to the proxy before a request. A false
-        /// return makes the callers' retry loops go round again without calling the service.
+        /// return ends the callers' retry loops without calling the service.
         /// </summary>
         private bool PrepareServiceParameter() {
             bool bRet = false;
@@ -515,19 +515,22 @@ namespace Siemens.Galvevan.Services.UserService {
 
             CreateReply r   = null;
 
-            // Common retry pattern: the loop ends on a completed request or on a SoapException.
-            // Any other exception, such as a timeout or a refused connection, switches instance
-            // and tries again with no retry limit.
+            // Common retry pattern: the loop ends on a completed request, on a SoapException or
+            // when no instance can be prepared. Any other exception, such as a timeout or a
+            // refused connection, switches instance and tries again with no retry limit.
             do {
                 try           {
-                    // Cleared at the start of each pass, so a pass in which
-                    // PrepareServiceParameter fails leads to another attempt.
+                    // Cleared at the start of each pass. A pass in which
+                    // PrepareServiceParameter fails ends the loop with r still null.
                     bWhile          = false;
                     if (PrepareServiceParameter()) {
                         //Aufruf der WebService-Methode create()
                         CreateRequest req   = new CreateRequest();
                         req.user            = user;
                         r = m_UserService.create(req);
+                        bWhile              = true;
+                    } else {
+                        TW("Userservice is not connected, reconnect is started");
                         bWhile              = true;
                     }
                 } catch (Exception ex) {
@@ -573,6 +576,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         // CreateCompleted, which is raised from the proxy completion handler.
                         m_UserService.createAsync(req);
                         bWhile              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -610,12 +615,15 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId              = userId;
                         m_UserService.delete(req);
                         bWhile                  = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
                     if (ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
+                        throw;
                     }
                 }
             } while (!bWhile);
@@ -643,6 +651,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId              = userId;
                         m_UserService.deleteAsync(req);
                         bWhile                  = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -682,6 +692,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.finderContext       = finderContext;
                         results                 = m_UserService.findUsers(req);
                         bWhile                  = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -715,6 +727,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.finderContext       = finderContext;
                         m_UserService.findUsersAsync(req);
                         bWhile                  = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -755,6 +769,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.finderContext                           = finderContext;
                         results                                     = m_UserService.findUsersByDisplayName(req);
                         bWhile                                      = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -789,6 +805,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.finderContext                       = finderContext;
                         m_UserService.findUsersByDisplayNameAsync(req);
                         bWhile                                  = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -884,6 +902,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                  = userId;
                         m_UserService.getDeviceListAsync(req);
                         bWhile                      = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -923,6 +943,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                  = userId;
                         r                           = m_UserService.getByIdentity(req);
                         bWhile                      = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -961,6 +983,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                  = userId;
                         m_UserService.getByIdentityAsync(req);
                         bWhile                      = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -999,6 +1023,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         UserIdentityDTO[] req   = userIds;
                         r                       = m_UserService.getByIdentities(req);
                         bWhile                  = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -1031,6 +1057,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         UserIdentityDTO[] req   = userIds;
                         m_UserService.getByIdentitiesAsync(req);
                         bWhile                  = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -1070,6 +1098,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                      = userId;
                         r              = m_UserService.getCustomAttributes(req);
                         bWhile                          = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -1103,6 +1133,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                      = userId;
                         m_UserService.getCustomAttributesAsync(req);
                         bWhile                          = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -1142,6 +1174,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.externalSystemIdentity                  = externalSystemIdentity;
                         results                                     = m_UserService.findUsersByExternalSystem(req);
                         bWhile                                      = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -1175,6 +1209,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.externalSystemIdentity                  = externalSystemIdentity;
                         m_UserService.findUsersByExternalSystemAsync(req);
                         bWhile                                      = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -1213,12 +1249,15 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                                  = userId;
                         m_UserService.setOneNumberServiceDevice(req);
                         bWhile                                      = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
                     if (ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
+                        throw;
                     }
                 }
             } while (!bWhile);
@@ -1247,6 +1286,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                                  = userId;
                         m_UserService.setOneNumberServiceDeviceAsync(req);
                         bWhile                                      = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -1287,6 +1328,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.externalSystemIdentity                  = externalSystemIdentity;
                         r                                           = m_UserService.retrieveByExternalIdentifier(req);
                         bWhile                                      = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -1326,6 +1369,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.externalSystemIdentity                  = externalSystemIdentity;
                         m_UserService.retrieveByExternalIdentifierAsync(req);
                         bWhile                                      = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -1370,6 +1415,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         // Success is recorded only after the call returned without an exception.
                         rArgs.ChangeTo(true);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     rArgs.ChangeTo(ex);
@@ -1403,6 +1450,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                          = userId;
                         m_UserService.setAssociatedDevicesAsync(req);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -1447,6 +1496,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         // arrived.
                         rArgs = new DeviceDtoResultArgs(r.result);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     rArgs.ChangeTo(ex);
@@ -1481,6 +1532,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                          = userId;
                         m_UserService.createAssociatedDeviceAsync(req);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -1513,12 +1566,15 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                          = userId;
                         m_UserService.deleteAssociatedDevice(req);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
                     if (ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
+                        throw;
                     }
                 }
             } while (!bWhile);
@@ -1546,6 +1602,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                          = userId;
                         m_UserService.deleteAssociatedDeviceAsync(req);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -1593,6 +1651,8 @@ namespace Siemens.Galvevan.Services.UserService {
 
                         rArgs = new ExternalIdentifierDtoResultArgs(r.result);
                         bWhile                      = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     // The exception is stored before failover, so a SoapException fault is
@@ -1629,6 +1689,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                  = userId;
                         m_UserService.addANIIdentifierAsync(req);
                         bWhile                      = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -1675,6 +1737,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         m_UserService.deleteANIIdentifier(req);
                         rArgs.ChangeTo(true);
                         bWhile                                  = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     rArgs.ChangeTo(ex);
@@ -1711,6 +1775,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                              = userId;
                         m_UserService.deleteANIIdentifierAsync(req);
                         bWhile                                  = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -1751,6 +1817,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.finderContext                               = finderContext;
                         results                                         = m_UserService.findUsersByAssignedDeviceAddress(req);
                         bWhile                                          = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -1785,6 +1853,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.finderContext                               = finderContext;
                         m_UserService.findUsersByAssignedDeviceAddressAsync(req);
                         bWhile                                          = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -1825,6 +1895,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         m_UserService.updateDevice(req);
                         rArgs.ChangeTo(true);
                         bWhile                      = true;
+                    } else {
+                        bWhile = true;
                     }
                 }  catch (Exception ex) {
                     rArgs.ChangeTo(ex);
@@ -1857,6 +1929,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                  = userId;
                         m_UserService.updateDeviceAsync(req);
                         bWhile                      = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -1895,12 +1969,15 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                          = userId;
                         m_UserService.setCurrentTimeZone(req);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
                     if (ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
+                        throw;
                     }
                 }
             } while (!bWhile);
@@ -1929,6 +2006,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                          = userId;
                         m_UserService.setCurrentTimeZoneAsync(req);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -1970,12 +2049,15 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                          = userId;
                         m_UserService.setCustomAttributes(req);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
                     if (ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
+                        throw;
                     }
                 }
             } while (!bWhile);
@@ -2007,6 +2089,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                          = userId;
                         m_UserService.setCustomAttributesAsync(req);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -2045,12 +2129,15 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                      = userId;
                         m_UserService.setDefaultLocale(req);
                         bWhile                          = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
                     if (ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
+                        throw;
                     }
                 }
             } while (!bWhile);
@@ -2078,6 +2165,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                      = userId;
                         m_UserService.setDefaultLocaleAsync(req);
                         bWhile                          = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -2120,12 +2209,15 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                          = dtoUser;
                         m_UserService.setHomeTimeZone(req);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
                     if (ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
+                        throw;
                     }
                 }
             } while (!bWhile);
@@ -2154,6 +2246,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                          = dtoUser;
                         m_UserService.setHomeTimeZoneAsync(req);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -2199,6 +2293,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         m_UserService.setPreferredDevice(req);
                         rArgs.ChangeTo(true);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     rArgs.ChangeTo(ex);
@@ -2275,12 +2371,15 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                                  = dtoUser;
                         m_UserService.setPreferredNamedDeviceList(req);
                         bWhile                                      = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
                     if (ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
+                        throw;
                     }
                 }
             } while (!bWhile);
@@ -2347,12 +2446,15 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.user                    = user;
                         m_UserService.update(req);
                         bWhile                      = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
                     if (ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
+                        throw;
                     }
                 }
             } while (!bWhile);
@@ -2380,6 +2482,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.user                    = user;
                         m_UserService.updateAsync(req);
                         bWhile                      = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -2420,6 +2524,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.finderContext                                       = finderContext;
                         results                                                 = m_UserService.findUsersByOneNumberServiceDeviceAddress(req);
                         bWhile                                                  = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -2454,6 +2560,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.finderContext                                       = finderContext;
                         m_UserService.findUsersByOneNumberServiceDeviceAddressAsync(req);
                         bWhile                                                  = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -2494,6 +2602,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.finderContext                       = finderContext;
                         results                                 = m_UserService.findUsersByVanityCodeString(req);
                         bWhile                                  = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -2528,6 +2638,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.finderContext                       = finderContext;
                         m_UserService.findUsersByVanityCodeStringAsync(req);
                         bWhile                                  = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -2568,6 +2680,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.finderContext                       = finderContext;
                         results                                 = m_UserService.findUsersByVanityCodeNumber(req);
                         bWhile                                  = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -2601,6 +2715,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.finderContext                       = finderContext;
                         m_UserService.findUsersByVanityCodeNumberAsync(req);
                         bWhile                                  = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -2640,6 +2756,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.accountName                     = accountName;
                         r                                   = m_UserService.retrieveByAccountName(req);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -2678,6 +2796,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.accountName                     = accountName;
                         m_UserService.retrieveByAccountNameAsync(req);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -2717,12 +2837,15 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                          = userId;
                         m_UserService.setExternalIdentifier(req);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
                     if (ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
+                        throw;
                     }
                 }
             } while (!bWhile);
@@ -2752,6 +2875,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                          = userId;
                         m_UserService.setExternalIdentifierAsync(req);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -2790,12 +2915,15 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                          = userId;
                         m_UserService.deleteExternalIdentifier(req);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
                     if (ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
+                        throw;
                     }
                 }
             } while (!bWhile);
@@ -2824,6 +2952,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                          = userId;
                         m_UserService.deleteExternalIdentifierAsync(req);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -2864,6 +2994,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.userId                          = userId;
                         r                                   = m_UserService.getExternalIdentifiers(req);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -2907,6 +3039,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         // The service's answer arrives through GetExternalIdentifiersCompleted.
                         rArgs.ChangeTo(true);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     rArgs.ChangeTo(ex);
@@ -2946,6 +3080,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         m_UserService.createOrUpdateNamedDeviceList(req);
                         rArgs.ChangeTo(true);
                         bWhile                                      = true;
+                    } else {
+                        bWhile = true;
                     }
                 }  catch (Exception ex) {
                     rArgs.ChangeTo(ex);
@@ -2978,6 +3114,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.namedDeviceList                         = namedDeviceList;
                         m_UserService.createOrUpdateNamedDeviceListAsync(req);
                         bWhile                                      = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -3018,6 +3156,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         m_UserService.deleteNamedDeviceList(req);
                         rArgs.ChangeTo(true);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 }  catch (Exception ex) {
                     rArgs.ChangeTo(ex);
@@ -3050,6 +3190,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.namedDeviceListId               = namedDeviceListId;
                         m_UserService.deleteNamedDeviceListAsync(req);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
@@ -3096,12 +3238,15 @@ namespace Siemens.Galvevan.Services.UserService {
                         req.namedDeviceListId                       = sDeviceListId;
                         m_UserService.setPreferredNamedDeviceList(req);
                         bWhile                                      = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
                     if (ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
+                        throw;
                     }
                 }
             } while (!bWhile);
@@ -3177,6 +3322,8 @@ namespace Siemens.Galvevan.Services.UserService {
                         m_UserService.setPreferredTarget(req);
                         rArgs.ChangeTo(true);
                         bWhile                              = true;
+                    } else {
+                        bWhile = true;
                     }
                 } catch (Exception ex) {
                     rArgs.ChangeTo(ex);
