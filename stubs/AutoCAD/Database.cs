@@ -532,7 +532,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
                 AddObject(layout, null);
                 Layouts.Add(layout);
             }
-            layout.LayoutName = name;
+            // As in the host, the model layout is named Model whatever the file calls its tab.
+            layout.LayoutName = layout.ModelType ? "Model" : name;
             return layout;
         }
 

@@ -14,9 +14,10 @@
 //     PARAM name=Visibility1 value=...    (a dynamic property its references carry, first value)
 //   END
 //   LAYOUT name=A3-布局-03 [block=*Paper_Space0]   (a layout; its entities follow, then END.
-//   END                                   block=*Model_Space makes it the model layout; a paper
-//                                         layout without block= gets the next *Paper_Space name)
-//   CURRENT [layout=模型] [textstyle=Standard] [dimstyle=CM-HSCAD]
+//   END                                   block=*Model_Space makes it the model layout, named Model
+//                                         whatever name= says; a paper layout without block= gets
+//                                         the next *Paper_Space name)
+//   CURRENT [layout=Model] [textstyle=Standard] [dimstyle=CM-HSCAD]
 //
 // Entity records, each with optional layer= color= linetype=:
 //   LINE start= end=                      ARC center= radius= start= end= (counter-clockwise)
