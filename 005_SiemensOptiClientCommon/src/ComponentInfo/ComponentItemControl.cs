@@ -60,6 +60,8 @@ namespace Siemens.OptiClient.Common.ComponentInfo
 		{
 			if( disposing )
 			{
+				m_componentitem.InfoItemCountChanged -= new EventHandler(ComponentItem_InfoItemChanged);
+				m_componentitem.InfoItemChanged -= new EventHandler(ComponentItem_InfoItemChanged);
 				// Removes the InfoItemControls from the panel before the base class disposes its
 				// child tree.
 				panelInfoItems.Controls.Clear();
