@@ -119,6 +119,19 @@ namespace Tests.OptiClientCommon
 		}
 
 		[Fact]
+		public void InfoItemsAddedWithoutIdAfterARemovalKeepTheOthers()
+		{
+			InfoItemTable table = new InfoItemTable();
+			InfoItem first = table.Add("", ComponentStates.Error, "Line 1 is down");
+			InfoItem second = table.Add("", ComponentStates.Error, "Line 2 is down");
+			table.Remove(first);
+			InfoItem third = table.Add("", ComponentStates.Error, "Line 3 is down");
+			Assert.NotSame(second, third);
+			Assert.Equal("Line 2 is down", second.Text);
+			Assert.Equal(2, ((InfoItem[])table).Length);
+		}
+
+		[Fact]
 		public void UserInfoManagerShowsAQueuedMessageAndFiresInvokedOnOk()
 		{
 			UserInfoItem item = new UserInfoItem(UserInfoItem.InfoStates.Warning, "UserInfo test", "Something to know");
@@ -135,6 +148,35 @@ namespace Tests.OptiClientCommon
 			Assert.NotNull(box);
 			box.BeginInvoke(new Action(() => box.Controls.Cast<Control>().OfType<System.Windows.Forms.Button>().Single(b => b.Text == "OK").PerformClick()));
 			Assert.True(invoked.WaitOne(5000));
+		}
+
+		[Fact]
+		public void UserInfoManagerShowsTheNextMessageAfterAnInvokedSubscriberThrew()
+		{
+			UserInfoItem failing = new UserInfoItem(UserInfoItem.InfoStates.Error, "UserInfo failing", "Its subscriber throws");
+			failing.Invoked += delegate { throw new InvalidOperationException("subscriber 5c1e"); };
+			UserInfoManager.Add(failing);
+			ClickOk("UserInfo failing");
+			for (int i = 0; i < 100 && !Tests.Foundation.TraceFile.Text().Contains("subscriber 5c1e"); i++) System.Threading.Thread.Sleep(50);
+
+			UserInfoItem next = new UserInfoItem(UserInfoItem.InfoStates.Ok, "UserInfo next", "Shown after the failure");
+			var invoked = new System.Threading.ManualResetEvent(false);
+			next.Invoked += delegate { invoked.Set(); };
+			UserInfoManager.Add(next);
+			ClickOk("UserInfo next");
+			Assert.True(invoked.WaitOne(5000));
+		}
+
+		private static void ClickOk(string sCaption)
+		{
+			Form box = null;
+			for (int i = 0; i < 100 && box == null; i++)
+			{
+				System.Threading.Thread.Sleep(50);
+				box = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.Text == sCaption);
+			}
+			Assert.NotNull(box);
+			box.BeginInvoke(new Action(() => box.Controls.Cast<Control>().OfType<System.Windows.Forms.Button>().Single(b => b.Text == "OK").PerformClick()));
 		}
 	}
 }
