@@ -177,6 +177,9 @@ namespace Siemens.Runtime
         // module's reference count raised by one.
         IntPtr hModule = LoadLibrary(sDllName);
 
+        if (hModule == IntPtr.Zero)
+        { return null; }
+
         GetModuleFileName(hModule, sbSysPath, sbSysPath.Capacity);
 
         return FileVersionInfo.GetVersionInfo(sbSysPath.ToString());
