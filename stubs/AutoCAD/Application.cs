@@ -19,6 +19,7 @@ namespace Autodesk.AutoCAD.Runtime
         InvalidInput = 5,
         NotApplicable = 3,
         KeyNotFound = 55,
+        WasOpenForWrite = 83,
         NullObjectId = 102,
         WasErased = 105,
         DuplicateRecordName = 136,

@@ -123,8 +123,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
             internal set => _writeEnabled = value;
         }
 
+        /// <summary>Fails on an object already open for write, as in the host.</summary>
         public void UpgradeOpen()
         {
+            if (IsWriteEnabled) throw new Exception(ErrorStatus.WasOpenForWrite);
             _writeEnabled = true;
         }
 
