@@ -71,6 +71,18 @@ namespace Tests.OptiClientForms
 		}
 
 		[Fact]
+		public void ADialogWhoseFormClosedTakesANewText()
+		{
+			using (OkCancelDialog dialog = new OkCancelDialog())
+			{
+				Form form = dialog.Show();
+				form.Close();
+				Assert.True(form.IsDisposed);
+				dialog.Text = "Again";
+			}
+		}
+
+		[Fact]
 		public void InputboxReturnsTheTextTypedAndNothingOnCancel()
 		{
 			string text = "old";

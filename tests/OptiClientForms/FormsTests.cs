@@ -54,6 +54,27 @@ namespace Tests.OptiClientForms
 		}
 
 		[Fact]
+		public void ColorSchemeResetRedrawsTheBarsAndDropsTheName()
+		{
+			string file = Path.Combine(Application.StartupPath, "ColorScheme.Bars.xml");
+			File.WriteAllText(file, "<XmlColorScheme><Color Name=\"CommandBarBackLinesEven\" Value=\"#FF0000\" /></XmlColorScheme>");
+			Bitmap blueOcean = new Bitmap(OptiClientSchema.CommandBarImageActive);
+			try
+			{
+				Assert.True(OptiClientSchema.LoadXml("Bars"));
+				OptiClientSchema.Reset();
+				Assert.Equal("", OptiClientSchema.ColorSchemeName);
+				Bitmap bar = (Bitmap)OptiClientSchema.CommandBarImageActive;
+				for (int y = 0; y < bar.Height; y++)
+					Assert.Equal(blueOcean.GetPixel(0, y), bar.GetPixel(0, y));
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
+
+		[Fact]
 		public void ColorSchemeListsNameTheSchemesBesideTheProgram()
 		{
 			string xml = Path.Combine(Application.StartupPath, "ColorScheme.Listed.xml");
@@ -187,6 +208,19 @@ namespace Tests.OptiClientForms
 		}
 
 		[Fact]
+		public void ControllistClearDropsTheSelection()
+		{
+			using (Controllist list = new Controllist())
+			{
+				list.AddItem(new Label { Text = "item", TabStop = true });
+				list.SelectedIndex = 0;
+				list.Clear();
+				Assert.Null(list.SelectedItem);
+				Assert.False(list.MoveUpPossible);
+			}
+		}
+
+		[Fact]
 		public void ControlbarScrollsWithItsArrows()
 		{
 			using (Form form = new Form())
@@ -208,6 +242,26 @@ namespace Tests.OptiClientForms
 		}
 
 		[Fact]
+		public void ControlbarKeepsItsItemsReachableWhenItemsComeAndGoAfterScrolling()
+		{
+			using (Form form = new Form())
+			{
+				Controlbar bar = new Controlbar { Width = 120 };
+				form.Controls.Add(bar);
+				form.Show();
+				for (int i = 0; i < 5; i++)
+					bar.AddItem(new Button("b" + i) { Width = 50 });
+				PictureBox right = (PictureBox)Ui.Field(bar, "picArrowRight");
+				Ui.Call(right, "OnClick", EventArgs.Empty);
+				bar.AddItem(new Button("b5") { Width = 50 });
+				Assert.Equal(DockStyle.Left, bar.ControlItems[5].Dock);
+				bar.RemoveItem(bar.ControlItems[0]);
+				Ui.Call(right, "OnClick", EventArgs.Empty);
+				Assert.Equal(DockStyle.None, bar.ControlItems[4].Dock);
+			}
+		}
+
+		[Fact]
 		public void TrackbarChangesValueWithinItsRange()
 		{
 			using (Trackbar trackbar = new Trackbar { Minimum = 0, Maximum = 3 })
@@ -222,6 +276,24 @@ namespace Tests.OptiClientForms
 				Ui.Call((Control)Ui.Field(trackbar, "picMinus"), "OnMouseDown", Left);
 				Assert.Equal(2, trackbar.Value);
 			}
+		}
+
+		[Fact]
+		public void TrackbarCursorDraggedToTheMiddleOfTheTrackGivesTheMiddleValue()
+		{
+			foreach (Orientation orientation in new[] { Orientation.Horizontal, Orientation.Vertical })
+				using (Form form = new Form())
+				{
+					Size size = orientation == Orientation.Horizontal ? new Size(200, 30) : new Size(30, 200);
+					Trackbar trackbar = new Trackbar { Orientation = orientation, Size = size, Maximum = 20, Minimum = 10, Value = 20 };
+					form.Controls.Add(trackbar);
+					form.Show();
+					Ui.Pump(100);
+					Control cursor = (Control)Ui.Field(trackbar, "picCursor"), track = (Control)Ui.Field(trackbar, "picTrack");
+					Ui.Call(cursor, "OnMouseDown", Left);
+					Ui.Call(cursor, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, track.Left + track.Width / 2 - cursor.Left, track.Top + track.Height / 2 - cursor.Top, 0));
+					Assert.Equal(15, trackbar.Value);
+				}
 		}
 	}
 }
