@@ -192,7 +192,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
             return Created(new Document(name, database));
         }
 
-        /// <summary>Opens a drawing file, makes it active and raises DocumentCreated for it.</summary>
+        /// <summary>Opens a drawing file, raises DocumentCreated for it and makes it active.</summary>
         public Document Open(string fileName)
         {
             var database = new Database(false, false);
@@ -203,8 +203,9 @@ namespace Autodesk.AutoCAD.ApplicationServices
         private Document Created(Document document)
         {
             _documents.Add(document);
-            MdiActiveDocument = document;
+            // As in the host, DocumentCreated comes before the new document becomes active.
             DocumentCreated?.Invoke(this, new DocumentCollectionEventArgs(document));
+            MdiActiveDocument = document;
             return document;
         }
 
