@@ -151,6 +151,11 @@ namespace Tests.Foundation
 			Assert.Equal("udp", sip.GetParam("TRANSPORT"));
 			Assert.Equal("sip:alice:secret@host.example;transport=udp", sip.FullUri);
 
+			Siemens.Runtime.Uri bracketed = new Siemens.Runtime.Uri("<sip:bob@B.Example>;tag=7");
+			Assert.Equal("bob", bracketed.User);
+			Assert.Equal("b.example", bracketed.Domain);
+			Assert.Equal("sip:bob@b.example;tag=7", bracketed.FullUri);
+
 			Siemens.Runtime.Uri tel = new Siemens.Runtime.Uri("+4989722", "E164", "");
 			Assert.Equal("tel", tel.Format);
 			Assert.Equal("tel:+4989722", tel.FullUri);
@@ -210,6 +215,9 @@ namespace Tests.Foundation
 				Environment.CurrentDirectory = sCurrent;
 			}
 			Assert.Equal(System.Reflection.Assembly.GetEntryAssembly().Location, Library.GetFileVersion(IntPtr.Zero).FileName);
+			// A name that is not found gives null, not the program's version.
+			Assert.Null(Library.GetFileVersion("no-such-library.dll"));
+			Assert.Null(Library.GetFileInfo("no-such-library.dll"));
 		}
 	}
 
