@@ -69,7 +69,7 @@ namespace Siemens.Galvevan.Services.BComApi
 	
 						_servicesPermitted = reply.result;
 					}
-					return _servicesPermitted;
+					return _servicesPermitted ?? "";
 				}
 				catch( System.Web.Services.Protocols.SoapException ex){ parent.handleSoapException( ex); }
 				catch( Exception ex){ parent.handleSystemException( ex); }
