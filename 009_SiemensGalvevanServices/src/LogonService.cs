@@ -306,6 +306,11 @@ namespace Siemens.Galvevan.Services
 			{
 				GalvevanException fGalvevanException = Service.ConvertSoapException2GalvevanException(fSoapException);
 				TWL(sFn, fGalvevanException);
+				if (fGalvevanException == null)
+				{
+					fResult.ChangeTo(fSoapException);
+					return fResult;
+				}
 				
 				switch (fGalvevanException.ErrorType)
 				{
