@@ -8,7 +8,9 @@ using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Geometry;
+using Siemens.Contracts;
 using Siemens.Drawing;
+using Siemens.Drawing.Implementation;
 using Xunit;
 using AcadApp = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 
@@ -111,7 +113,19 @@ namespace Tests.Drawing
 			Assert.Contains("text=电缆沟及开口", saved);
 			Assert.DoesNotContain("Ceiling Mount", saved.Substring(saved.IndexOf("LAYOUT name=A3-布局-03")));
 			Assert.Contains("INSERT block=Bed_地面页", saved);
+			// The ground sheet's viewport fits the ground plan, whose extents stay clear of the origin.
+			Assert.Contains("viewcenter=10100,-3743,0", saved.Substring(saved.IndexOf("LAYOUT name=A3-地面-04")));
 			File.Delete(save);
+		}
+
+		[Fact]
+		public void DeviceTableKeepsTheRackRowAndDeletesTheRowsOfMissingDevices()
+		{
+			var doc = AcadApp.DocumentManager.Open(TempDrawing("LAYOUT name=Model block=*Model_Space\nTABLE position=0,0,0 widths=40\nROW height=6\nROW height=6\nROW height=6\nROW height=6\n"
+				+ "CELL r=0 c=0 text=机架\nCELL r=1 c=0 text=A\nCELL r=2 c=0 text=B\nCELL r=3 c=0 text=C\nEND\n"));
+			var table = (Table)ModelSpace(doc).Single();
+			new InsertTable().UpdateTable(null, table, TabelType.设备表, new TableConfig { deviceFormDtos = new List<DeviceFormDto> { new DeviceFormDto { DeviceName = "A" } }, ComponentNames = new List<string> { "机架", "A", "B", "C" } });
+			Assert.Equal(new[] { "机架", "A" }, Enumerable.Range(0, table.Rows.Count).Select(m => table.Cells[m, 0].GetTextString(FormatOption.IgnoreMtextFormat)));
 		}
 
 		[Fact]
