@@ -69,6 +69,10 @@ namespace Tests.Services
                 ContactConfigurationManagement management = new ContactConfigurationManagement();
                 Assert.True(management.Start(Stand.Host, Stand.Port, "bob", "sso", false, false, true).Successful);
                 Assert.Equal("bob", Stand.Server.Store.UserOf(management.AuthenticationStatement));
+                // single sign-on needs no user and passphrase
+                ContactConfigurationManagement withoutUser = new ContactConfigurationManagement();
+                Assert.True(withoutUser.Start(Stand.Host, Stand.Port, "", "", false, false, true).Successful);
+                Assert.Equal("bob", Stand.Server.Store.UserOf(withoutUser.AuthenticationStatement));
             }
             finally
             {
