@@ -541,6 +541,10 @@ namespace Siemens.Galvevan.Services.EventBrokerService {
                         // exception takes the same catch path as a transport failure.
                         SRA = new SubscribeResultArgs(results.subscriptionId);
                     }
+                    else
+                    {
+                        SRA.Done = true;
+                    }
                 }
                 catch (Exception ex)
                 {
