@@ -84,5 +84,26 @@ namespace Tests.Services
             Assert.Equal("GlobalDirectory", Assert.Single(configuration.GetRegisteredGlobalDirectoryConnectors()).id);
             Assert.Equal("GlobalDirectory", Assert.Single(configuration.GetGlobalContactSystemDefault()).id);
         }
+
+        [Fact]
+        public void CallsWithoutAContactServiceFailInsteadOfHanging()
+        {
+            Stand.Server.Store.Load(new[] { "hide Contactservice", "hide ContactserviceConfiguration" });
+            try
+            {
+                ContactManagement contacts = new ContactManagement();
+                Assert.False(contacts.Start(Stand.Host, Stand.Port, "alice", "secret", false, false, false).Successful);
+                ContactConfigurationManagement configuration = new ContactConfigurationManagement();
+                Assert.False(configuration.Start(Stand.Host, Stand.Port, "alice", "secret", false, false, false).Successful);
+                Assert.True(Stand.EndsInTime(() => contacts.AddContact(Contact("Nobody", "1")) == null
+                    && !contacts.ModifyContactGroup(new ContactGroupDTO())
+                    && contacts.FindContactByUpdateId(new ConnectionDTO(), 0, 10) == null
+                    && configuration.GetPrivateContactConnectors() == null));
+            }
+            finally
+            {
+                Stand.Server.Store.HiddenServices.Clear();
+            }
+        }
     }
 }

@@ -150,5 +150,34 @@ namespace Tests.Services
 			Assert.True(targets.SetPresenceTargetTable("alice", new[] { new PresenceTargetTableEntry { presenceStatus = 4, target = "sip:voicemail@127.0.0.1" } }));
 			Assert.Equal("sip:voicemail@127.0.0.1", Assert.Single(targets.GetPresenceTargetTable("alice")).target);
 		}
+
+		[Fact]
+		public void CallsWithoutTheirServiceFailInsteadOfHanging()
+		{
+			Stand.Server.Store.Load(new[] { "hide EventBroker", "hide Journalfacade", "hide Presence" });
+			try
+			{
+				EventBrokerManagement broker = new EventBrokerManagement();
+				Assert.False(broker.Start(Stand.Host, Stand.Port, "alice", "secret", false, false, false).Successful);
+				JournalFacadeManagement journal = new JournalFacadeManagement();
+				Assert.False(journal.Start(Stand.Host, Stand.Port, "alice", "secret", false, false, false).Successful);
+				PresenceManagement31 presence = new PresenceManagement31();
+				Assert.False(presence.Start(Stand.Host, Stand.Port, "alice", "secret", false, false, false).Successful);
+				Assert.True(Stand.EndsInTime(() => !broker.SubscribeEx("session", "JournalAddedEvent", "alice").Successful
+					&& journal.GetJournalRecordList("sip:alice@127.0.0.1", 0, 0, new JFJournalFilter { enumValue = "ALL" }, 10, "alice") == null
+					&& !presence.SetUserPreferenceReciprocate("alice", true).Successful
+					&& presence.Unsubscribe("bob", "alice") == null
+					&& presence.GetUserLocation("alice") == null
+					&& presence.GetUserTimeZone("alice") == null
+					&& presence.GetPresenceStatus(new[] { "bob" }, "alice") == null
+					&& presence.GetSubscriptionsBySubscriber("alice", Permissions.Active) == null
+					&& !presence.DeleteAcl("alice", "bob").Successful
+					&& !presence.GetDeploymentMode().Successful));
+			}
+			finally
+			{
+				Stand.Server.Store.HiddenServices.Clear();
+			}
+		}
 	}
 }

@@ -27,6 +27,26 @@ namespace Tests.Services
         }
 
         /// <summary>
+        /// Runs the calls on a thread of their own and tells whether they ended within ten seconds
+        /// and returned true. A thread still running then is aborted, so a call that hangs fails
+        /// the test instead of holding up the run.
+        /// </summary>
+        public static bool EndsInTime(Func<bool> calls)
+        {
+            bool bResult = false;
+            Thread thread = new Thread(() => bResult = calls());
+            thread.IsBackground = true;
+            thread.Start();
+            if (thread.Join(10000))
+            {
+                return bResult;
+            }
+            thread.Abort();
+            thread.Join(1000);
+            return false;
+        }
+
+        /// <summary>
         /// A call through the call-control service from the caller's device to the called user's
         /// number, answered when asked; while it is up, during runs; then the caller drops it.
         /// </summary>

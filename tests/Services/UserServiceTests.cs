@@ -80,5 +80,22 @@ namespace Tests.Services
             Assert.Equal("Europe/Berlin", user.homeTimeZone);
             Assert.Equal("America/New_York", user.currentTimeZone);
         }
+
+        [Fact]
+        public void CallsWithoutAUserServiceFailInsteadOfHanging()
+        {
+            Stand.Server.Store.Load(new[] { "hide UserService" });
+            try
+            {
+                UserServiceManagement users = new UserServiceManagement();
+                Assert.False(users.Start(Stand.Host, Stand.Port, "alice", "secret", false, false, false).Successful);
+                Assert.True(Stand.EndsInTime(() => users.Create(new UserDTO { accountName = "nobody" }) == null
+                    && users.FindUsers(new FinderContextDTO()) == null));
+            }
+            finally
+            {
+                Stand.Server.Store.HiddenServices.Clear();
+            }
+        }
     }
 }
