@@ -1,4 +1,4 @@
-// The types of the user service proxy (015 UserService_Service.cs), written from the proxy and its callers.
+// The types of the user service proxy (UserService_Service.cs), written from the proxy and its callers.
 namespace Siemens.Galvevan.Services.UserWebService {
     
     [System.SerializableAttribute()]
