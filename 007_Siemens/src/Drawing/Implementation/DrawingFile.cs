@@ -1,10 +1,6 @@
 using Siemens.Drawing.Abstract;
 using Siemens.Contracts;
 using System.IO;
-using Autaud = Autodesk.AutoCAD;
-using Autaudbs = Autodesk.AutoCAD.DatabaseServices;
-using Autaudmg = Autodesk.AutoCAD.Geometry;
-using Autaudcl = Autodesk.AutoCAD.Colors;
 using System.Windows.Forms;
 using Autodesk.AutoCAD.DatabaseServices;
 
@@ -16,7 +12,7 @@ namespace Siemens.Drawing.Implementation
         /// Looks for each device drawing as FileId.dwg under the service path. Missing files or
         /// empty names are skipped silently, and the method always returns true.
         /// </summary>
-        public bool DownLoadDevices(Autaudbs.Database database, DrawDataDto drawDataDto)
+        public bool DownLoadDevices(Database database, DrawDataDto drawDataDto)
         {
             var serverPath = Config.ServicePath;
 
