@@ -122,7 +122,7 @@ namespace Siemens.Drawing
                     BlockReference blockReference = host.GetObject<BlockReference>(result, OpenMode.ForWrite);
                     // Rotates the picked block by a quarter turn (pi/2 radians) about the Z axis
                     // through the world origin.
-                    var rote = Matrix3d.Rotation(1.5707963267948966,Vector3d.ZAxis,Point3d.Origin);
+                    var rote = Matrix3d.Rotation(GMath.Radians90,Vector3d.ZAxis,Point3d.Origin);
                     blockReference.TransformBy(rote);
                     host.Commit();
                 }

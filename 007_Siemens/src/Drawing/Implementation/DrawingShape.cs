@@ -776,7 +776,7 @@ namespace Siemens.Drawing.Implementation
 
                 // Angle is in degrees. The whole plan is turned clockwise about the world origin
                 // by Angle. For example, 90 gives a rotation of -π/2.
-                var mat = Matrix3d.Rotation(0.017453292519943295 * -examineRoomDto.Angle, Vector3d.ZAxis, Point3d.Origin);
+                var mat = Matrix3d.Rotation(GMath.DegreesToRadians * -examineRoomDto.Angle, Vector3d.ZAxis, Point3d.Origin);
                 drawEntities.ForEach(m =>
                 {
                     m.TransformBy(mat);
@@ -842,7 +842,7 @@ namespace Siemens.Drawing.Implementation
                     origin = examineOrigin.MoveToXY(elect.Position.X * vector, elect.Position.Y);
                     var br = new BlockReference(origin, id)
                     {
-                        Rotation = 0.017453292519943295 * elect.Angle * -1
+                        Rotation = GMath.DegreesToRadians * elect.Angle * -1
                     };
 
                     drawEntities.Add(br);
@@ -965,7 +965,7 @@ namespace Siemens.Drawing.Implementation
 
                         var br = new BlockReference(origin, id)
                         {
-                            Rotation = 0.017453292519943295 * device.Angle * -1
+                            Rotation = GMath.DegreesToRadians * device.Angle * -1
                         };
 
                         drawEntities.Add(br);
@@ -1153,7 +1153,7 @@ namespace Siemens.Drawing.Implementation
                     }
                 }
 
-                var mat = Matrix3d.Rotation(0.017453292519943295 * -examineRoomDto.Angle, Vector3d.ZAxis, Point3d.Origin);
+                var mat = Matrix3d.Rotation(GMath.DegreesToRadians * -examineRoomDto.Angle, Vector3d.ZAxis, Point3d.Origin);
                 drawEntities.ForEach(m =>
                 {
                     m.TransformBy(mat);
@@ -1197,8 +1197,8 @@ namespace Siemens.Drawing.Implementation
                     var layerhar = "L08_DIM_PROJECT";
                     var pointFixedDistance = item.PointFixedDistance;
                     var leadFixedDistance = item.LeadFixedDistance;
-                    var dimscale = -1;
-                    // dimscale is used as a colour index: bed dimensions are coloured 3.
+                    var colorIndex = -1;
+                    // -1: the colour is left as it is; bed dimensions take the bed centre-line colour.
                     switch (item.RotateDimensionType)
                     {
                         case RotateDimensionType.Wall:
@@ -1211,7 +1211,7 @@ namespace Siemens.Drawing.Implementation
                         case RotateDimensionType.Device:
                             break;
                         case RotateDimensionType.Bed:
-                            dimscale = 3;
+                            colorIndex = ColorIndexConfig.BedCenterLineColor;
                             break;
                     }
                     var startPoint = new Point3d(item.X1, item.Y1, 0);
@@ -1243,14 +1243,14 @@ namespace Siemens.Drawing.Implementation
                                 endPoint -= Vector3d.XAxis * pointFixedDistance;
                                 middlePoint = startPoint.Center(endPoint);
                                 middlePoint -= Vector3d.XAxis * leadFixedDistance;
-                                angle = 0.017453292519943295 * 90;
+                                angle = GMath.DegreesToRadians * 90;
                                 break;
                             case LocationType.Right:
                                 startPoint += Vector3d.XAxis * pointFixedDistance;
                                 endPoint += Vector3d.XAxis * pointFixedDistance;
                                 middlePoint = startPoint.Center(endPoint);
                                 middlePoint += Vector3d.XAxis * leadFixedDistance;
-                                angle = 0.017453292519943295 * 90;
+                                angle = GMath.DegreesToRadians * 90;
                                 break;
                             case LocationType.Top:
                                 startPoint += Vector3d.YAxis * pointFixedDistance;
@@ -1286,8 +1286,8 @@ namespace Siemens.Drawing.Implementation
                         if (!string.IsNullOrEmpty(item.CustomLayer))
                             layerhar = item.CustomLayer;
                         dimension.SetLayer(layerTable, layerhar);
-                        if (dimscale != -1)
-                            dimension.ColorIndex = dimscale;
+                        if (colorIndex != -1)
+                            dimension.ColorIndex = colorIndex;
 
                         dimensionEnties.Add(dimension);
                     }
@@ -1295,7 +1295,7 @@ namespace Siemens.Drawing.Implementation
 
                 // Dimensions are built in the unrotated frame, so they get the same rotation as
                 // the geometry.
-                var mat = Matrix3d.Rotation(0.017453292519943295 * -examineRoomDto.Angle, Vector3d.ZAxis, Point3d.Origin);
+                var mat = Matrix3d.Rotation(GMath.DegreesToRadians * -examineRoomDto.Angle, Vector3d.ZAxis, Point3d.Origin);
                 dimensionEnties.ForEach(m =>
                 {
                     //匹配尺寸样式
