@@ -633,8 +633,6 @@ namespace Siemens.Windows.Forms
 
 		private void DrawReversibleBorder(TabPageHeader tabPageHeader)
 		{
-			Rectangle rectangle = ClientRectangle;
-
 			Rectangle rectSelectedItemBounds = GetHeaderRectangle(tabPageHeader,CreateGraphics(),false);
 			rectSelectedItemBounds.Offset(ClientRectangle.Location);
 		}

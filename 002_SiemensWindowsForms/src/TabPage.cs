@@ -57,7 +57,6 @@ namespace Siemens.Windows.Forms
 
 		private void Control_VisibleChanged(object sender, EventArgs e)
 		{
-			bool visible = control.Visible;
 		}
        
 		#endregion Constructors

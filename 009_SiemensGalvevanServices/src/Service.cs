@@ -436,7 +436,6 @@
                 GetServiceResultArgs serviceResult = GetServiceToUse(null, StartReconnect);
                 if (serviceResult.Successful == true)
                 {
-                    ServiceParameter servicePar = serviceResult.Service;
                     // When the static flag is off, for example during standby or hibernate, no
                     // logon is attempted and the result is unsuccessful.
                     if (m_bNewLoginAllowed == true)
