@@ -315,7 +315,7 @@ namespace Siemens.OptiClient.Forms
 				}
 				else
 				{
-					ErrorInfo err=(ErrorInfo)(m_colhtControlsToCheck[control] as ErrorInfo);
+					ErrorInfo err=m_colhtControlsToCheck[control] as ErrorInfo;
 					err.Text=text;
 					// With mode None the next Leave or ValidateAll check passes and removes the
 					// icon again.
@@ -364,12 +364,12 @@ namespace Siemens.OptiClient.Forms
 				// pixels right of the control. A null control yields Point.Empty.
 				if(control.Height <= this.m_ErrorIconSize.Height)
 				{
-					int iDiff=control.Height-(int)m_ErrorIconSize.Height;
+					int iDiff=control.Height-m_ErrorIconSize.Height;
 					p= new System.Drawing.Point(control.Right + this.m_iErrorIconOffset,control.Top + iDiff/2 );
 				}
 				else
 				{
-					int iDiff=(int)m_ErrorIconSize.Height - control.Height;
+					int iDiff=m_ErrorIconSize.Height - control.Height;
 					p= new System.Drawing.Point(control.Right + this.m_iErrorIconOffset,control.Top - iDiff/2 );
 				}
 			}
@@ -482,7 +482,7 @@ namespace Siemens.OptiClient.Forms
 					// ansonsten Error-Icon packen
 					Point location = GetLocation(control);
 					PictureBox control1=new System.Windows.Forms.PictureBox();
-					control1.Image = (Image) this.m_imageErrorIcon;
+					control1.Image = this.m_imageErrorIcon;
 					control1.SizeMode =System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 					control1.Bounds=new System.Drawing.Rectangle(location,m_ErrorIconSize);
 					this.m_tooltip.SetToolTip(control1,errorText);

@@ -356,7 +356,7 @@ namespace Siemens.OptiClient.Forms
 					// we could have a normal image wider or smaller than the current bounds set
 					Rectangle rcMenuItem = new Rectangle(0, 0, bmp.Width > rcBounds.Width ? rcBounds.Width : bmp.Width, bmp.Height > rcBounds.Height ? rcBounds.Height - 1: bmp.Height);
 					PixelFormat pixelFormat = bmp.PixelFormat;
-					using(Bitmap bmpTemp = (Bitmap)bmp.Clone( rcMenuItem, pixelFormat))
+					using(Bitmap bmpTemp = bmp.Clone( rcMenuItem, pixelFormat))
 					{
 						RectangleF rcImageBounds = new RectangleF(rcBounds.Left, rcBounds.Top + 1, rcBounds.Width + 1, rcMenuItem.Height);
 						g.DrawImage(bmpTemp, rcImageBounds);

@@ -445,7 +445,7 @@ namespace Siemens.OptiClient.Forms
 
                 // The hand bitmap is two pixels larger than the symbol bitmap, so anything in that
                 // extra border is clipped off when copied.
-                g.DrawImage(imageHand, rcImage.Left, rcImage.Top, (float)imageHand.Width, (float)imageHand.Height);
+                g.DrawImage(imageHand, rcImage.Left, rcImage.Top, imageHand.Width, imageHand.Height);
 
               }
               break;
@@ -608,7 +608,7 @@ namespace Siemens.OptiClient.Forms
                 grImage.ScaleTransform(stretchDiamond, stretchDiamond);
                 grImage.FillPolygon(colorBrush, points);
 
-                g.DrawImage(imagePlay, rcImage.Left, rcImage.Top, (float)imagePlay.Width, (float)imagePlay.Height);
+                g.DrawImage(imagePlay, rcImage.Left, rcImage.Top, imagePlay.Width, imagePlay.Height);
               }
               break;
 
@@ -624,7 +624,7 @@ namespace Siemens.OptiClient.Forms
                 // At Medium (0.75), the 10-by-10 square at 3,3 becomes 7.5 by 7.5 at 2.25,2.25.
                 grImage.FillRectangle(colorBrush, 3, 3, 10, 10);
 
-                g.DrawImage(imageStop, rcImage.Left, rcImage.Top, (float)imageStop.Width, (float)imageStop.Height);
+                g.DrawImage(imageStop, rcImage.Left, rcImage.Top, imageStop.Width, imageStop.Height);
               }
               break;
           }

@@ -561,7 +561,7 @@ namespace Siemens.OptiClient.Forms
 			if (TickStyle != TickStyle.None)
 			{
 				SolidBrush br = new SolidBrush(m_ColorTick);
-				Pen pen = new Pen(br, (float)m_iTickThickness);
+				Pen pen = new Pen(br, m_iTickThickness);
 
 				int y1, y2, y3, y4;
 				int x;

@@ -292,7 +292,7 @@ namespace Siemens.Galvevan.Services.BComApi
 
 				BComService.Trace("[BComUser] WebService.bcomUserGetComSessions in", request);
 				string[] reply = parent.WebService.bcomUserGetComSessions(request);
-				BComService.Trace("[BComUser] WebService.bcomUserGetComSessions out", (object)reply);
+				BComService.Trace("[BComUser] WebService.bcomUserGetComSessions out", reply);
 
 				// An empty reply yields an empty array; null is returned only after an error was
 				// handled.

@@ -77,7 +77,7 @@ namespace Siemens.Galvevan.Services.BComApi
 
                 String r = res.connectionref;
 
-                return ComConnection.RefToObject(parent, r) as ComConnection; 
+                return ComConnection.RefToObject(parent, r); 
             }
             catch (System.Web.Services.Protocols.SoapException e)
             {
@@ -108,7 +108,7 @@ namespace Siemens.Galvevan.Services.BComApi
 
                 String r = res.connectionref;
 
-                return ComConnection.RefToObject(parent, r) as ComConnection; 
+                return ComConnection.RefToObject(parent, r); 
             }
             catch (System.Web.Services.Protocols.SoapException e)
             {

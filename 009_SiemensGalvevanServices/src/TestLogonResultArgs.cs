@@ -58,10 +58,10 @@ namespace Siemens.Galvevan.Services {
                 return;
             }
             if (bSuccessful) {
-                base.ChangeTo((System.Exception)null, null, null);
+                base.ChangeTo(null, null, null);
             } else {
                 // A failure without details gets the generic text "unknown problem".
-                base.ChangeTo((System.Exception)null, "unknown problem", "");
+                base.ChangeTo(null, "unknown problem", "");
             }
         }
 

@@ -290,7 +290,7 @@ namespace Siemens.OptiClient.Common.ComponentInfo
 			{
 				// The existing item is updated and returned, so callers can get back an object
 				// other than a new one.
-				infoItem = this[sId] as InfoItem;
+				infoItem = this[sId];
 				infoItem.ChangeTo(eComponentState, sText, sAdditionalText);
 			}
 			return infoItem;

@@ -40,7 +40,7 @@ namespace Siemens.DrawingExtension
                     // be added.
                     if (!lyrTable.IsWriteEnabled) lyrTable.UpgradeOpen();
                     lyrTable.Add(newlyr);
-                    trans.AddNewlyCreatedDBObject((DBObject)newlyr, true);
+                    trans.AddNewlyCreatedDBObject(newlyr, true);
                 }
                 trans.Commit();
             }

@@ -114,7 +114,7 @@ namespace Siemens.Galvevan.Services.AddressTranslatorService
 
       if (this.ServiceInfo == null)
       {
-        GetServiceResultArgs resultArgs = this.GetServiceToUse((ServiceParameter)null);
+        GetServiceResultArgs resultArgs = this.GetServiceToUse(null);
 
         if (resultArgs.Successful)
         {

@@ -257,7 +257,7 @@ namespace Siemens.Galvevan.Services.EventBrokerService {
         private void SetParameter()
         {
             m_EventBrokerWebService.Url = ServiceInfo.URI;
-            m_EventBrokerWebService.Proxy = (System.Net.IWebProxy)ServiceInfo.Proxy;
+            m_EventBrokerWebService.Proxy = ServiceInfo.Proxy;
             SetConnectionPool(ServiceInfo.URI);
             string strAUTHN_STATEMENT = AuthenticationStatement;
             // When the statement is null or empty the header is left as it is, so a header set by

@@ -525,7 +525,7 @@ namespace Siemens.Galvevan.Services.PresenceService
             bool bRet = false;
             if (ServiceInfo == null)
             {
-                GetServiceResultArgs Result = GetServiceToUse((ServiceParameter)null);
+                GetServiceResultArgs Result = GetServiceToUse(null);
                 if (Result.Successful)
                 {
                     SetParameter();

@@ -872,7 +872,7 @@ namespace Siemens.Drawing.Implementation
                     var line = new Line(startPoint, endPoint);
                     if (linetypeTable.Has(LineTypeConfig.BedCenterLineType))
                     {
-                        line.ColorIndex = (int)ColorIndexConfig.BedCenterLineColor;
+                        line.ColorIndex = ColorIndexConfig.BedCenterLineColor;
                         line.LinetypeId = linetypeTable[LineTypeConfig.BedCenterLineType];
                     }
 
@@ -881,7 +881,7 @@ namespace Siemens.Drawing.Implementation
                     var lineX = new Line(endPointX, startPointX);
                     if (linetypeTable.Has(LineTypeConfig.BedCenterLineType))
                     {
-                        lineX.ColorIndex = (int)ColorIndexConfig.BedCenterLineColor;
+                        lineX.ColorIndex = ColorIndexConfig.BedCenterLineColor;
                         lineX.LinetypeId = linetypeTable[LineTypeConfig.BedCenterLineType];
                     }
 
@@ -1321,7 +1321,7 @@ namespace Siemens.Drawing.Implementation
                     var blockNameBoom = "go.Now_Boom";
                     var blockNameRisk = "go.Now_Risk";
                     // Scale for the title block and the two table blocks.
-                    double bili = (double)5.8;
+                    double bili = 5.8;
                     if (table.Has(blockName))
                     {
                         var tableConfig = new TableConfig
