@@ -16,14 +16,14 @@ using AcadApp = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 
 namespace Tests.Drawing
 {
-	/// <summary>Serves 007's device drawings on a free loopback port, where the plug-in downloads them.</summary>
+	/// <summary>Serves Siemens.Drawing's device drawings on a free loopback port, where the plug-in downloads them.</summary>
 	public sealed class DeviceDrawingServer : IDisposable
 	{
 		private readonly HttpListener _listener = new HttpListener();
 
 		public DeviceDrawingServer()
 		{
-			var folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "007_Siemens", "DeviceDrawings");
+			var folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "Siemens.Drawing", "DeviceDrawings");
 			var probe = new TcpListener(IPAddress.Loopback, 0);
 			probe.Start();
 			var port = ((IPEndPoint)probe.LocalEndpoint).Port;

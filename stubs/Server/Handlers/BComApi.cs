@@ -1,4 +1,4 @@
-// Stand-in for the B-COM call-control service that 008's BComApi_Service talks to. Every user of
+// Stand-in for the B-COM call-control service that BComApi's BComApi_Service talks to. Every user of
 // the store has one voice device with one endpoint and a private number (4701, 4702, … in the order
 // the users are first seen). API sessions hold listeners and their queued events; com sessions hold
 // voice communications whose connections change state only through the calls made here (connect,

@@ -66,7 +66,7 @@ namespace Siemens.Galvevan.Services.BComApi
 		{
 			// Each open service's event poll holds one connection to the server for up to its wait:
 			// the process-wide connection limit rises by 10 for each service opened while it is
-			// below 40 (as 009's Service does), so calls and events are not held back.
+			// below 40 (as Siemens.Galvevan.Services' Service does), so calls and events are not held back.
 			if (ServicePointManager.DefaultConnectionLimit < 40) {
 				ServicePointManager.DefaultConnectionLimit = ServicePointManager.DefaultConnectionLimit + 10;
 			}
