@@ -138,15 +138,7 @@ namespace Tests.OptiClientCommon
 			var invoked = new System.Threading.ManualResetEvent(false);
 			item.Invoked += delegate { invoked.Set(); };
 			UserInfoManager.Add(item);
-
-			Form box = null;
-			for (int i = 0; i < 100 && box == null; i++)
-			{
-				System.Threading.Thread.Sleep(50);
-				box = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.Text == "UserInfo test");
-			}
-			Assert.NotNull(box);
-			box.BeginInvoke(new Action(() => box.Controls.Cast<Control>().OfType<System.Windows.Forms.Button>().Single(b => b.Text == "OK").PerformClick()));
+			ClickOk("UserInfo test");
 			Assert.True(invoked.WaitOne(5000));
 		}
 
