@@ -563,13 +563,9 @@ namespace Siemens.Galvevan.Services.BComApi {
             }
         }
 
-        /// <summary>
-        /// This is the only connection handler that applies the event data before invalidating the
-        /// communication cache.
-        /// </summary>
         public void FireDisplayInfoChanged(ComConnection connection, ComEndpoint endpoint, BComApiSvc.ApiEvent theEvent) {
-            handleConnectionEvent(connection, theEvent);
             connection.Communication.invalidateCache();
+            handleConnectionEvent(connection, theEvent);
             if (_displayInfoChanged != null) {
                 _displayInfoChanged(this, new ConnectionEventArgs(connection, endpoint));
             }

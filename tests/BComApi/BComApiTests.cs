@@ -313,6 +313,35 @@ namespace Tests.BComApi
 			call.Service.Close();
 		}
 
+		/// <summary>
+		/// With traffic reduction the communication keeps the connection list that a version 2 event
+		/// brought, so the handler sees it without asking the server (which would list both).
+		/// </summary>
+		[Fact]
+		public void DisplayInfoChangedHandsTheEventsConnectionListOn()
+		{
+			Call call = MakeCall();
+			ConnectionListener listener = call.Service.GetUser("alice").AddConnectionListener();
+			listeners.Add(listener);
+			ComConnection[] seen = null;
+			listener.DisplayInfoChanged += (sender, e) => seen = e.Connection.Communication.ComConnections;
+			int level = BComService.TrafficReductionLevel;
+			BComService.TrafficReductionLevel = 2;
+			try {
+				listener.FireDisplayInfoChanged(call.Mine, null, new Siemens.Galvevan.Services.BComApi.BComApiSvc.ApiEvent {
+					version = 2,
+					connections = new[] { new Siemens.Galvevan.Services.BComApi.BComApiSvc.ConnectionInfo {
+						connectionref = call.Mine.Id, connectionstate = "RINGBACK", ismyconnection = true,
+						voiceconnectiondata = new Siemens.Galvevan.Services.BComApi.BComApiSvc.VoiceConnectionData { displayname = "bob" } } }
+				});
+			} finally {
+				BComService.TrafficReductionLevel = level;
+			}
+			Assert.Equal(new ComConnection[] { call.Mine }, seen);
+			call.Mine.Drop();
+			call.Service.Close();
+		}
+
 		[Fact]
 		public void StatusInfoCarriesTheServerTime()
 		{
