@@ -98,7 +98,17 @@ namespace Tests.OptiClientCommon
 					InfoItem error = item.InfoItems.Add("E1", ComponentStates.Error, "Line is down");
 					Ui.Pump(50);
 					var list = (Siemens.OptiClient.Forms.Controllist)Ui.Field(dialog, "controllistComponentInfos");
-					Assert.Single(list.ControlItems.OfType<ComponentItemControl>(), c => c.ComponentItem == item);
+					ComponentItemControl card = Assert.Single(list.ControlItems.OfType<ComponentItemControl>(), c => c.ComponentItem == item);
+					// an info item that leaves the filter loses its row on the card that stays
+					InfoItem second = item.InfoItems.Add("E2", ComponentStates.Error, "Line is noisy");
+					Ui.Pump(50);
+					Control infos = (Control)Ui.Field(card, "panelInfoItems");
+					Assert.Equal(2, infos.Controls.Count);
+					second.ChangeTo(ComponentStates.Ok, "Line is quiet", "");
+					Ui.Pump(50);
+					Assert.Equal(1, infos.Controls.Count);
+					item.InfoItems.Remove(second);
+					Ui.Pump(50);
 					error.ChangeTo(ComponentStates.Ok, "Line is up", "");
 					Ui.Pump(50);
 					Assert.DoesNotContain(list.ControlItems.OfType<ComponentItemControl>(), c => c.ComponentItem == item);

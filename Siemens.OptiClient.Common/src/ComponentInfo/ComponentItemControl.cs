@@ -211,7 +211,7 @@ namespace Siemens.OptiClient.Common.ComponentInfo
 
 		/// <summary>
 		/// Returns true if some InfoItemControl in the panel wraps this exact InfoItem instance
-		/// (reference equality).
+		/// (reference equality), and removes that control from the panel when bDoRemove is set.
 		/// </summary>
 		private bool RemoveIfIsIn(InfoItem infoitem, bool bDoRemove)
 		{
@@ -222,6 +222,8 @@ namespace Siemens.OptiClient.Common.ComponentInfo
 				{
 					if (infoitem == ctl.InfoItem)
 					{
+						if (bDoRemove)
+							panelInfoItems.Controls.Remove(ctl);
 						return true;
 					}
 				}
