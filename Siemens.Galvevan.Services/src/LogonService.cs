@@ -446,6 +446,15 @@ namespace Siemens.Galvevan.Services
 				
 			try
 			{
+				// The passphrase login service has no changePassphrase: it changes the passphrase
+				// with a login of the logged-on user.
+				if (m_bPassphraseLogin)
+				{
+					LogonAndChangePassPhrase(m_sUserName, sNewPassPhrase, sOldPassPhrase);
+					m_sPassword = sNewPassPhrase;
+					TWL(sFn, null);
+					return;
+				}
                 m_LogonService.Url = m_LogonServiceInfo.URI;
 
 				Siemens.Galvevan.Services.LogonWebService.SoapHeaderAuthentication fSoapHeader = new Siemens.Galvevan.Services.LogonWebService.SoapHeaderAuthentication();
@@ -457,6 +466,8 @@ namespace Siemens.Galvevan.Services
 				fChangePassphraseRequest.oldPassphrase = sOldPassPhrase;
 				fChangePassphraseRequest.newPassphrase = sNewPassPhrase;
 				m_LogonService.changePassphrase(fChangePassphraseRequest);
+				// Renewal logons use the new passphrase from now on.
+				m_sPassword = sNewPassPhrase;
 			}
 			catch(WebException ex)
 			{
