@@ -1086,10 +1086,11 @@
                 if (m_ListServiceParameter.Count < 1)
                 {
                     Connected = false;
-                    // GetServiceInfosEx can return a null Services array when nothing is found.
-                    // AddRange throws on null, so an empty result may never reach case 0.
+                    // GetServiceInfosEx returns a null Services array when discovery fails; that
+                    // leaves the list empty and goes to case 0 like an empty result.
                     ServiceParameter[] servicesParameter = GetServiceInfosEx(m_sServiceName, m_sSearchFilter).Services;
-                    m_ListServiceParameter.AddRange(servicesParameter);
+                    if (servicesParameter != null)
+                        m_ListServiceParameter.AddRange(servicesParameter);
                 }
                 switch (m_ListServiceParameter.Count)
                 {

@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using Siemens.Galvevan.Services.BComApi;
+using Xunit;
 
 namespace Tests.Services
 {
@@ -24,6 +25,18 @@ namespace Tests.Services
             StandIn.Server server = StandIn.Server.Start(0);
             server.Store.Load(new[] { "user alice secret", "user bob 1234", "user dave 5678", "context munich 49 89" });
             return server;
+        }
+
+        /// <summary>
+        /// Starts a server stand-in of its own with the user (passphrase 7890), runs start against
+        /// its port, which must succeed, then stops that server: it is gone for the calls after.
+        /// </summary>
+        public static void StartedThenGone(string sUser, Func<int, bool> start)
+        {
+            StandIn.Server server = StandIn.Server.Start(0);
+            server.Store.AddUser(sUser, "7890");
+            Assert.True(start(server.Port));
+            server.Stop();
         }
 
         /// <summary>

@@ -97,5 +97,15 @@ namespace Tests.Services
                 Stand.Server.Store.HiddenServices.Clear();
             }
         }
+
+        [Fact]
+        public void AServerThatWentAwayFailsStartAndCalls()
+        {
+            UserServiceManagement users = new UserServiceManagement();
+            int gone = 0;
+            Stand.StartedThenGone("yan", port => users.Start(Stand.Host, gone = port, "yan", "7890", false, false, false).Successful);
+            Assert.Null(users.Create(new UserDTO { accountName = "nobody" }));
+            Assert.False(new UserServiceManagement().Start(Stand.Host, gone, "yan", "7890", false, false, false).Successful);
+        }
     }
 }

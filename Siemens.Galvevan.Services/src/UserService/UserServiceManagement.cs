@@ -412,7 +412,7 @@ namespace Siemens.Galvevan.Services.UserService {
             // Refills only when the pool is exhausted. With three instances, three successive
             // failures empty the list, and the fourth lookup starts a fresh round.
             if (m_listServices.Count < 1) {
-                m_listServices.AddRange(GetServiceInfosEx(m_sServiceName, "").Services);
+                m_listServices.AddRange(GetServiceInfosEx(m_sServiceName, "").Services ?? new ServiceParameter[0]);
             }
 
             // With more than one candidate, a random index is taken. For example, Next() returning
@@ -429,9 +429,8 @@ namespace Siemens.Galvevan.Services.UserService {
                 Connected   = true;
                 if (Siemens.Diagnostics.Trace.Active) Siemens.Diagnostics.Trace.WriteLine("service found and select on this server: " + serviceInfo.URI, "SYTEL");
 
-            } else {
-                // Taken when exactly one candidate remains. If the lookup returned nothing,
-                // indexing element 0 throws ArgumentOutOfRangeException here.
+            } else if (m_listServices.Count == 1) {
+                // Taken when exactly one candidate remains.
                 serviceInfo = m_listServices[0];
 
                 Connected   = true;
@@ -517,7 +516,7 @@ namespace Siemens.Galvevan.Services.UserService {
 
             // Common retry pattern: the loop ends on a completed request, on a SoapException or
             // when no instance can be prepared. Any other exception, such as a timeout or a
-            // refused connection, switches instance and tries again with no retry limit.
+            // refused connection, switches instance and tries again while the failover finds one.
             do {
                 try           {
                     // Cleared at the start of each pass. A pass in which
@@ -538,7 +537,7 @@ namespace Siemens.Galvevan.Services.UserService {
                     // Failover happens for every exception, including a SoapException. The next
                     // call therefore uses a different instance even though this one answered.
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -582,7 +581,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -621,7 +620,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                         throw;
                     }
@@ -657,7 +656,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -698,7 +697,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -733,7 +732,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -775,7 +774,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -811,7 +810,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -908,7 +907,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -949,7 +948,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -989,7 +988,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -1029,7 +1028,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -1063,7 +1062,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -1104,7 +1103,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -1139,7 +1138,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -1180,7 +1179,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -1215,7 +1214,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -1255,7 +1254,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                         throw;
                     }
@@ -1292,7 +1291,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -1334,7 +1333,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -1375,7 +1374,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -1456,7 +1455,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -1538,7 +1537,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -1572,7 +1571,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                         throw;
                     }
@@ -1608,7 +1607,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -1660,7 +1659,7 @@ namespace Siemens.Galvevan.Services.UserService {
                     rArgs.ChangeTo(ex);
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo                   = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -1695,7 +1694,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -1744,7 +1743,7 @@ namespace Siemens.Galvevan.Services.UserService {
                     rArgs.ChangeTo(ex);
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -1781,7 +1780,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -1823,7 +1822,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -1859,7 +1858,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -1935,7 +1934,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -1975,7 +1974,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                         throw;
                     }
@@ -2012,7 +2011,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -2055,7 +2054,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                         throw;
                     }
@@ -2095,7 +2094,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -2135,7 +2134,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                         throw;
                     }
@@ -2171,7 +2170,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -2215,7 +2214,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                         throw;
                     }
@@ -2252,7 +2251,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -2334,7 +2333,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -2377,7 +2376,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                         throw;
                     }
@@ -2413,7 +2412,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -2452,7 +2451,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                         throw;
                     }
@@ -2488,7 +2487,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -2530,7 +2529,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -2566,7 +2565,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -2608,7 +2607,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -2644,7 +2643,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -2686,7 +2685,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -2721,7 +2720,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -2762,7 +2761,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -2802,7 +2801,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -2843,7 +2842,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                         throw;
                     }
@@ -2881,7 +2880,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -2921,7 +2920,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                         throw;
                     }
@@ -2958,7 +2957,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -3000,7 +2999,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile = true;
                     }
                 }
@@ -3046,7 +3045,7 @@ namespace Siemens.Galvevan.Services.UserService {
                     rArgs.ChangeTo(ex);
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile = true;
                     }
                 }
@@ -3120,7 +3119,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -3196,7 +3195,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -3244,7 +3243,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                         throw;
                     }
@@ -3280,7 +3279,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -3358,7 +3357,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
@@ -3443,7 +3442,7 @@ namespace Siemens.Galvevan.Services.UserService {
                 } catch (Exception ex) {
                     Failure.DoStackTrace(ex);
                     m_ServiceInfo         = GetServiceInfo(ex);
-                    if (ex is System.Web.Services.Protocols.SoapException){
+                    if (m_ServiceInfo == null || ex is System.Web.Services.Protocols.SoapException){
                         bWhile    = true;                        
                     }
                 }
