@@ -496,9 +496,20 @@
                 String sSignature =  "Init";
                 TWE(sSignature, "Server = '" + sServer + "' - iPort = " + iPort + " - User = '" + sUser + "' - UseHttps = " + bUseHttps + " - UseStandardProxy = " + bUseStandardProxy + "'");
                 
-                // The result is discarded, so this overload never reports failure to its caller.
-                Init1(sServer, iPort, sUser, sPassword, bUseHttps, bUseStandardProxy, bNewLogin);
+                // A failure is thrown, as by the other Init overloads.
+                ServiceResultArgs result = Init1(sServer, iPort, sUser, sPassword, bUseHttps, bUseStandardProxy, bNewLogin);
                 TWL("Init1");
+                if (false == result.Successful)
+                {
+                    if (null != result.Exception)
+                    {
+                        throw result.Exception;
+                    }
+                    else
+                    {
+                        throw new Exception(result.ProblemText);
+                    }
+                }
             }
 
             /// <summary>

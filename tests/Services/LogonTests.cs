@@ -44,6 +44,10 @@ namespace Tests.Services
             Assert.Equal("2000", exception.ErrorCode);
             Assert.Equal("Invalid username name or password.", exception.ProblemText);
             Assert.Equal("Please check your username and password", exception.SolutionText);
+
+            // the Init overload without a result throws the failure
+            Assert.IsType<GalvevanLogonConfigurationException>(Record.Exception(() =>
+                new ContactConfigurationManagement().Init(Stand.Host, Stand.Port, "alice", "wrong", false, false, false)));
         }
 
         [Fact]
