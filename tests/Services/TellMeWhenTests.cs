@@ -24,5 +24,13 @@ namespace Tests.Services
             Assert.Empty(tellMeWhen.GetObservations(alice));
             Assert.ThrowsAny<System.Web.Services.Protocols.SoapException>(() => tellMeWhen.DeleteObservation(observation.observationId));
         }
+
+        [Fact]
+        public void AServerThatWentAwayGivesTheWebException()
+        {
+            TellMeWhenManagement tellMeWhen = new TellMeWhenManagement();
+            Stand.StartedThenGone("zoe", port => tellMeWhen.Start(Stand.Host, port, "zoe", "7890", false, false, false).Successful);
+            Assert.Throws<System.Net.WebException>(() => tellMeWhen.GetObservations(new ObservingUser { observingUser = "zoe" }));
+        }
     }
 }

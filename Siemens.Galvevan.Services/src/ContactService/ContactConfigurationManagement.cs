@@ -457,9 +457,9 @@ namespace Siemens.Galvevan.Services.ContactService
 
             if (m_listServices.Count < 1)
             {
-                // If discovery also returns no services, the list stays empty and
-                // m_listServices[0] below throws ArgumentOutOfRangeException.
-                m_listServices.AddRange(GetServiceInfosEx(m_sServiceName, "").Services);
+                // If discovery also returns no services, the list stays empty and no service is
+                // picked: the result is null and Connected stays false.
+                m_listServices.AddRange(GetServiceInfosEx(m_sServiceName, "").Services ?? new ServiceParameter[0]);
             }
 
             if (m_listServices.Count > 1)
@@ -477,7 +477,7 @@ namespace Siemens.Galvevan.Services.ContactService
                     Siemens.Diagnostics.Trace.WriteLine("service found and select on this server: " + oService.URI, "SYCON");
                 }
             }
-            else
+            else if (m_listServices.Count == 1)
             {
                 oService = m_listServices[0];
                 Connected = true;

@@ -269,7 +269,7 @@ namespace Siemens.Galvevan.Services.ContactService
             {
                 // Refills from all instances registered under the service name taken from the
                 // proxy's Url.
-                m_listServices.AddRange(GetServiceInfosEx(m_sServiceName, "").Services);
+                m_listServices.AddRange(GetServiceInfosEx(m_sServiceName, "").Services ?? new ServiceParameter[0]);
             }
 
             //more than one service could be used
@@ -287,7 +287,7 @@ namespace Siemens.Galvevan.Services.ContactService
                 TW("service found and select on this server: " + serviceInfo.URI);
             }
             //one service is found
-            else
+            else if (m_listServices.Count == 1)
             {
                 //take first service
                 serviceInfo = m_listServices[0];

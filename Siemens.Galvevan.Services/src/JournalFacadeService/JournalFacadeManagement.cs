@@ -219,12 +219,12 @@ namespace Siemens.Galvevan.Services.JournalFacadeService
             {
                 GetServicesResultArgs result1 =  GetServiceInfosEx(m_ServiceName, "");
 
-                m_listServices.AddRange(result1.Services);
+                m_listServices.AddRange(result1.Services ?? new ServiceParameter[0]);
             }
 
             // With several candidates one is picked at random, so clients spread over the servers.
             // Example: three entries and Next() = 1234567 give 1234567 % 3 = 1, the second entry.
-            // A single entry takes the else branch and is used without a random draw.
+            // A single entry is used without a random draw; with none, null is returned.
             if (m_listServices.Count > 1)
             {
                 //select randomly one service of the list
@@ -240,7 +240,7 @@ namespace Siemens.Galvevan.Services.JournalFacadeService
 
                 TW("service found and select on this server: " + result.URI);
             }
-            else
+            else if (m_listServices.Count == 1)
             {
                 result = m_listServices[0];
 

@@ -473,7 +473,7 @@ namespace Siemens.Galvevan.Services.PresenceService
             // so failover cycles through all instances before it asks for the list again.
             if (m_listServices.Count < 1)
             {
-                m_listServices.AddRange(GetServiceInfosEx(m_sServiceName, "").Services);
+                m_listServices.AddRange(GetServiceInfosEx(m_sServiceName, "").Services ?? new ServiceParameter[0]);
             }
 
             if (m_listServices.Count > 1)

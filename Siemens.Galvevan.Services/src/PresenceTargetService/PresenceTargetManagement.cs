@@ -84,8 +84,8 @@ namespace Siemens.Galvevan.Services.PresenceTargetService
         private ServiceParameter GetServiceInfo()
         {
             // Drops the server that just failed and picks another at random, refilling the list
-            // from GetServiceInfosEx when it runs empty. An empty refill makes the index 0 lookup
-            // below throw ArgumentOutOfRangeException.
+            // from GetServiceInfosEx when it runs empty. An empty refill picks none and returns
+            // null.
             ServiceParameter serviceInfo = null;
 
             // Cleared first so Connected stays false if the lookup below throws.
@@ -95,7 +95,7 @@ namespace Siemens.Galvevan.Services.PresenceTargetService
                     m_listServices.Remove(m_ServiceInfo);
 
             if (m_listServices.Count < 1)
-                m_listServices.AddRange(GetServiceInfosEx(m_sServiceName, "").Services);
+                m_listServices.AddRange(GetServiceInfosEx(m_sServiceName, "").Services ?? new ServiceParameter[0]);
             if (m_listServices.Count > 1)
             {                
                 // Seeded with the low 32 bits of the clock ticks.
@@ -111,7 +111,7 @@ namespace Siemens.Galvevan.Services.PresenceTargetService
                 if (Trace.Active)
                     Trace.WriteLine("service found and select on this server: " + serviceInfo.URI, "SYTEL");
             }
-            else 
+            else if (m_listServices.Count == 1)
             {
                 serviceInfo = m_listServices[0];                
                 Connected = true;

@@ -106,7 +106,7 @@ namespace Siemens.Galvevan.Services.RulesService
             // earlier can be chosen again.
             if (m_listServices.Count < 1)
             {
-                m_listServices.AddRange(this.GetServiceInfosEx(this.m_sServiceName, "").Services);
+                m_listServices.AddRange(this.GetServiceInfosEx(this.m_sServiceName, "").Services ?? new ServiceParameter[0]);
             }
 
             // With several instances one is chosen at random, which spreads clients across them. A
@@ -121,10 +121,8 @@ namespace Siemens.Galvevan.Services.RulesService
                 if (Trace.Active)
                     Trace.WriteLine("service found and select on this server: " + serviceinfo.URI, "SYTEL");
             }
-            else
+            else if (m_listServices.Count == 1)
             {
-                // If the refill returned no services, the list is still empty here and this index
-                // throws.
                 serviceinfo = m_listServices[0];
                 Connected = true;
                 if (Trace.Active)

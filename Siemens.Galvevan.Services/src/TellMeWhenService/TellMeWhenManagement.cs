@@ -137,7 +137,7 @@ namespace Siemens.Galvevan.Services.TellMeWhenService
             {
                 // Refills from the server only when every known instance has been removed, so the
                 // list cycles through instances before asking again.
-                m_listServices.AddRange(GetServiceInfosEx(m_sServiceName, "").Services);
+                m_listServices.AddRange(GetServiceInfosEx(m_sServiceName, "").Services ?? new ServiceParameter[0]);
             }
             if (m_listServices.Count > 1)
             {
@@ -154,7 +154,7 @@ namespace Siemens.Galvevan.Services.TellMeWhenService
                     Trace.WriteLine("service found and select on this server: " + oServiceParameter.URI, "SYTEL");
                 }
             }
-            else
+            else if (m_listServices.Count == 1)
             {
                 // This branch handles exactly one remaining entry, which is taken without random
                 // choice.

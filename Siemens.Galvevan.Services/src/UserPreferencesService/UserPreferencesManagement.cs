@@ -101,7 +101,7 @@ namespace Siemens.Galvevan.Services.UserPreferencesService
             {
                 // After a reload, the instance that just failed can be in the list again, so it
                 // can be selected once more.
-                m_listServices.AddRange( GetServiceInfosEx(m_sServiceName, "").Services);
+                m_listServices.AddRange( GetServiceInfosEx(m_sServiceName, "").Services ?? new ServiceParameter[0]);
             }
 
             if (m_listServices.Count > 1)
