@@ -157,18 +157,30 @@ namespace Tests.Drawing
 			Assert.IsType<RasterImage>(Assert.Single(ModelSpace(doc)));
 		}
 
+		/// <summary>Chooses the dialog's root folder (Mono's desktop, set to a new folder here) and presses OK.</summary>
 		[Fact]
 		public void H5PlotSavesThePlotFileOnceAFolderIsChosen()
 		{
 			AcadApp.DocumentManager.Add("");
 			File.Delete(Config.PlotTempDWGFile);
+			var chosen = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "h5plot-" + Guid.NewGuid())).FullName;
+			var desktop = Environment.GetEnvironmentVariable("XDG_DESKTOP_DIR");
+			Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", chosen);
+			Func<System.Windows.Forms.Control, IEnumerable<System.Windows.Forms.Control>> all = null;
+			all = c => c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(k => new[] { k }.Concat(all(k)));
 			var answer = new System.Windows.Forms.Timer { Interval = 200 };
-			answer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(m => m.Modal).ToList()
-				.ForEach(m => (m.AcceptButton as System.Windows.Forms.Button)?.PerformClick());
+			answer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(m => m.Modal).ToList().ForEach(m =>
+			{
+				var tree = all(m).OfType<System.Windows.Forms.TreeView>().FirstOrDefault();
+				if (tree != null && tree.Nodes.Count > 0) tree.SelectedNode = tree.Nodes[0];
+				(m.AcceptButton as System.Windows.Forms.Button)?.PerformClick();
+			});
 			answer.Start();
-			new Command().H5Plot();
-			answer.Stop();
+			try { new Command().H5Plot(); }
+			finally { answer.Stop(); Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop); }
 			Assert.True(File.Exists(Config.PlotTempDWGFile));
+			Assert.Equal(File.ReadAllText(Config.PlotTempDWGFile), File.ReadAllText(Path.Combine(chosen, Path.GetFileName(Config.PlotTempDWGFile))));
+			Directory.Delete(chosen, true);
 		}
 
 		[Fact]

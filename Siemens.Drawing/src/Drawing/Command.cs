@@ -52,13 +52,16 @@ namespace Siemens.Drawing
         public void H5Plot()
         {
             RequestClient client = new RequestClient(new DrawingManager(), new DataContainer(Config.XLSXPath));
-            // The chosen folder is never read; only the OK result gates the plot.
+            // The plot file is copied into the chosen folder.
             FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
             folderBrowserDialog.Description = "选择保存PDF的路径";
             folderBrowserDialog.RootFolder = Environment.SpecialFolder.Desktop;
             if (folderBrowserDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                client.H5Plot();
+                string plotFile = client.H5Plot();
+                // An empty result means no template was found and nothing was produced.
+                if (plotFile != string.Empty)
+                    System.IO.File.Copy(plotFile, System.IO.Path.Combine(folderBrowserDialog.SelectedPath, System.IO.Path.GetFileName(plotFile)), true);
             }
         }
 
