@@ -30,13 +30,15 @@ namespace Tests.Services
         /// <summary>
         /// Starts a server stand-in of its own with the user (passphrase 7890), runs start against
         /// its port, which must succeed, then stops that server: it is gone for the calls after.
+        /// Returns the port it had.
         /// </summary>
-        public static void StartedThenGone(string sUser, Func<int, bool> start)
+        public static int StartedThenGone(string sUser, Func<int, bool> start)
         {
             StandIn.Server server = StandIn.Server.Start(0);
             server.Store.AddUser(sUser, "7890");
             Assert.True(start(server.Port));
             server.Stop();
+            return server.Port;
         }
 
         /// <summary>

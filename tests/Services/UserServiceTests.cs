@@ -102,8 +102,7 @@ namespace Tests.Services
         public void AServerThatWentAwayFailsStartAndCalls()
         {
             UserServiceManagement users = new UserServiceManagement();
-            int gone = 0;
-            Stand.StartedThenGone("yan", port => users.Start(Stand.Host, gone = port, "yan", "7890", false, false, false).Successful);
+            int gone = Stand.StartedThenGone("yan", port => users.Start(Stand.Host, port, "yan", "7890", false, false, false).Successful);
             Assert.Null(users.Create(new UserDTO { accountName = "nobody" }));
             Assert.False(new UserServiceManagement().Start(Stand.Host, gone, "yan", "7890", false, false, false).Successful);
         }
